@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DataSafe.Net.Flow
+{
+    public partial class ADRListActivity : DynamicForm
+    {
+    }
+}
