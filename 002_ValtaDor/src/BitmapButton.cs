@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Drawing;
 using System.Windows;
-using Common;
 using System.Drawing.Drawing2D;
 
 namespace ValtaDor {
@@ -55,7 +54,7 @@ namespace ValtaDor {
         public void SetVisualStyle() {
             // An empty or null style name falls back to the shared "BitmapButton" style.
             string theStyleName = string.IsNullOrEmpty(StyleName)?"BitmapButton":StyleName;
-            Style aStyle = Styles.GetStyle(theStyleName);
+            Style aStyle = Common.Styles.GetStyle(theStyleName);
             if (aStyle != null) {
                 // Each style value is applied only when present, so a style can override just the
                 // colour or just the font and leave the rest untouched.
@@ -86,7 +85,7 @@ namespace ValtaDor {
         /// </summary>
         private void AdjustSize() {
             if (!DesignMode) {
-                if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.i96DPI) {
+                if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Normal) {
                     // The button always takes the exact size of the normal image for the current
                     // resolution, so the normal image must be set for that resolution or this line
                     // fails on a null image.
@@ -428,11 +427,11 @@ namespace ValtaDor {
             // Pressed wins over hover, and hover over normal; there is no separate disabled image
             // choice here, the mask handles that state.
             if (down) {
-                im = currentDPI == DataSafeResources.Resources.DPIEnum.i96DPI ? BackgroundDownImage96 : BackgroundDownImage120;
+                im = currentDPI == DataSafeResources.Resources.DPIEnum.Normal ? BackgroundDownImage96 : BackgroundDownImage120;
             }else if (over) {
-                im = currentDPI == DataSafeResources.Resources.DPIEnum.i96DPI ? BackgroundHoverImage96 : BackgroundHoverImage120;
+                im = currentDPI == DataSafeResources.Resources.DPIEnum.Normal ? BackgroundHoverImage96 : BackgroundHoverImage120;
             }else {
-                im = currentDPI == DataSafeResources.Resources.DPIEnum.i96DPI ? BackgroundNormalImage96 : BackgroundNormalImage120;
+                im = currentDPI == DataSafeResources.Resources.DPIEnum.Normal ? BackgroundNormalImage96 : BackgroundNormalImage120;
             }
             
             if (im != null) {

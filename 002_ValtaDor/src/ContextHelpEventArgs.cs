@@ -5,6 +5,11 @@ using System.Drawing;
 namespace ValtaDor
 {
 	/// <summary>
+	/// Handler of sftHelpButton.ContextHelp.
+	/// </summary>
+	public delegate void ContextHelpEventHandler(object sender, ContextHelpEventArgs e);
+
+	/// <summary>
 	/// Summary description for ContextHelpEventArgs.
 	/// </summary>
 	public class ContextHelpEventArgs : EventArgs

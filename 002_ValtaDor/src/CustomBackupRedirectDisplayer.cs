@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using SftBRCC;
 using DataSafeResources;
+using STUICore;
 
 namespace ValtaDor
 {
@@ -50,7 +51,7 @@ namespace ValtaDor
         {
             InitializeComponent();
             //Shift the Remote Management box to left
-            if (Resources.CurrentDPI == Resources.DPIEnum.HIGH_DPI)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                 this.Width = 648;
             this.pctCollapseExpand.TabStop = false;
         }
@@ -65,7 +66,7 @@ namespace ValtaDor
 	        lblHelpTxtCat.Text = labelTool.getLabel("IDS_BKP_278");
 	        TitleID = "IDS_DS_063";
             //Shift the Remote Management box to left
-            if (Resources.CurrentDPI == Resources.DPIEnum.HIGH_DPI)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                 this.Width = 648;
             this.pctCollapseExpand.TabStop = false;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using STUICore;
 
 namespace ValtaDor
 {
@@ -92,7 +93,7 @@ namespace ValtaDor
             InitializeComponent();
             this.ShowArrow = true;
             pctCollapseExpand.BringToFront();
-            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_144)
+            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
             {
                 this.Width = 648;
             }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using SftBRCC;
 using DataSafeResources;
+using STUICore;
 
 namespace ValtaDor
 {
@@ -48,7 +49,7 @@ namespace ValtaDor
         {
             InitializeComponent();
             // On high-DPI screens the tile is widened to a fixed 640 pixels.
-            if (Resources.CurrentDPI == Resources.DPIEnum.HIGH_DPI)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                 this.Width = 640;
             this.pctCollapseExpand.TabStop = false;
         }
@@ -68,7 +69,7 @@ namespace ValtaDor
 	        strDsoMissingMessage = strDefaultMessage + "\r\n" + LabelTool.getLabel("IDS_BKP_313");
 	        TitleID = "IDS_DS_078";
             //Shift the Cloud computing box to left
-            if (Resources.CurrentDPI == Resources.DPIEnum.HIGH_DPI)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                 this.Width = 640;
             this.pctCollapseExpand.TabStop = false;
         }

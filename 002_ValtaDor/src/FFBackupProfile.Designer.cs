@@ -33,8 +33,8 @@ namespace ValtaDor
         private void InitializeComponent()
         {
             this.tblPaneInfo = new System.Windows.Forms.TableLayoutPanel();
-            this.lblLastBackup = new syrevanLabel();
-            this.radProfile = new syrevanRadioButton();
+            this.lblLastBackup = new sftLabel();
+            this.radProfile = new sftRadioButton();
             this.tblPaneInfo.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -91,7 +91,7 @@ namespace ValtaDor
         #endregion
 
         private TableLayoutPanel tblPaneInfo;
-        private syrevanRadioButton radProfile;
-        private syrevanLabel lblLastBackup;
+        private sftRadioButton radProfile;
+        private sftLabel lblLastBackup;
     }
 }

@@ -37,10 +37,10 @@ namespace ValtaDor
             this.paneMain = new System.Windows.Forms.TableLayoutPanel();
             this.picCategory = new System.Windows.Forms.PictureBox();
             this.paneFilesInfos = new System.Windows.Forms.FlowLayoutPanel();
-            this.chkCategory = new syrevanCheckBox();
-            this.lblDescription = new syrevanLabel();
-            this.lblFilesSpace = new syrevanLabel();
-            this.lblFilesNbr = new syrevanLabel();
+            this.chkCategory = new sftCheckBox();
+            this.lblDescription = new sftLabel();
+            this.lblFilesSpace = new sftLabel();
+            this.lblFilesNbr = new sftLabel();
             this.paneMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picCategory)).BeginInit();
             this.paneFilesInfos.SuspendLayout();
@@ -160,12 +160,12 @@ namespace ValtaDor
         #endregion
 
         private TableLayoutPanel paneMain;
-        private syrevanCheckBox chkCategory;
+        private sftCheckBox chkCategory;
         private PictureBox picCategory;
-        private syrevanLabel lblDescription;
+        private sftLabel lblDescription;
         private FlowLayoutPanel paneFilesInfos;
-        private syrevanLabel lblFilesSpace;
-        private syrevanLabel lblFilesNbr;
+        private sftLabel lblFilesSpace;
+        private sftLabel lblFilesNbr;
 
 
     }

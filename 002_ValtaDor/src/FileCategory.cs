@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DataSafeResources;
 using System.Resources;
 using System.Diagnostics;
-using SyrevanBRCC;
+using SftBRCC;
 using STUICore;
 
 namespace ValtaDor
@@ -39,7 +39,7 @@ namespace ValtaDor
 
         private Dictionary<FileBackupCategory, FileTypeBckRst> categoryInfo = new Dictionary<FileBackupCategory, FileTypeBckRst>();
 
-        private readonly SyrevanBRCC.LabelTool _mLabelTool;
+        private readonly SftBRCC.LabelTool _mLabelTool;
         
         private long _filesNbr;
         /// <summary>
@@ -111,7 +111,7 @@ namespace ValtaDor
         /// <summary>
         /// constructor
         /// </summary>
-        public FileCategory(SyrevanBRCC.LabelTool mLabelTool)
+        public FileCategory(SftBRCC.LabelTool mLabelTool)
         {
             InitializeComponent();
 
@@ -129,7 +129,7 @@ namespace ValtaDor
             initCategoryInfo();
         }
 
-        public FileCategory(FileBackupCategory fileCategory, long filesNbr, long filesSpace, SyrevanBRCC.LabelTool mLabelTool)
+        public FileCategory(FileBackupCategory fileCategory, long filesNbr, long filesSpace, SftBRCC.LabelTool mLabelTool)
         {
             InitializeComponent();
 

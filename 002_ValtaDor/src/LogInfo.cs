@@ -6,7 +6,7 @@ namespace ValtaDor
     /// Plain holder for one log entry; it does no validation, so every field keeps whatever the
     /// caller assigns, including null strings.
     /// </summary>
-    public class LogInfo
+    internal class LogInfo
     {
         /// <summary>
         /// Values start at 1, so a default-constructed entry has Type 0, which matches no named

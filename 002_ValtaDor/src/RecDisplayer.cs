@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataSafeResources;
+using STUICore;
 
 namespace ValtaDor
 {
@@ -21,11 +22,11 @@ namespace ValtaDor
         public RecDisplayer()
         {
             InitializeComponent();
-            if (Resources.CurrentDPI == Resources.DPIEnum.Medium)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                 this.Width = 640;
         }
 
-        public RecDisplayer(object ParentForm, SyrevanBRCC.LabelTool LabelTool, string TitleID, ResourceIDs ImageID, ResourceIDs ImageID_Disabled)
+        public RecDisplayer(object ParentForm, SftBRCC.LabelTool LabelTool, string TitleID, ResourceIDs ImageID, ResourceIDs ImageID_Disabled)
             : base(ParentForm, LabelTool)
         {
             InitializeComponent();
@@ -39,7 +40,7 @@ namespace ValtaDor
             this.TitleID = TitleID;
             this.ImageID = ImageId_Enabled;
 
-            if (Resources.CurrentDPI == Resources.DPIEnum.Medium)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                 this.Width = 640;
         }
 

@@ -208,7 +208,7 @@ namespace ValtaDor
         private void ChangeIcon()
         {
             ResourceIDs resID;
-            if (this.Type == DriveTypeEnum.REMOVEABLE)
+            if (this.Type == DriveTypeEnum.DRIVE_REMOVABLE)
             {
                 resID = ResourceIDs.SFT_USB;
             }

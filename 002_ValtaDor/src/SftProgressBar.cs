@@ -1,6 +1,5 @@
 using DataSafeResources;
 using SftBRCC;
-using SftUICore;
 using System;
 using System.Drawing;
 using System.Collections.Generic;

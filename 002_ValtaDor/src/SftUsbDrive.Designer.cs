@@ -5,6 +5,7 @@ namespace ValtaDor
     using System.Drawing;
     using System.Windows.Forms;
     using SftBRCC;
+    using STUICore;
 
     public class SftUsbDrive : UserControl
     {

@@ -120,9 +120,9 @@ namespace ValtaDor
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private System.Windows.Forms.Panel paneUpgrade;
-        private syrevanLabel lblUpgradeMessage;
+        private sftLabel lblUpgradeMessage;
 
-        public SystemBackupDisplayer(ValtaDor.classes.Backup backup, object parentForm, SyrevanBRCC.BRCCHandlerBase m_BrccHandler, SyrevanBRCC.LabelTool m_labelTool)
+        public SystemBackupDisplayer(ValtaDor.classes.Backup backup, object parentForm, SftBRCC.BRCCHandlerBase m_BrccHandler, SftBRCC.LabelTool m_labelTool)
             : base(parentForm, m_labelTool)
         {
             InitializeComponent();
@@ -144,7 +144,7 @@ namespace ValtaDor
             lblNextBackup.Text = labelTool.getLabel("IDS_BKP_341");
             lblCurrentBackupSchedule.Text = labelTool.getLabel("IDS_BKP_344");
             lblCurrentBackupLocation.Text = labelTool.getLabel("IDS_BKP_290");
-            if (Resources.CurrentDPI == Resources.DPIEnum.Medium)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                 this.Width = 648;
 
             btnEdit.Click += new EventHandler(btnEdit_Click);
@@ -476,7 +476,7 @@ namespace ValtaDor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SystemBackupDisplayer));
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.paneUpgrade = new System.Windows.Forms.Panel();
-            this.lblUpgradeMessage = new syrevanLabel();
+            this.lblUpgradeMessage = new sftLabel();
             this.paneUpgrade.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -22,12 +22,12 @@ namespace ValtaDor
             System.Windows.Forms.DataGridViewCellStyle rowsCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.tlpSearch = new System.Windows.Forms.TableLayoutPanel();
             this.progressSearch = new System.Windows.Forms.ProgressBar();
-            this.lstFiles = new syrevanDataGridView();
+            this.lstFiles = new sftDataGridView();
             this.clnName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.btnClose = new syrevanButton();
-            this.txtSearchFile = new syrevanTextBox();
-            this.btnSearch = new syrevanButton();
-            this.btnTakeMeToFile = new syrevanButton();
+            this.btnClose = new sftButton();
+            this.txtSearchFile = new sftTextBox();
+            this.btnSearch = new sftButton();
+            this.btnTakeMeToFile = new sftButton();
             this.tlpSearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lstFiles)).BeginInit();
             this.SuspendLayout();
@@ -128,7 +128,7 @@ namespace ValtaDor
             this.btnClose.MinimumSize = new System.Drawing.Size(0, 25);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(73, 25);
-            this.btnClose.StyleName = "syrevanButtonBar";
+            this.btnClose.StyleName = "sftButtonBar";
             this.btnClose.TabIndex = 3;
             this.btnClose.Text = "Abort";
             this.btnClose.UseVisualStyleBackColor = true;
@@ -154,7 +154,7 @@ namespace ValtaDor
             this.btnSearch.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(73, 24);
-            this.btnSearch.StyleName = "syrevanButtonBar";
+            this.btnSearch.StyleName = "sftButtonBar";
             this.btnSearch.TabIndex = 1;
             this.btnSearch.Text = "Search";
             this.btnSearch.UseVisualStyleBackColor = true;
@@ -169,7 +169,7 @@ namespace ValtaDor
             this.btnTakeMeToFile.MinimumSize = new System.Drawing.Size(0, 25);
             this.btnTakeMeToFile.Name = "btnTakeMeToFile";
             this.btnTakeMeToFile.Size = new System.Drawing.Size(106, 25);
-            this.btnTakeMeToFile.StyleName = "syrevanButtonBar";
+            this.btnTakeMeToFile.StyleName = "sftButtonBar";
             this.btnTakeMeToFile.TabIndex = 2;
             this.btnTakeMeToFile.Text = "Take me to this file";
             this.btnTakeMeToFile.UseVisualStyleBackColor = true;
@@ -193,11 +193,11 @@ namespace ValtaDor
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tlpSearch;
-        private syrevanButton btnClose;
-        private syrevanButton btnTakeMeToFile;
-        private syrevanTextBox txtSearchFile;
-        private syrevanButton btnSearch;
-        private syrevanDataGridView lstFiles;
+        private sftButton btnClose;
+        private sftButton btnTakeMeToFile;
+        private sftTextBox txtSearchFile;
+        private sftButton btnSearch;
+        private sftDataGridView lstFiles;
         private System.Windows.Forms.ProgressBar progressSearch;
         private System.Windows.Forms.DataGridViewTextBoxColumn clnName;
     }

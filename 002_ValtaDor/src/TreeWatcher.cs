@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using SyrevanBRCC;
+using SftBRCC;
+using STUICore;
 
 namespace ValtaDor
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using DataSafeResources;
+using STUICore;
 
 namespace ValtaDor
 {

@@ -47,7 +47,7 @@ namespace ValtaDor
             // An empty StyleName falls back to the style named "sftButton".
             string sn = string.IsNullOrEmpty(StyleName) ? "sftButton" : StyleName;
 
-            Style s = GarroLia.Common.Styles.GetStyle(sn);
+            Style s = Common.Styles.GetStyle(sn);
             if (s == null)
             {
                 return;
@@ -367,7 +367,7 @@ namespace ValtaDor
         {
             if (!string.IsNullOrEmpty(helpID))
             {
-                string s = GarroLia.Common.HelpManager.GetHelpText(helpID);
+                string s = HelpManager.GetHelpText(helpID);
                 if (!string.IsNullOrEmpty(s))
                 {
                     ToolTip tt = new ToolTip();

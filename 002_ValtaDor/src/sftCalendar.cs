@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Globalization;
-using UtilityLibrary;
+using STUICore;
 
 namespace ValtaDor
 {
@@ -345,7 +345,7 @@ namespace ValtaDor
         {
             string sn = string.IsNullOrEmpty(StyleName) ? "sftCalendar" : StyleName;
 
-            Style s = GarroLia.Common.Styles.GetStyle(sn);
+            Style s = Common.Styles.GetStyle(sn);
             if (s == null)
             {
                 return;

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Security.Permissions;
 using System.Windows.Forms;
+using STUICore;
 
 namespace ValtaDor
 {

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SftBRCC;
-using GarroLiaRecorder;
 using DataSafeResources;
 using System.Drawing.Imaging;
+using STUICore;
 
 namespace ValtaDor
 {
