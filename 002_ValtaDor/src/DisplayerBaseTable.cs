@@ -42,7 +42,7 @@ namespace ValtaDor
         public bool IsExpanded;
 
         private IContainer components;
-        private PictureBox pctImage;
+        protected PictureBox pctImage;
         protected TableLayoutPanel tlbTop;
         protected sftRoundRect roundRect;
         protected ImageButton pctCollapseExpand;

@@ -16,7 +16,7 @@ namespace ValtaDor
         private sftLabel lblTitle;
         private roundContainer roundPane;
         private TableLayoutPanel tblMain;
-        private sftLabel lblMessage;
+        protected sftLabel lblMessage;
         private FlowLayoutPanel flpInfo;
 
         /// <summary>

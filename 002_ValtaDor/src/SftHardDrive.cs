@@ -12,7 +12,7 @@ namespace ValtaDor
     /// List item for a fixed or removable disk: icon, name with letter, free and total space, a
     /// usage bar, selection and focus styling, and a click callback.
     /// </summary>
-    public class SftHardDrive : UserControl
+    public class SftHardDrive : sftDrive
     {
         [Description("Icon of the box")]
         private Image _icon;
@@ -105,7 +105,7 @@ namespace ValtaDor
             set { this._clickBoxFunction = value; }
         }
 
-        public int DriveIndex
+        public override int DriveIndex
         {
             get { return this._driveIndex; }
             set { this._driveIndex = value;  }
@@ -115,13 +115,13 @@ namespace ValtaDor
         /// Setting DriveName, DriveLetter, DriveSize or DriveFreeSize each rebuilds all text and
         /// the usage bar.
         /// </summary>
-        public string DriveName
+        public override string DriveName
         {
             get { return this._driveName; }
             set { this._driveName = value; this.UpdateInfos(); }
         }
 
-        public string DriveLetter
+        public override string DriveLetter
         {
             get { return this._driveLetter; }
             set { this._driveLetter = value; this.UpdateInfos(); }
@@ -139,7 +139,7 @@ namespace ValtaDor
             set { this._driveFreeSize = value; this.UpdateInfos(); }
         }
 
-        public bool Selected
+        public override bool Selected
         {
             get { return this._selected; }
             set

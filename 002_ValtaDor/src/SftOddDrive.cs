@@ -12,7 +12,7 @@ namespace ValtaDor
     /// List item for an optical drive: icon, name with letter, selection and focus styling, and a
     /// click callback raised from any child control.
     /// </summary>
-    public class SftOddDrive : UserControl
+    public class SftOddDrive : sftDrive
     {
         [Description("Icon of the box")]
         private Image _icon;
@@ -90,25 +90,25 @@ namespace ValtaDor
             set { this._clickBoxFunction = value; }
         }
 
-        public int DriveIndex
+        public override int DriveIndex
         {
             get { return this._driveIndex; }
             set { this._driveIndex = value;  }
         }
 
-        public string DriveName
+        public override string DriveName
         {
             get { return this._driveName; }
             set { this._driveName = value; this.UpdateInfos(); }
         }
 
-        public string DriveLetter
+        public override string DriveLetter
         {
             get { return this._driveLetter; }
             set { this._driveLetter = value; this.UpdateInfos(); }
         }
 
-        public bool Selected
+        public override bool Selected
         {
             get { return this._selected; }
             set

@@ -61,7 +61,7 @@ namespace ValtaDor
             // 
             // picWait
             // 
-            this.picWait.Animation = ValtaDor.Animation.AnimationBase.AnimationType.LittleGreenProgress;
+            this.picWait.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.picWait.Location = new System.Drawing.Point(24, 0);
             this.picWait.Margin = new System.Windows.Forms.Padding(0);
             this.picWait.Name = "picWait";

@@ -7,7 +7,7 @@ namespace ValtaDor
     using SftBRCC;
     using STUICore;
 
-    public class SftUsbDrive : UserControl
+    public class SftUsbDrive : sftDrive
     {
         [Description("Icon of the box")]
         private Image _icon = null;
@@ -69,12 +69,12 @@ namespace ValtaDor
             get { return _clickBoxFunction; }
             set { _clickBoxFunction = value; }
         }
-        public int DriveIndex
+        public override int DriveIndex
         {
             get { return _driveIndex; }
             set { _driveIndex = value; }
         }
-        public string DriveName
+        public override string DriveName
         {
             get { return _driveName; }
             set {
@@ -82,7 +82,7 @@ namespace ValtaDor
                 UpdateInfos();
             }
         }
-        public string DriveLetter
+        public override string DriveLetter
         {
             get { return _driveLetter; }
             set {
@@ -99,7 +99,7 @@ namespace ValtaDor
             }
         }
 
-        public bool Selected
+        public override bool Selected
         {
             get { return _selected; }
             set { 

@@ -37,7 +37,7 @@ namespace ValtaDor
             // 
             // animationBase1
             // 
-            this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.WaitForMedia;
+            this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.animationBase1.Location = new System.Drawing.Point(0, 48);
             this.animationBase1.Margin = new System.Windows.Forms.Padding(0);
             this.animationBase1.Name = "animationBase1";

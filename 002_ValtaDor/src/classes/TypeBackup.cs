@@ -1,0 +1,10 @@
+namespace ValtaDor.classes
+{
+    /// <summary>
+    /// Kind of a Backup (Backup.BackupType).
+    /// </summary>
+    public enum TypeBackup
+    {
+        Repository
+    }
+}

@@ -1,0 +1,14 @@
+using ValtaDor.classes;
+
+namespace ValtaDor
+{
+    /// <summary>
+    /// Implemented by the page that hosts a SystemBackupDisplayer: runs or edits its backup.
+    /// </summary>
+    public interface iProfileDisplayer
+    {
+        void BackupNow(Backup backup);
+
+        void Edit(Backup backup);
+    }
+}
