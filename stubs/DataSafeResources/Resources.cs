@@ -1,5 +1,4 @@
-// Stand-in for DataSafeResources.Resources, the image library of the outside resource assembly:
-// every image is a blank placeholder; the DPI is the screen's.
+// Stand-in for DataSafeResources.Resources (outside image library): blank placeholder images, the screen's DPI.
 using System;
 using System.Drawing;
 using System.Text.RegularExpressions;

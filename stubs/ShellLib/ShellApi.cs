@@ -1,5 +1,4 @@
-// Stand-in for ShellLib.ShellApi, the declarations of the Windows shell API: special folders come
-// from Environment, display names are carried as plain strings.
+// Stand-in for ShellLib.ShellApi (Windows shell API declarations): special folders from Environment.
 using System;
 using System.Text;
 

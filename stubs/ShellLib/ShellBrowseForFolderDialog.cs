@@ -1,5 +1,4 @@
-// Stand-in for ShellLib.ShellBrowseForFolderDialog, the Windows shell's folder browser: shows the
-// Windows Forms folder browser over the real file system.
+// Stand-in for ShellLib.ShellBrowseForFolderDialog (Windows shell folder browser): the Windows Forms one.
 using System;
 using System.Windows.Forms;
 

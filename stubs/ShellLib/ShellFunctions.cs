@@ -1,5 +1,4 @@
-// Stand-in for ShellLib.ShellFunctions, helpers over the Windows shell namespace: the desktop
-// folder is the file system, an item id (pidl) is a handle to the item's full path.
+// Stand-in for ShellLib.ShellFunctions (Windows shell namespace): the file system, a pidl is a handle to a path.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;

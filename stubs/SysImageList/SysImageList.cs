@@ -1,5 +1,4 @@
-// Stand-in for SysImageList, the wrapper of the Windows system image list: one blank icon per kind
-// of item (folder, drive, file extension, special folder), added on first use.
+// Stand-in for SysImageList (Windows system image list): one blank icon per kind of item, added on first use.
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;

@@ -1,5 +1,4 @@
-// Stand-in for Windows7.DesktopIntegration.Windows7Taskbar, the taskbar progress of Windows 7:
-// Linux has no taskbar progress, so the calls do nothing.
+// Stand-in for Windows7.DesktopIntegration.Windows7Taskbar (taskbar progress): Linux has none, calls do nothing.
 using System;
 
 namespace Windows7.DesktopIntegration
