@@ -1,13 +1,6 @@
-// Stand-in for STUICore.DrvInfo and DriveTypeEnum: one drive of the stand-in machine.
+// Stand-in for STUICore.DrvInfo: one drive of the stand-in machine.
 namespace STUICore
 {
-    public enum DriveTypeEnum
-    {
-        DRIVE_HARDDISK,
-        DRIVE_REMOVABLE,
-        DRIVE_INTDRIVE
-    }
-
     public class DrvInfo
     {
         public DrvInfo(string driveLetter, string driveName, string freeSpace, string totalSpace, string type)

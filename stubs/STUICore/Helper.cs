@@ -1,12 +1,30 @@
 // Stand-in for STUICore.Helper, the outside library's grab-bag of user settings and shell helpers.
+using System;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using SftBRCC;
 
 namespace STUICore
 {
     public class Helper
     {
+        private static bool firstLaunch = true;
+
         /// <summary>Drive of the last repository location; empty when none was recorded.</summary>
         public static string LastRepoLocationDrive { get; set; }
+
+        /// <summary>Name of the user the program runs for (last segment of the user path).</summary>
+        public static string UserName { get; set; }
+
+        /// <summary>True until the home page has been shown once in this run.</summary>
+        public static bool FirstLaunch
+        {
+            get { return firstLaunch; }
+            set { firstLaunch = value; }
+        }
 
         /// <summary>Display name of a path (Windows shows localised names of special folders).</summary>
         public static string GetTranslatedPath(object path)
@@ -14,6 +32,38 @@ namespace STUICore
             string p = path as string ?? path.ToString();
             string name = Path.GetFileName(p.TrimEnd('/', '\\'));
             return string.IsNullOrEmpty(name) ? p : name;
+        }
+
+        /// <summary>Sets the program's user interface language to the one of the user's session.</summary>
+        public static void SetMUILanguage()
+        {
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.InstalledUICulture;
+        }
+
+        /// <summary>Language of the labels, e.g. "en-US".</summary>
+        public static string getLggLocale(BRCCHandlerBase brccHandler, LabelTool labelTool)
+        {
+            return brccHandler.getLCIDLanguage(brccHandler.getUserLanguage());
+        }
+
+        /// <summary>Opens the help of the given language (Help/&lt;locale&gt;/index.html in the program's folder) when it is installed.</summary>
+        public static void LaunchDataSafeHelp(string locale, Control owner)
+        {
+            string help = Path.Combine(PathHelper.GetInstallationPath(), "Help", locale, "index.html");
+            UILoger.Log("LaunchDataSafeHelp " + help);
+            if (File.Exists(help))
+                Process.Start(help);
+        }
+
+        /// <summary>Licence key of the installation; none is stored on this machine.</summary>
+        public static string GetKey1()
+        {
+            return string.Empty;
+        }
+
+        public static string getComputerName()
+        {
+            return Environment.MachineName;
         }
     }
 }
