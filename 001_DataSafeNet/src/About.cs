@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using BRCC = SyrevanBRCC;
+using BRCC = SftBRCC;
 using Helper = STUICore.Helper;
 using ValtaDor;
 using Resources = DataSafeResources.Resources;
@@ -13,20 +13,20 @@ namespace DataSafe.Net
 {
     public class About : Form
     {
-        SyrevanBRCC.BRCCHandlerBase m_BRCCHandler;
+        SftBRCC.BRCCHandlerBase m_BRCCHandler;
         private int maxTry = 5;
         private int tryTimes;
         private BRCC.LabelTool labelTool;
 
         private System.ComponentModel.IContainer components = null;
-        private ValtaDor.syrevanLabel TxtVersion;
-        private ValtaDor.syrevanLabel TxtNumLic;
+        private ValtaDor.sftLabel TxtVersion;
+        private ValtaDor.sftLabel TxtNumLic;
         private System.ComponentModel.BackgroundWorker upgradeKeyWrkr;
-        private ValtaDor.syrevanLabel txtCopyright;
+        private ValtaDor.sftLabel txtCopyright;
         private System.Windows.Forms.FlowLayoutPanel paneLicence;
         private System.Windows.Forms.PictureBox pctBackground;
 
-        public About(BRCC.LabelTool labelTool, SyrevanBRCC.BRCCHandlerBase m_BRCCHandler)
+        public About(BRCC.LabelTool labelTool, SftBRCC.BRCCHandlerBase m_BRCCHandler)
         {
             this.labelTool = labelTool;
             this.m_BRCCHandler = m_BRCCHandler;
@@ -145,10 +145,10 @@ namespace DataSafe.Net
         {
             this.upgradeKeyWrkr = new System.ComponentModel.BackgroundWorker();
             this.paneLicence = new System.Windows.Forms.FlowLayoutPanel();
-            this.TxtNumLic = new ValtaDor.syrevanLabel();
+            this.TxtNumLic = new ValtaDor.sftLabel();
             this.pctBackground = new System.Windows.Forms.PictureBox();
-            this.txtCopyright = new ValtaDor.syrevanLabel();
-            this.TxtVersion = new ValtaDor.syrevanLabel();
+            this.txtCopyright = new ValtaDor.sftLabel();
+            this.TxtVersion = new ValtaDor.sftLabel();
             this.paneLicence.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pctBackground)).BeginInit();
             this.SuspendLayout();

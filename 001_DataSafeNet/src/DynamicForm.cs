@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using STUICore;
 using DataSafeHelp;
-using ValtaDor.Common;
+using static ValtaDor.Common;
 using ValtaDor;
-using BRCC = SyrevanBRCC;
+using BRCC = SftBRCC;
 
 namespace DataSafe.Net
 {
@@ -17,7 +17,7 @@ namespace DataSafe.Net
     {
 
         private IContainer components;
-        private syrevanLabel lblFormName;
+        private sftLabel lblFormName;
 
         #region Variables
         public FlowManager m_FlowManager;
@@ -41,7 +41,7 @@ namespace DataSafe.Net
 
         private void InitializeComponent()
         {
-            this.lblFormName = new ValtaDor.syrevanLabel();
+            this.lblFormName = new ValtaDor.sftLabel();
             this.SuspendLayout();
             // 
             // lblFormName

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DataSafe.Net.Flow;
 
 using STUICore;
-using SyrevanBRCC;
+using SftBRCC;
 using ValtaDor;
 
 using System.Threading;
@@ -13,7 +13,6 @@ using System.Diagnostics;
 
 
 using System.Reflection;
-using DataSafe.Net.Properties;
 using STUICore.Burning;
 
 

@@ -575,7 +575,7 @@ namespace DataSafe.Net
             }
             catch (Exception)
             {
-                STEventLog.EventLogWriter.WriteEventLog("ReadConfigFile", EventLogEntryType.Error);
+                STUICore.STEventLog.EventLogWriter.WriteEventLog("ReadConfigFile", EventLogEntryType.Error);
                 IsFileLoaded = false;
                 return false;
             }

@@ -250,7 +250,7 @@ namespace DataSafe.Net
 
         private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
-            Helper.LaunchDataSafeHelp(DataSafe.Net.Helper.getLggLocale(this.m_FlowManager.m_BRCCHandler, this.m_FlowManager.m_LabelTool), (Control)this.m_FlowManager.m_DynamicForm);
+            Helper.LaunchDataSafeHelp(STUICore.Helper.getLggLocale(this.m_FlowManager.m_BRCCHandler, this.m_FlowManager.m_LabelTool), (Control)this.m_FlowManager.m_DynamicForm);
         }
 
         public void EnableDisable(bool enab)

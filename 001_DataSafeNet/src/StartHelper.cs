@@ -230,7 +230,7 @@ namespace DataSafe.Net
             if (startInfo == null || startInfo.UserPath.Trim().Length == 0)
             {
                 // muss von Startfenster gestartet sein - DSLauncher.exe aufrufen
-                STEventLog.EventLogWriter.WriteEventLog("datasafe.exe directly launched. please launch dsLauncher.exe");
+                STUICore.STEventLog.EventLogWriter.WriteEventLog("datasafe.exe directly launched. please launch dsLauncher.exe");
                 return false;
             }
 
@@ -793,7 +793,7 @@ namespace DataSafe.Net
 
             if (frmConf.IsValidFile == false)
             {
-                STEventLog.EventLogWriter.WriteEventLog("Config file invalid, check app.config file",
+                STUICore.STEventLog.EventLogWriter.WriteEventLog("Config file invalid, check app.config file",
                    EventLogEntryType.Error);
                 return false;
             }
@@ -805,14 +805,14 @@ namespace DataSafe.Net
 
             if (frmConf.IsFileLoaded == false)
             {
-                STEventLog.EventLogWriter.WriteEventLog("Config file content invalid",
+                STUICore.STEventLog.EventLogWriter.WriteEventLog("Config file content invalid",
                     EventLogEntryType.Error);
                 return false;
             }
 
             if (frmConf.ComponentRegistered == false)
             {
-                STEventLog.EventLogWriter.WriteEventLog("Error during Component registration, please check configFile",
+                STUICore.STEventLog.EventLogWriter.WriteEventLog("Error during Component registration, please check configFile",
                     EventLogEntryType.Error);
                 return false;
             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using DataSafe.Net.BusinessClasses.DataSafeBackup;
 using DataSafe.Net.BusinessClasses.Misc;
 using DataSafeResources;
 using ValtaDor;
@@ -313,12 +312,12 @@ namespace DataSafe.Net.Flow
 			{
 				UILoger.Log("About to display repo drive info");
 				UILoger.Log("m_ContentHandler.SystemBackup.CurrentRepoLocation.Type: " + this.m_ContentHandler.SystemBackup.CurrentRepoLocation.Type);
-				this.SBD.RepoOnUP = (this.m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.USBDrive);
+				this.SBD.RepoOnUP = (this.m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.DRIVE_REMOVABLE);
 				this.SBD.VolumeLetter = this.m_ContentHandler.SystemBackup.CurrentRepoLocation.DriveLetter;
 				this.SBD.setSpaceInfo(repoAvailableDiskSpace - repoDiskSpace, repoAvailableDiskSpace);
 				this.SBD.AllInfoNeeded = true;
 				this.SBD.RenderProfile();
-				this._fsbDisp.RepoOnUP = (this.m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.USBDrive);
+				this._fsbDisp.RepoOnUP = (this.m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.DRIVE_REMOVABLE);
 				this._fsbDisp.VolumeLetter = this.m_ContentHandler.SystemBackup.CurrentRepoLocation.DriveLetter;
 				this._fsbDisp.SetSpaceInfo(repoAvailableDiskSpace - repoDiskSpace, repoAvailableDiskSpace);
 				this._fsbDisp.DriveInfo = this.m_ContentHandler.SystemBackup.CurrentRepoLocation;

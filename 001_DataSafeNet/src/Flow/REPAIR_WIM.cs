@@ -299,7 +299,7 @@ namespace DataSafe.Net.Flow
 			// 
 			// picWaiting
 			// 
-			this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Clockwise;
+			this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
 			this.picWaiting.Location = new System.Drawing.Point(243, 45);
 			this.picWaiting.Margin = new System.Windows.Forms.Padding(4);
 			this.picWaiting.Name = "picWaiting";
