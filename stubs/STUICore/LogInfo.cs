@@ -67,5 +67,6 @@ namespace STUICore
         public DrvInfo Location { get; set; }
         public ExclusionRules ExclusionRules { get; set; }
         public BackupSchedulerInfo SchedulerInfo { get; set; }
+        public FileBackupProfile FfbProfile { get; set; }
     }
 }

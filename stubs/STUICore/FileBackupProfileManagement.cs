@@ -1,0 +1,50 @@
+// Stand-in for STUICore.FileBackupProfileManagement: the file backup profiles, one XML file per profile
+// in the user's AppData\local\Garrolia\Profiles.
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace STUICore
+{
+    public class FileBackupProfileManagement
+    {
+        private static readonly XmlSerializer serializer = new XmlSerializer(typeof(FileBackupProfile));
+
+        public static List<FileBackupProfile> LoadProfiles()
+        {
+            List<FileBackupProfile> profiles = new List<FileBackupProfile>();
+            if (Directory.Exists(ProfilesFolder()))
+                foreach (string file in Directory.GetFiles(ProfilesFolder(), "*.xml"))
+                    using (FileStream stream = File.OpenRead(file))
+                        profiles.Add((FileBackupProfile)serializer.Deserialize(stream));
+            return profiles;
+        }
+
+        public static bool isProfilesExist()
+        {
+            return LoadProfiles().Count > 0;
+        }
+
+        public static string getProfileFullPath(FileBackupProfile profile)
+        {
+            return Path.Combine(ProfilesFolder(), profile.Name + ".xml");
+        }
+
+        public static void saveProfile(FileBackupProfile profile)
+        {
+            Directory.CreateDirectory(ProfilesFolder());
+            using (FileStream stream = File.Create(getProfileFullPath(profile)))
+                serializer.Serialize(stream, profile);
+        }
+
+        public static void deleteProfile(FileBackupProfile profile)
+        {
+            File.Delete(getProfileFullPath(profile));
+        }
+
+        private static string ProfilesFolder()
+        {
+            return Path.Combine(PathHelper.GetUserPath(), "AppData", "local", "Garrolia", "Profiles");
+        }
+    }
+}
