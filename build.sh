@@ -3,5 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build DataSafe.slnx -nologo -v:q
+# The kernel32 stand-in (stubs/native) beside DataSafe.exe, for the program and for the tests.
+for dir in build/bin build/tests; do
+  gcc -shared -fPIC -O2 -o "$dir/libkernel32.so" stubs/native/kernel32.c
+done
 export MONO_IOMAP=all
-xvfb-run -a mono build/tests/xunit.console.exe build/tests/DataSafe.Tests.dll -parallel none "$@"
+xvfb-run -a mono build/tests/xunit.console.exe build/tests/DataSafe.Tests.dll -parallel none -noshadow "$@"
