@@ -10,7 +10,7 @@ namespace DataSafeHelp
     public class HelpManager
     {
         private readonly Dictionary<string, string> texts = new Dictionary<string, string>();
-        private readonly ToolTip toolTip = new ToolTip();
+        private ToolTip toolTip;
 
         public HelpManager(string helpFile, Control form, string language)
         {
@@ -26,8 +26,11 @@ namespace DataSafeHelp
         public void ContextHelp(Control control)
         {
             string text;
-            if (control != null && texts.TryGetValue(control.Name, out text))
-                toolTip.Show(text, control, 0, control.Height, 5000);
+            if (control == null || !texts.TryGetValue(control.Name, out text))
+                return;
+            if (toolTip == null)
+                toolTip = new ToolTip();
+            toolTip.Show(text, control, 0, control.Height, 5000);
         }
     }
 }
