@@ -1,7 +1,6 @@
 // Stand-in for STUICore.RMCSetInfoHandler: the recovery media records in the flag file on the recovery
 // partition (lines "Rmc=<sets>;<yyyy-MM-dd HH:mm:ss>" and "AppDrive=<sets>;<date>").
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using SftBRCC;
 
