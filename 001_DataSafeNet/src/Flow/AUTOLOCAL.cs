@@ -6,12 +6,9 @@ using STUICore;
 using Windows7.DesktopIntegration;
 using DataSafe.Net.BusinessClasses.Misc;
 using System.Configuration;
-using SyrevanBRCCLib;
 using DataSafe.Net;
 using STUICore.STEventLog;
 using DataSafe.Net.Flow;
-using DataSafe.Net.BusinessClasses;
-using STUICore.Shared;
 
 namespace DataSafe.Net.Flow
 {
@@ -25,7 +22,7 @@ namespace DataSafe.Net.Flow
         private QuotasHandler _qh;
         private bool _processCanceled;
         private string _repoLocation;
-        private List<SyrevanTask> _tasks;
+        private List<SftTask> _tasks;
         private LogInfo _log2Save;
         private FsbType _fsbType;
         private STUICore.DrvInfo _currentRepoLocation;
@@ -33,14 +30,14 @@ namespace DataSafe.Net.Flow
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.FlowLayoutPanel paneTitle;
-        private syrevanLabel lblTitle;
-        private syrevanButtonBar paneBtn;
-        private syrevanButton btnCancel;
+        private sftLabel lblTitle;
+        private sftButtonBar paneBtn;
+        private sftButton btnCancel;
         private System.Windows.Forms.FlowLayoutPanel paneErrorIndexation;
         private System.Windows.Forms.PictureBox picError;
-        private syrevanLabel lblError;
-        private SyrevanTasksDisplayer taskDisp;
-        private syrevanButton btnFinish;
+        private sftLabel lblError;
+        private SftTasksDisplayer taskDisp;
+        private sftButton btnFinish;
         private System.Windows.Forms.TableLayoutPanel tlpGeneral;
         private System.Windows.Forms.Panel paneBody;
 
@@ -64,8 +61,8 @@ namespace DataSafe.Net.Flow
 			btnCancel.Visible = true;
 			btnFinish.Visible = false;
 			picError.Image = DataSafeResources.Resources.GetImage(DataSafeResources.ResourceIDs.ERROR);
-			_tasks = new List<SyrevanTask>();
-            _tasks.Add(SyrevanTasksDisplayer.MAKE_TASK(m_LabelTool.getLabel("IDS_BKP_326")));
+			_tasks = new List<SftTask>();
+            _tasks.Add(SftTasksDisplayer.MAKE_TASK(m_LabelTool.getLabel("IDS_BKP_326")));
             renameControlHelper.changeNameControl("Verify", _tasks[_tasks.Count - 1]);
             this.taskDisp.Tasks = _tasks;
             foreach (System.Windows.Forms.Control control in this.taskDisp.ProgressBar.Controls)
@@ -77,7 +74,7 @@ namespace DataSafe.Net.Flow
             this.UpdateProgressBar(25);
             if (this.taskDisp.CurrentTask != null)
             {
-                this.taskDisp.CurrentTask.State = SyrevanTask.TaskState.Processing;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             }
 			// This stays disabled until the backup reports at least 10%.
 			btnCancel.Enabled = false;
@@ -218,7 +215,7 @@ namespace DataSafe.Net.Flow
             }
             else
             {
-                DisplayMessage(SyrevanProcessResult.ResultState.Cancelled, m_LabelTool.getLabel("IDS_BKP_279"));
+                DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_BKP_279"));
                 m_FlowManager.m_HostForm.SetTrackBar(Windows7Taskbar.ThumbnailProgressState.Error, 100);
             }
         }
@@ -230,7 +227,7 @@ namespace DataSafe.Net.Flow
         {
             int nbFilesOfLatestRepo = _lbh.GetNbFilesOfLatestRepo();
             UILoger.Log("lbh.GetNbFilesOfLatestREPO() return " + nbFilesOfLatestRepo);
-            _log2Save.Type = LogInfo.LogType.OK;
+            _log2Save.Type = LogInfo.LogType.INFO;
             // The message is the formatted label, a pipe, and the OS name. For example, with 1200
             // files the label's {0} becomes 1200, and the OS name follows after "|".
             _log2Save.Message = String.Format("{0}|{1}", String.Format(m_LabelTool.getLabel("IDS_BKP_230"), nbFilesOfLatestRepo), EnvironmentHelper.GetOSName());
@@ -275,9 +272,9 @@ namespace DataSafe.Net.Flow
             {
                 if (isRepoMovable)
                 {
-                    taskDisp.insertTask(SyrevanTasksDisplayer.MAKE_TASK(m_LabelTool.getLabel("IDS_BKP_351")));
+                    taskDisp.insertTask(SftTasksDisplayer.MAKE_TASK(m_LabelTool.getLabel("IDS_BKP_351")));
                 }
-                taskDisp.insertTask(SyrevanTasksDisplayer.MAKE_TASK(m_LabelTool.getLabel("IDS_BKP_321")));
+                taskDisp.insertTask(SftTasksDisplayer.MAKE_TASK(m_LabelTool.getLabel("IDS_BKP_321")));
                 renameControlHelper.changeNameControl("Updateformoving", taskDisp.Controls[taskDisp.Controls.Count - 1]);
                 // This finishes "Verify", starts the first inserted task and resets the bar to 0.
                 ValidateTaskAndGoNext();
@@ -317,7 +314,7 @@ namespace DataSafe.Net.Flow
             LogInfo log = new LogInfo()
             {
                 ComponentId = LogInfo.Component.SYSTEM,
-                Type = LogInfo.LogType.OK,
+                Type = LogInfo.LogType.INFO,
                 Message = "",
                 Location = cdi
             };
@@ -335,7 +332,7 @@ namespace DataSafe.Net.Flow
             string labelString = "IDS_BKP_222";
             switch (moveRepoChainErrorType)
             {
-                case LocalBackupHandler.MoveRepoChainErrorType.NOT_ENOUGH_SPACE:
+                case LocalBackupHandler.MoveRepoChainErrorType.MoveRepoChainErrorNoSpaceOnDestination:
                     labelString = "IDS_BKP_221";
                     // When no repository exists yet this is the first backup, so the message meant
                     // for that case is used.
@@ -347,14 +344,14 @@ namespace DataSafe.Net.Flow
                     // BackupFailed does it the other way round.
                     CheckQuotaOnNotEnoughSpaceError();
                     break;
-                case LocalBackupHandler.MoveRepoChainErrorType.COPY_ERROR:
+                case LocalBackupHandler.MoveRepoChainErrorType.MoveRepoChainErrorFilesMissingOnSource:
                     labelString = "IDS_BKP_222";
                     break;
                 case LocalBackupHandler.MoveRepoChainErrorType.DISK_DISAPPEARED:
                     labelString = "IDS_BKP_335";
                     break;
             }
-            DisplayMessage(SyrevanProcessResult.ResultState.Cancelled, m_LabelTool.getLabel(labelString));
+            DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel(labelString));
         }
 
         /// <summary>
@@ -374,17 +371,17 @@ namespace DataSafe.Net.Flow
                     {
                         labelString = "IDS_BKP_336";
                     }
-                    DisplayMessage(SyrevanProcessResult.ResultState.Cancelled, m_LabelTool.getLabel(labelString));
+                    DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel(labelString));
                     CheckQuotaOnNotEnoughSpaceError();
                     break;
                 case LocalBackupHandler.BackupErrorType.BACKUPCORE_DID_NOT_START:
-                    DisplayMessage(SyrevanProcessResult.ResultState.Cancelled, m_LabelTool.getLabel("IDS_BKP_222"));
+                    DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_BKP_222"));
                     break;
                 case LocalBackupHandler.BackupErrorType.HASH_INDEX_FILE_MISSING:
-                    DisplayMessage(SyrevanProcessResult.ResultState.Cancelled, m_LabelTool.getLabel("IDS_BKP_350"));
+                    DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_BKP_350"));
                     break;
                 case LocalBackupHandler.BackupErrorType.DISK_DISAPPEARED:
-                    DisplayMessage(SyrevanProcessResult.ResultState.Cancelled, m_LabelTool.getLabel("IDS_BKP_135"));
+                    DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_BKP_135"));
                     break;
                 // An indexation error does not end the process or write a result. The panel is
                 // shown and the event log entry written only the first time this error arrives.
@@ -405,7 +402,7 @@ namespace DataSafe.Net.Flow
         {
             // On a USB drive the user gets the quota popup. On other drives only a scheduled run
             // checks quotas again, and passing that check exits the application.
-            if (m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.USB)
+            if (m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.DRIVE_REMOVABLE)
             {
                 QuotasResponseHandler qrh = new QuotasResponseHandler(this, _lbh);
                 qrh.displayQuotaPopupUsb();
@@ -432,10 +429,10 @@ namespace DataSafe.Net.Flow
                 sw.updateOOBE("0");
             }
             UpdateProgressBar(100);
-            DisplayMessage(SyrevanProcessResult.ResultState.OK, m_LabelTool.getLabel("IDS_BKP_129"));
+            DisplayMessage(SftProcessResult.ResultState.Success, m_LabelTool.getLabel("IDS_BKP_129"));
             Helper.CleanLastRepoLocationDrive();
             // Quotas are checked again after a successful backup only on fixed drives.
-            if (m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.FIXED)
+            if (m_ContentHandler.SystemBackup.CurrentRepoLocation.Type == DriveTypeEnum.DRIVE_HARDDISK)
             {
                 CheckForQuotas(false);
             }
@@ -483,12 +480,12 @@ namespace DataSafe.Net.Flow
         {
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SyrevanTask.TaskState.Terminated;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
-            SyrevanTask nextTask = taskDisp.NextTask();
+            SftTask nextTask = taskDisp.NextTask();
             if (nextTask != null)
             {
-                nextTask.State = SyrevanTask.TaskState.Processing;
+                nextTask.State = SftTask.TaskState.Progress;
             }
             // Each new step starts its bar from 0.
             UpdateProgressBar(0);
@@ -499,14 +496,14 @@ namespace DataSafe.Net.Flow
         /// </summary>
         /// <param name="state">Result of the process</param>
         /// <param name="message">Information message</param>
-		private void DisplayMessage(SyrevanProcessResult.ResultState state, string message)
+		private void DisplayMessage(SftProcessResult.ResultState state, string message)
 		{
 			this.Cursor = System.Windows.Forms.Cursors.Default;
 			taskDisp.ProcessResult.Result = state;
 			taskDisp.ProcessResult.ResultMessage = message;
 			// DisplayMessage is where every final result is logged and the process ends. Only an
 			// OK result stamps the dashboard with the current time and backup type.
-			if (state == SyrevanProcessResult.ResultState.OK)
+			if (state == SftProcessResult.ResultState.Success)
 			{
 				LogEndOkStatus();
 				DashBoardInfo info = DashBoardInfoHandler.GetDashBoardInfo();
@@ -515,7 +512,7 @@ namespace DataSafe.Net.Flow
 				DashBoardInfoHandler.SaveDashBoardInfo(info);
 				if (this.taskDisp.CurrentTask != null)
 				{
-					this.taskDisp.CurrentTask.State = SyrevanTask.TaskState.Terminated;
+					this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
 				}
 			}
 			else
@@ -523,7 +520,7 @@ namespace DataSafe.Net.Flow
 				LogEndErrorStatus();                
 				if (this.taskDisp.CurrentTask != null)
 				{
-					this.taskDisp.CurrentTask.State = SyrevanTask.TaskState.Error;
+					this.taskDisp.CurrentTask.State = SftTask.TaskState.Error;
                 }                
 			}
 			EndProcess();
@@ -649,14 +646,14 @@ namespace DataSafe.Net.Flow
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AUTOLOCAL));
             this.paneTitle = new System.Windows.Forms.FlowLayoutPanel();
-            this.lblTitle = new syrevanLabel();
+            this.lblTitle = new sftLabel();
             this.paneErrorIndexation = new System.Windows.Forms.FlowLayoutPanel();
             this.picError = new System.Windows.Forms.PictureBox();
-            this.lblError = new syrevanLabel();
-            this.paneBtn = new syrevanButtonBar();
-            this.btnCancel = new syrevanButton();
-            this.btnFinish = new syrevanButton();
-            this.taskDisp = new SyrevanTasksDisplayer();
+            this.lblError = new sftLabel();
+            this.paneBtn = new sftButtonBar();
+            this.btnCancel = new sftButton();
+            this.btnFinish = new sftButton();
+            this.taskDisp = new SftTasksDisplayer();
             this.tlpGeneral = new System.Windows.Forms.TableLayoutPanel();
             this.paneBody = new System.Windows.Forms.Panel();
             this.paneTitle.SuspendLayout();
@@ -749,7 +746,7 @@ namespace DataSafe.Net.Flow
             this.btnCancel.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(100, 32);
-            this.btnCancel.StyleName = "syrevanButtonBar";
+            this.btnCancel.StyleName = "sftButtonBar";
             this.btnCancel.TabIndex = 1;
             this.btnCancel.TabStop = false;
             this.btnCancel.Text = "Cancel";
@@ -766,7 +763,7 @@ namespace DataSafe.Net.Flow
             this.btnFinish.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(100, 32);
-            this.btnFinish.StyleName = "syrevanButtonBar";
+            this.btnFinish.StyleName = "sftButtonBar";
             this.btnFinish.TabIndex = 0;
             this.btnFinish.TabStop = false;
             this.btnFinish.Text = "Finish";

@@ -305,7 +305,7 @@ namespace DataSafe.Net.Flow
 
       // Looks at the last control added; with no drives that is the optical label. Overwide
       // controls are capped to 500 pixels only at normal DPI.
-      if (this.flowDrives.Controls[this.flowDrives.Controls.Count - 1].Width > this.flowDrives.Width && Resources.CurrentDPI == Resources.DPIEnum.DPINormal)
+      if (this.flowDrives.Controls[this.flowDrives.Controls.Count - 1].Width > this.flowDrives.Width && Resources.CurrentDPI == Resources.DPIEnum.Normal)
       {
           this.flowDrives.Controls[this.flowDrives.Controls.Count - 1].Width = 500;
       }
@@ -328,7 +328,7 @@ namespace DataSafe.Net.Flow
         for (int i = 1; i < drvInfos.Count; i++)
         {
           this.flowDrives.Controls.Add(this.MakeUiHardDrive(drvInfos[i], false));
-          if (this.flowDrives.Controls[this.flowDrives.Controls.Count - 1].Width > this.flowDrives.Width && Resources.CurrentDPI == Resources.DPIEnum.DPINormal)
+          if (this.flowDrives.Controls[this.flowDrives.Controls.Count - 1].Width > this.flowDrives.Width && Resources.CurrentDPI == Resources.DPIEnum.Normal)
           {
               this.flowDrives.Controls[this.flowDrives.Controls.Count - 1].Width = 500;
           }
@@ -441,8 +441,8 @@ namespace DataSafe.Net.Flow
     {
       // Both device notifications are unregistered before leaving so this screen stops receiving
       // them.
-      this.m_BRCCHandler.Unregister(this, (ushort)BRCCId.DismountedVolume);
-      this.m_BRCCHandler.Unregister(this, (ushort)BRCCId.DeviceAddedRemoved);
+      this.m_BRCCHandler.Unregister(this, (ushort)26);
+      this.m_BRCCHandler.Unregister(this, (ushort)0);
       this.GotoCancel();
     }
 
@@ -539,8 +539,8 @@ namespace DataSafe.Net.Flow
     /// <param name="e">Generic argument.</param>
     private void BtnCancelClick(object sender, EventArgs e)
     {
-      this.m_BRCCHandler.Unregister(this, (ushort)BRCCId.DismountedVolume);
-      this.m_BRCCHandler.Unregister(this, (ushort)BRCCId.DeviceAddedRemoved);
+      this.m_BRCCHandler.Unregister(this, (ushort)26);
+      this.m_BRCCHandler.Unregister(this, (ushort)0);
       this.m_FlowManager.GotoCancel();
     }
 

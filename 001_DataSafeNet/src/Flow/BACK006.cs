@@ -134,7 +134,7 @@ namespace DataSafe.Net.Flow
             LogInfo log = new LogInfo()
             {
                 ComponentId = LogInfo.Component.CMPT_FSBR,
-                Type = LogInfo.LogType.TYPE_I,
+                Type = LogInfo.LogType.INFO,
                 // Full system backup was moved
                 Message = ""
             };
@@ -150,7 +150,7 @@ namespace DataSafe.Net.Flow
             LogInfo log = new LogInfo()
             {
                 ComponentId = LogInfo.Component.CMPT_FSBR,
-                Type = LogInfo.LogType.TYPE_E,
+                Type = LogInfo.LogType.ERROR,
                 Message = "",
                 Data = "",
             };
@@ -231,9 +231,9 @@ namespace DataSafe.Net.Flow
             LogErrorMovedFullSystemBackup();
             // unregister copy thread messages
             this.m_BRCCHandler.Unregister(this._lbh,
-                                          (ushort)BrccMessageType.SFTBRCC_TSK_MOVE_FSB);
+                                          (ushort)26);
             this.m_BRCCHandler.Unregister(this._lbh,
-                                          (ushort)BrccMessageType.SFTBRCC_TSK_FSB_BY_REPO);
+                                          (ushort)0);
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
             // IsProcessRunning is left true on this path; BACK016 clears it when it shows the

@@ -12,7 +12,6 @@ using ValtaDor;
 
 using DataSafe.Net.BusinessClasses.Misc;
 using DataSafe.Net;
-using DataSafe.Utils;
 namespace DataSafe.Net.Flow
 {
 	[ToolboxItem(false)]

@@ -1,6 +1,5 @@
 namespace DataSafe.Net.Flow
 {
-    [global::System.ComponentModel.ToolboxItem(false)]
     partial class BACK008
     {
         /// <summary>

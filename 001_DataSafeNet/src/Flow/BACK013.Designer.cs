@@ -354,7 +354,7 @@ namespace DataSafe.Net.Flow
             this.roundContainerExclusions.Controls.Add(this.tblPaneExclusions);
             this.roundContainerExclusions.CornerColor = System.Drawing.Color.White;
             this.roundContainerExclusions.FocusedFunc = null;
-            this.roundContainerExclusions.FocusType = ValtaDor.roundContainer.FocusTypeEnum.NoFocused;
+            this.roundContainerExclusions.FocusType = ValtaDor.roundContainer.FocusTypeEnum.None;
             this.roundContainerExclusions.IsFocused = false;
             this.roundContainerExclusions.LineFocusColor = System.Drawing.Color.Empty;
             this.roundContainerExclusions.Location = new System.Drawing.Point(0, 0);
@@ -546,7 +546,7 @@ namespace DataSafe.Net.Flow
             this.roundContainerSize.Controls.Add(this.tblPaneSize);
             this.roundContainerSize.CornerColor = System.Drawing.Color.White;
             this.roundContainerSize.FocusedFunc = null;
-            this.roundContainerSize.FocusType = ValtaDor.roundContainer.FocusTypeEnum.NoFocused;
+            this.roundContainerSize.FocusType = ValtaDor.roundContainer.FocusTypeEnum.None;
             this.roundContainerSize.IsFocused = false;
             this.roundContainerSize.LineFocusColor = System.Drawing.Color.Empty;
             this.roundContainerSize.Location = new System.Drawing.Point(15, 35);
@@ -609,7 +609,7 @@ namespace DataSafe.Net.Flow
             this.roundContainer1.Controls.Add(this.tableLayoutPanel2);
             this.roundContainer1.CornerColor = System.Drawing.Color.White;
             this.roundContainer1.FocusedFunc = null;
-            this.roundContainer1.FocusType = ValtaDor.roundContainer.FocusTypeEnum.NoFocused;
+            this.roundContainer1.FocusType = ValtaDor.roundContainer.FocusTypeEnum.None;
             this.roundContainer1.IsFocused = false;
             this.roundContainer1.LineFocusColor = System.Drawing.Color.Empty;
             this.roundContainer1.Location = new System.Drawing.Point(0, 1);

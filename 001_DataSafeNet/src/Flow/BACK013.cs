@@ -8,7 +8,7 @@ namespace DataSafe.Net.Flow
     /// FileType and/or size to exclude. During imaging.
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
-    public partial class BACK013 : DataSafe.Net.Flow.DynamicForm
+    public partial class BACK013 : DynamicForm
     {
         /// <summary>
         /// Slider position used when no valid saved size exists. It must stay between
@@ -23,7 +23,7 @@ namespace DataSafe.Net.Flow
             InitializeComponent();
         }
 
-        public BACK013(DataSafe.Net.Flow.FlowManager flowManager)
+        public BACK013(FlowManager flowManager)
         {
 
             m_FlowManager = flowManager;
