@@ -9,10 +9,10 @@ namespace STUICore
         public int Type { get; set; } = -1;
 
         /// <summary>Weekday 1 (Monday) to 7, or day of the month 1 to 28; "0" for daily.</summary>
-        public string Day { get; set; } = "0";
+        public string Day { get; set; } = "1";
 
         /// <summary>Time of day as "HHmm".</summary>
-        public string Hour { get; set; } = "0000";
+        public string Hour { get; set; } = "1200";
 
         public int Priority { get; set; }
 

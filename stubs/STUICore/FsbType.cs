@@ -1,9 +1,9 @@
-// Stand-in for STUICore.FsbType: how a system backup was started (by the user, or by the schedule).
+// Stand-in for STUICore.FsbType: how a system backup was started (by the user: FSB_TYPE_UNKNOWN, or by the schedule).
 namespace STUICore
 {
     public enum FsbType
     {
-        FSB,
+        FSB_TYPE_UNKNOWN,
         SCHEDULE
     }
 }

@@ -1,14 +1,13 @@
-// Stand-in for STUICore.LocalBackupHandler, the full-system-backup (FSB) client of the backup
-// service: sends the commands to the service stand-in (SftBRCC/Service/BackupCommands.cs) and hands
-// its answers to the page's callbacks on the page's thread.
+// Stand-in for STUICore.LocalBackupHandler, the system backup's (FSB) client of the backup service:
+// sends its commands to the service stand-in (SftBRCC/Service/BackupCommands.cs) and hands the answers
+// (events on message id 26) to the page's callbacks.
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using SftBRCC;
 
 namespace STUICore
 {
-    public class LocalBackupHandler
+    public class LocalBackupHandler : iBRCCCallBackAbonne
     {
         public enum MoveRepoChainErrorType
         {
@@ -49,14 +48,17 @@ namespace STUICore
         public string OobeMsg;
         public TaskPriority TaskPriority;
 
-        private readonly BRCCHandlerBase m_BRCCHandler;
-        private readonly SynchronizationContext context;
+        /// <summary>Message id of the service's answers, and their event codes.</summary>
+        internal const ushort MESSAGE_ID = 26;
+        internal const uint FSB_LOCATION = 700, FSB_LOCATIONS = 701, FSB_MOVABLE = 702, FSB_MOVE_PROGRESS = 703, FSB_MOVE_END = 704,
+            FSB_MOVE_ERROR = 705, FSB_BACKUP_SIZE = 706, FSB_BACKUP_FILE = 707, FSB_BACKUP_PROGRESS = 708, FSB_BACKUP_DONE = 709, FSB_BACKUP_FAILED = 710;
+
+        private readonly BRCCHandlerBase brccHandler;
         private ExclusionRules exclusions = new ExclusionRules();
 
         public LocalBackupHandler(BRCCHandlerBase brccHandler)
         {
-            m_BRCCHandler = brccHandler;
-            context = SynchronizationContext.Current ?? new SynchronizationContext();
+            this.brccHandler = brccHandler;
         }
 
         /// <summary>Whether a drive holds a repository of this computer.</summary>
@@ -65,33 +67,34 @@ namespace STUICore
             return RepoTools.ReadList(drive.DriveLetter).Count > 0;
         }
 
-        /// <summary>Puts an old repository found on a drive aside (folder renamed with the date).</summary>
+        /// <summary>Puts an old repository found on a drive aside (its folder renamed with the date).</summary>
         public static void RenameOldRepoChainOnDrive(DrvInfo drive)
         {
-            string repo = RepoTools.Native(RepoTools.RepoPath(drive.DriveLetter));
+            string repo = RepoTools.RepoPath(drive.DriveLetter);
             System.IO.Directory.Move(repo, repo + ".old-" + DateTime.Now.ToString("yyyyMMddHHmmss"));
         }
 
+        /// <summary>The drives a repository can go to, the repository's drive first (GetAvailableLocationsDoneFunc).</summary>
         public void GetAvailableFsbLocation()
         {
-            Send(BackupCommands.AvailableLocations, false);
+            Send("FSB_GET_AVAILABLE_LOCATIONS", false);
         }
 
-        /// <summary>The repository drive; a handler that follows moves (MoveIsRepoMovableFunc) first gets a pending move done.</summary>
+        /// <summary>The repository's drive (GetFsbLocationDoneFunc); a handler that follows moves (MoveIsRepoMovableFunc) first gets a recorded move done.</summary>
         public void GetFsbLocation()
         {
-            bool applyMove = MoveIsRepoMovableFunc != null;
-            Send(a => BackupCommands.Location(applyMove, a), applyMove);
+            Send("FSB_GET_LOCATION", true, MoveIsRepoMovableFunc != null);
         }
 
+        /// <summary>Records the drive the repository goes to; its files move with MoveFsb or at the next backup.</summary>
         public void SetMoveInfo(DrvInfo currentDrive, DrvInfo selectedDrive)
         {
-            BackupCommands.SetMoveInfo(currentDrive.DriveLetter, selectedDrive.DriveLetter);
+            Send("FSB_SET_MOVE_INFO", false, currentDrive.DriveLetter, selectedDrive.DriveLetter);
         }
 
         public void MoveFsb()
         {
-            Send(a => BackupCommands.Move(a), true);
+            Send("FSB_MOVE", true);
         }
 
         public void SetExclusionFromSchedulerFile()
@@ -101,14 +104,12 @@ namespace STUICore
 
         public void CreateRecoveryPoint()
         {
-            ExclusionRules rules = exclusions;
-            string description = SystemBackupMsg, oobe = OobeMsg;
-            Send(a => BackupCommands.CreateRecoveryPoint(rules, description, oobe, a), true);
+            Send("FSB_CREATE_RECOVERY_POINT", true, exclusions, SystemBackupMsg, OobeMsg);
         }
 
         public void CancelBackup()
         {
-            BackupCommands.Cancel();
+            Send("FSB_CANCEL", false);
         }
 
         /// <summary>Files in the newest recovery point of the repository.</summary>
@@ -116,67 +117,67 @@ namespace STUICore
         {
             string drive = RepoTools.CurrentDrive();
             List<string[]> points = RepoTools.ReadList(drive);
-            string folder = points.Count == 0 ? null : RepoTools.Native(RepoTools.RepoPath(drive)) + "/" + points[points.Count - 1][2];
+            string folder = points.Count == 0 ? null : RepoTools.RepoPath(drive) + "/" + points[points.Count - 1][2];
             return folder != null && System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*", System.IO.SearchOption.AllDirectories).Length : 0;
         }
 
+        /// <summary>Records that the repository at location (a "System Recovery" folder) was archived on nbMedia discs.</summary>
         public void RegisterCd(string location, int nbMedia)
         {
-            BackupCommands.RegisterCd(location, nbMedia);
+            brccHandler.Register(this, 0);
+            brccHandler.execCommand("FSB_REGISTER_CD", new List<object> { location, nbMedia }, false);
         }
 
-        /// <summary>Runs a command (in the background as the service would), its answers go to Notify on this handler's thread.</summary>
-        private void Send(Action<BackupCommands.Answer> command, bool background)
+        public void Notify(BRCCEvent e)
         {
-            BackupCommands.Answer answer = (kind, values) => context.Post(_ => Notify(kind, values), null);
-            if (background)
+            switch (e.MessageId)
             {
-                new Thread(() => command(answer)) { IsBackground = true }.Start();
-            }
-            else
-            {
-                command(answer);
-            }
-        }
-
-        private void Notify(string kind, object[] v)
-        {
-            switch (kind)
-            {
-                case "LOCATIONS":
-                    if (GetAvailableLocationsDoneFunc != null) GetAvailableLocationsDoneFunc((bool)v[0], (List<DrvInfo>)v[1], (bool)v[2], (long)v[3]);
+                case FSB_LOCATIONS:
+                    brccHandler.Unregister(this, MESSAGE_ID);
+                    if (GetAvailableLocationsDoneFunc != null) GetAvailableLocationsDoneFunc((bool)e.VP1, (List<DrvInfo>)e.VP2, (bool)e.VP3, (long)e.VP4);
                     break;
-                case "LOCATION":
-                    if (GetFsbLocationDoneFunc != null) GetFsbLocationDoneFunc((bool)v[0], (DrvInfo)v[1]);
+                case FSB_LOCATION:
+                    brccHandler.Unregister(this, MESSAGE_ID);
+                    if (GetFsbLocationDoneFunc != null) GetFsbLocationDoneFunc((bool)e.VP1, (DrvInfo)e.VP2);
                     break;
-                case "MOVABLE":
-                    if (MoveIsRepoMovableFunc != null) MoveIsRepoMovableFunc((bool)v[0]);
+                case FSB_MOVABLE:
+                    if (MoveIsRepoMovableFunc != null) MoveIsRepoMovableFunc((bool)e.VP1);
                     break;
-                case "MOVE_PROGRESS":
-                    if (MoveProgressFunc != null) MoveProgressFunc((int)v[0]);
+                case FSB_MOVE_PROGRESS:
+                    if (MoveProgressFunc != null) MoveProgressFunc((int)e.VP1);
                     break;
-                case "MOVE_END":
+                case FSB_MOVE_END:
                     if (MoveEndFunc != null) MoveEndFunc();
                     break;
-                case "MOVE_ERROR":
-                    if (MoveErrorFunc != null) MoveErrorFunc((MoveRepoChainErrorType)v[0]);
+                case FSB_MOVE_ERROR:
+                    brccHandler.Unregister(this, MESSAGE_ID);
+                    if (MoveErrorFunc != null) MoveErrorFunc((MoveRepoChainErrorType)e.VP1);
                     break;
-                case "SIZE":
-                    if (BackupSizeReportFunc != null) BackupSizeReportFunc((long)v[0]);
+                case FSB_BACKUP_SIZE:
+                    if (BackupSizeReportFunc != null) BackupSizeReportFunc((long)e.VP1);
                     break;
-                case "FILE":
-                    if (BackupFileReportFunc != null) BackupFileReportFunc((string)v[0]);
+                case FSB_BACKUP_FILE:
+                    if (BackupFileReportFunc != null) BackupFileReportFunc((string)e.VP1);
                     break;
-                case "PROGRESS":
-                    if (BackupProgressFunc != null) BackupProgressFunc((int)v[0]);
+                case FSB_BACKUP_PROGRESS:
+                    if (BackupProgressFunc != null) BackupProgressFunc((int)e.VP1);
                     break;
-                case "DONE":
+                case FSB_BACKUP_DONE:
+                    brccHandler.Unregister(this, MESSAGE_ID);
                     if (BackupDoneFunc != null) BackupDoneFunc();
                     break;
-                case "FAILED":
-                    if (BackupFailedFunc != null) BackupFailedFunc((BackupErrorType)v[0]);
+                case FSB_BACKUP_FAILED:
+                    brccHandler.Unregister(this, MESSAGE_ID);
+                    if (BackupFailedFunc != null) BackupFailedFunc((BackupErrorType)e.VP1);
                     break;
             }
+        }
+
+        /// <summary>Runs a command on the service stand-in (SftBRCC/Service/BackupCommands.cs); its answers come to Notify.</summary>
+        private void Send(string command, bool isAsync, params object[] args)
+        {
+            brccHandler.Register(this, MESSAGE_ID);
+            brccHandler.execCommand(command, new List<object>(args), isAsync);
         }
     }
 }

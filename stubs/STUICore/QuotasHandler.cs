@@ -7,7 +7,7 @@ namespace STUICore
 {
     public class QuotasHandler
     {
-        /// <summary>Share of the quota used: under 80, 90, 100, 110 percent, or more.</summary>
+        /// <summary>Share of the quota used: up to 80, 90, 100, 110 percent, or more.</summary>
         public enum ReservedSpaceEnum
         {
             Quota80,
@@ -32,18 +32,24 @@ namespace STUICore
 
         public void CheckQuotasForLocalRecoveryPoints(DrvInfo location)
         {
-            string folder = RepoTools.Native(location.DriveLetter);
-            STQuotaInfo quota = STQuotaManagement.LoadStQuotaInfos();
+            string folder = location.DriveLetter;
             int used = (int)RepoTools.ToMB(RepoTools.SizeOf(location.DriveLetter));
             long total = Machine.TotalSpace(folder) / (1024 * 1024), free = Machine.FreeSpace(folder) / (1024 * 1024);
-            int allowed = (int)Math.Min(total * (quota == null ? 100 : quota.AvailableSize) / 100, used + free);
+            int allowed = (int)Math.Min(total * AllowedPercent() / 100, used + free);
             int percent = allowed > 0 ? (int)(100L * used / allowed) : 100;
-            ReservedSpaceEnum level = percent < 80 ? ReservedSpaceEnum.Quota80 : percent < 90 ? ReservedSpaceEnum.Quota90
-                : percent < 100 ? ReservedSpaceEnum.Quota100 : percent < 110 ? ReservedSpaceEnum.Quota110 : ReservedSpaceEnum.ExceedQuota;
+            ReservedSpaceEnum level = percent <= 80 ? ReservedSpaceEnum.Quota80 : percent <= 90 ? ReservedSpaceEnum.Quota90
+                : percent <= 100 ? ReservedSpaceEnum.Quota100 : percent <= 110 ? ReservedSpaceEnum.Quota110 : ReservedSpaceEnum.ExceedQuota;
             if (CheckQuotasFunc != null)
             {
                 CheckQuotasFunc(level, percent, used, allowed);
             }
+        }
+
+        /// <summary>Percent of its drive the repository may use: Quotas.xml, else the configured maximum, else 100.</summary>
+        internal static int AllowedPercent()
+        {
+            STQuotaInfo stored = STQuotaManagement.LoadStQuotaInfos();
+            return stored != null ? stored.AvailableSize : AllowedSizeOnDisk != null && AllowedSizeOnDisk.Maximum > 0 ? AllowedSizeOnDisk.Maximum : 100;
         }
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for STUICore.SystemBackup: what the program keeps of the system backup (repository
-// location, schedule, quotas, options, newest image), read from and written to the files above.
+// Stand-in for STUICore.SystemBackup: the system backup's state (repository location, schedule, quota,
+// options, newest image, whether the recovery environment is usable), read from and written to
+// Components\PSTImageExt\systemBackup.xml, Quotas.xml and the repository.
 using System.Linq;
 
 namespace STUICore
@@ -8,13 +9,18 @@ namespace STUICore
     {
         private SystemBackupConfig config;
 
+        public SystemBackup()
+        {
+            RecoveryEnvironnementCorrect = RecoveryHelper.checkBaseWim();
+        }
+
+        public bool RecoveryEnvironnementCorrect { get; set; }
         public DrvInfo CurrentRepoLocation { get; set; }
         public string NewRepoLocation { get; set; }
         public DrvInfo NewRepoLocationInfo { get; set; }
         public BackupSchedulerInfo SchedulerInfo { get; set; }
         public QuotaInfo Quotas { get; set; }
         public STImage Image { get; set; }
-        public bool RecoveryEnvironnementCorrect { get; set; } = true;
 
         public SystemBackupConfig Config
         {
@@ -33,11 +39,11 @@ namespace STUICore
             new SchedulerWriter().write(SchedulerInfo ?? new BackupSchedulerInfo(), registerTask);
         }
 
-        /// <summary>The quota of Quotas.xml (percent of the drive), 100 when none is stored.</summary>
+        /// <summary>The share of the repository drive allowed to backups (QuotasHandler) and its slider bounds.</summary>
         public void LoadQuotas()
         {
-            STQuotaInfo stored = STQuotaManagement.LoadStQuotaInfos();
-            Quotas = new QuotaInfo { AvailableSize = stored == null ? 100 : stored.AvailableSize };
+            QuotaInfo allowed = QuotasHandler.AllowedSizeOnDisk ?? new QuotaInfo();
+            Quotas = new QuotaInfo { Step = allowed.Step, Minimum = allowed.Minimum, Maximum = allowed.Maximum, AvailableSize = QuotasHandler.AllowedPercent() };
         }
 
         /// <summary>The newest recovery point of the repository, and the chain of all of them.</summary>
@@ -49,7 +55,7 @@ namespace STUICore
             {
                 CreationDate = points.Last()[1],
                 Description = points.Last()[3],
-                IsAvailable = System.IO.Directory.Exists(RepoTools.Native(drive)),
+                IsAvailable = System.IO.Directory.Exists(drive),
                 Size = RepoTools.SizeOf(drive),
                 Type = "FSB",
                 Location = new LocationInfo { Path = RepoTools.RepoPath(drive), Type = "Local" },

@@ -53,7 +53,7 @@ namespace DataSafe.Net.Flow
 		{
             // FSB is the default mode. Backup_Mode, when present, must hold a boxed FsbType for
             // the cast to succeed.
-            _fsbType = FsbType.FSB;
+            _fsbType = FsbType.FSB_TYPE_UNKNOWN;
             if (m_ContentHandler.ContainsKey("Backup_Mode"))
             {
                 _fsbType = (FsbType)m_ContentHandler.Find("Backup_Mode");
@@ -97,7 +97,7 @@ namespace DataSafe.Net.Flow
             EnableDisabledMenu(false);
             EnableDisabledNavBar(false);
             m_FlowManager.m_HostForm.IsProcessRunning = true;
-            RunningProcessManagement.SaveLastRunningProcess(this._fsbType == FsbType.SCHEDULE ? LogInfo.Component.LOCALAUTOMATIC : LogInfo.Component.LOCAL);
+            RunningProcessManagement.SaveLastRunningProcess(this._fsbType == FsbType.SCHEDULE ? LogInfo.Component.FSB_BACKUP : LogInfo.Component.FSB_BACKUP);
 
             // The Debug app setting must exist. A missing key returns null, and calling ToUpper on
             // it throws.
@@ -113,7 +113,7 @@ namespace DataSafe.Net.Flow
             _log2Save = new LogInfo();
             _log2Save.ExclusionRules = file_image.ExclusionRules;
             _log2Save.Scheduled = _fsbType == FsbType.SCHEDULE;
-            _log2Save.ComponentId = this._fsbType == FsbType.SCHEDULE ? LogInfo.Component.LOCALAUTOMATIC : LogInfo.Component.LOCAL;
+            _log2Save.ComponentId = this._fsbType == FsbType.SCHEDULE ? LogInfo.Component.FSB_BACKUP : LogInfo.Component.FSB_BACKUP;
             // This is computed before the backup runs, so it is true only when no repository
             // existed at start.
             _log2Save.IsOOBE = RepoTools.GetCountRepos() == 0;  //First Time
@@ -313,7 +313,7 @@ namespace DataSafe.Net.Flow
             }
             LogInfo log = new LogInfo()
             {
-                ComponentId = LogInfo.Component.SYSTEM,
+                ComponentId = LogInfo.Component.CMPT_FSBR,
                 Type = LogInfo.LogType.INFO,
                 Message = "",
                 Location = cdi

@@ -42,8 +42,8 @@ namespace DataSafe.Net.Flow
             _lbh = new LocalBackupHandler(this.m_BRCCHandler);
             // Records the backup component as the last running process. Both log methods call
             // SetFlagOk once the outcome is logged.
-            RunningProcessManagement.SaveLastRunningProcess((LogInfo.
-                    Component)ComponentId.CMPT_FSBR);
+            RunningProcessManagement.SaveLastRunningProcess(LogInfo.
+                    Component.CMPT_FSBR);
             // Start moving files of repositories to a new location.
             this.StartMove();
         }

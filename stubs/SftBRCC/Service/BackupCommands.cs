@@ -1,6 +1,6 @@
-// Stand-in for the backup service's system-backup commands: lists the backup locations, records
-// the repository drive, moves the repository, and makes a recovery point by copying the stand-in
-// system drive (less the exclusions) into the repository (format: README).
+// Stand-in for the backup service's system-backup commands (FSB_*): lists the backup locations, records
+// the repository's drive, moves the repository, and makes a recovery point by copying the stand-in
+// system drive, less the exclusions, into the repository (format: README). Answers: events on id 26.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,61 +11,64 @@ namespace SftBRCC
 {
     internal static class BackupCommands
     {
-        /// <summary>Answers a command with an event: its kind, then its values.</summary>
-        internal delegate void Answer(string kind, params object[] values);
-
         private static volatile bool cancelled;
 
-        /// <summary>LOCATIONS: location missing, the drives (repository drive first), no repository yet, repository MB.</summary>
-        internal static void AvailableLocations(Answer answer)
+        /// <summary>FSB_LOCATIONS: location missing, the drives (repository drive first), no repository yet, repository MB.</summary>
+        [BrccCommand("FSB_GET_AVAILABLE_LOCATIONS")]
+        private static bool AvailableLocations(BRCCHandlerBase brcc, List<object> args)
         {
-            string recorded = RepoTools.Location()[0];
+            string recorded = RepoTools.Location()[0], current = RepoTools.CurrentDrive();
             List<DrvInfo> drives = Drives();
-            string current = RepoTools.CurrentDrive();
-            answer("LOCATIONS", recorded != null && !drives.Any(d => d.DriveLetter == recorded),
+            Answer(brcc, LocalBackupHandler.FSB_LOCATIONS, recorded != null && !drives.Any(d => d.DriveLetter == recorded),
                 drives.OrderBy(d => d.DriveLetter == current ? 0 : 1).ToList(), RepoTools.GetCountRepos() == 0, RepoTools.ToMB(RepoTools.SizeOf(current)));
+            return true;
         }
 
         /// <summary>
-        /// LOCATION: location missing, the repository drive. With applyMove, a move recorded by
-        /// SetMoveInfo is done first: MOVABLE (whether files move), then the move's own events.
+        /// FSB_LOCATION: location missing, the repository's drive. With args[0] true, a move recorded by
+        /// FSB_SET_MOVE_INFO is done first: FSB_MOVABLE (whether files move), then the move's events.
         /// </summary>
-        internal static void Location(bool applyMove, Answer answer)
+        [BrccCommand("FSB_GET_LOCATION")]
+        private static bool Location(BRCCHandlerBase brcc, List<object> args)
         {
-            string[] loc = RepoTools.Location();
-            if (applyMove && loc[1] != null)
+            string to = RepoTools.Location()[1];
+            if (args.Count > 0 && (bool)args[0])
             {
                 string from = RepoTools.CurrentDrive();
-                bool movable = from != loc[1] && RepoTools.ReadList(from).Count > 0;
-                answer("MOVABLE", movable);
-                if (movable && !Move(answer))
+                bool movable = to != null && from != to && RepoTools.ReadList(from).Count > 0;
+                Answer(brcc, LocalBackupHandler.FSB_MOVABLE, movable);
+                if (movable && !Move(brcc, args))
                 {
-                    return;
+                    return false;
                 }
-                RepoTools.SaveLocation(loc[1], null);
-            }
-            else if (applyMove)
-            {
-                answer("MOVABLE", false);
+                if (to != null)
+                {
+                    RepoTools.SaveLocation(to, null);
+                }
             }
             string drive = RepoTools.CurrentDrive();
             DrvInfo info = Drives().FirstOrDefault(d => d.DriveLetter == drive);
-            answer("LOCATION", info == null, info ?? new DrvInfo(drive, null, null, null, null) { FullPathRepoLocation = RepoTools.RepoPath(drive) });
+            Answer(brcc, LocalBackupHandler.FSB_LOCATION, info == null, info ?? new DrvInfo(drive, null, null, null, null) { FullPathRepoLocation = RepoTools.RepoPath(drive) });
+            return true;
         }
 
-        /// <summary>Records the drive the repository goes to; files move at the next backup or MoveFsb.</summary>
-        internal static void SetMoveInfo(string current, string selected)
+        /// <summary>Records the drive the repository goes to (args: current drive, selected drive).</summary>
+        [BrccCommand("FSB_SET_MOVE_INFO")]
+        private static bool SetMoveInfo(BRCCHandlerBase brcc, List<object> args)
         {
-            RepoTools.SaveLocation(RepoTools.Location()[0] ?? current, selected);
+            RepoTools.SaveLocation(RepoTools.Location()[0] ?? (string)args[0], (string)args[1]);
+            return true;
         }
 
-        /// <summary>Moves the repository's files to the drive recorded by SetMoveInfo: MOVE_PROGRESS(percent)..., MOVE_END or MOVE_ERROR.</summary>
-        internal static bool Move(Answer answer)
+        /// <summary>Moves the repository's files to the drive recorded by FSB_SET_MOVE_INFO: FSB_MOVE_PROGRESS(percent)..., FSB_MOVE_END or FSB_MOVE_ERROR.</summary>
+        [BrccCommand("FSB_MOVE")]
+        private static bool Move(BRCCHandlerBase brcc, List<object> args)
         {
+            cancelled = false;
             string from = RepoTools.CurrentDrive(), to = RepoTools.Location()[1];
-            string source = RepoTools.Native(RepoTools.RepoPath(from)), target = RepoTools.Native(RepoTools.RepoPath(to ?? from));
-            LocalBackupHandler.MoveRepoChainErrorType? error = null;
+            string source = RepoTools.RepoPath(from);
             List<FileInfo> files = Directory.Exists(source) ? new DirectoryInfo(source).GetFiles("*", SearchOption.AllDirectories).ToList() : null;
+            LocalBackupHandler.MoveRepoChainErrorType? error = null;
             if (to == null || to == from)
             {
                 error = LocalBackupHandler.MoveRepoChainErrorType.MoveRepoChainErrorSourceTheSameAsDestination;
@@ -74,81 +77,96 @@ namespace SftBRCC
             {
                 error = LocalBackupHandler.MoveRepoChainErrorType.MoveRepoChainErrorFilesMissingOnSource;
             }
-            else if (!Directory.Exists(RepoTools.Native(to)))
+            else if (!Directory.Exists(to))
             {
                 error = LocalBackupHandler.MoveRepoChainErrorType.DISK_DISAPPEARED;
             }
-            else if (files.Sum(f => f.Length) > Machine.FreeSpace(RepoTools.Native(to)))
+            else if (files.Sum(f => f.Length) > Machine.FreeSpace(to))
             {
                 error = LocalBackupHandler.MoveRepoChainErrorType.MoveRepoChainErrorNoSpaceOnDestination;
             }
-            else if (!Copy(files, source, target, null, p => answer("MOVE_PROGRESS", p)))
+            else if (!Copy(files, source, RepoTools.RepoPath(to), null, p => Answer(brcc, LocalBackupHandler.FSB_MOVE_PROGRESS, p)))
             {
                 error = LocalBackupHandler.MoveRepoChainErrorType.MoveRepoChainErrorFilesMissingOnSource;
             }
             if (error != null)
             {
-                answer("MOVE_ERROR", error.Value);
+                Answer(brcc, LocalBackupHandler.FSB_MOVE_ERROR, error.Value);
                 return false;
             }
             Directory.Delete(source, true);
             RepoTools.SaveLocation(to, null);
-            answer("MOVE_END");
+            Answer(brcc, LocalBackupHandler.FSB_MOVE_END);
             return true;
         }
 
         /// <summary>
-        /// Copies the system drive, less the exclusions, into a new recovery point of the repository:
-        /// SIZE(bytes), FILE(path) and PROGRESS(percent) for each file, then DONE, or FAILED(error)
+        /// Copies the system drive, less the exclusions (args: rules, description, description of the
+        /// first point), into a new recovery point: FSB_BACKUP_SIZE(bytes), FSB_BACKUP_FILE(path) and
+        /// FSB_BACKUP_PROGRESS(percent) for each file, then FSB_BACKUP_DONE, or FSB_BACKUP_FAILED(error)
         /// leaving nothing behind.
         /// </summary>
-        internal static void CreateRecoveryPoint(ExclusionRules exclusions, string description, string oobeDescription, Answer answer)
+        [BrccCommand("FSB_CREATE_RECOVERY_POINT")]
+        private static bool CreateRecoveryPoint(BRCCHandlerBase brcc, List<object> args)
         {
             cancelled = false;
-            string drive = RepoTools.CurrentDrive(), system = RepoTools.Native(RepoTools.SystemDrive);
-            if (!Directory.Exists(RepoTools.Native(drive)))
+            ExclusionRules exclusions = (ExclusionRules)args[0];
+            string drive = RepoTools.CurrentDrive(), system = RepoTools.SystemDrive, repo = RepoTools.RepoPath(drive);
+            if (!Directory.Exists(drive) || !Directory.Exists(system))
             {
-                answer("FAILED", LocalBackupHandler.BackupErrorType.DISK_DISAPPEARED);
-                return;
+                return Failed(brcc, Directory.Exists(drive) ? LocalBackupHandler.BackupErrorType.BACKUPCORE_DID_NOT_START : LocalBackupHandler.BackupErrorType.DISK_DISAPPEARED);
             }
-            List<FileInfo> files = new DirectoryInfo(system).GetFiles("*", SearchOption.AllDirectories)
-                .Where(f => !exclusions.Excludes(f.FullName, f.Length)).ToList();
+            List<FileInfo> files = new DirectoryInfo(system).GetFiles("*", SearchOption.AllDirectories).Where(f => !exclusions.Excludes(f.FullName, f.Length)).ToList();
             long size = files.Sum(f => f.Length);
-            answer("SIZE", size);
-            if (size > Machine.FreeSpace(RepoTools.Native(drive)))
+            Answer(brcc, LocalBackupHandler.FSB_BACKUP_SIZE, size);
+            if (size > Machine.FreeSpace(drive))
             {
-                answer("FAILED", LocalBackupHandler.BackupErrorType.NOT_ENOUGH_SPACE);
-                return;
+                return Failed(brcc, LocalBackupHandler.BackupErrorType.NOT_ENOUGH_SPACE);
             }
             List<string[]> points = RepoTools.ReadList(drive);
             int id = points.Count == 0 ? 1 : points.Max(p => int.Parse(p[0])) + 1;
-            string folder = "RP" + id.ToString("D4"), repo = RepoTools.Native(RepoTools.RepoPath(drive));
-            Directory.CreateDirectory(Path.Combine(repo, folder + ".part"));
-            if (!Copy(files, system, Path.Combine(repo, folder + ".part"), f => answer("FILE", f), p => answer("PROGRESS", p)))
+            string folder = "RP" + id.ToString("D4"), part = Path.Combine(repo, folder + ".part");
+            Directory.CreateDirectory(part);
+            if (!Copy(files, system, part, f => Answer(brcc, LocalBackupHandler.FSB_BACKUP_FILE, f), p => Answer(brcc, LocalBackupHandler.FSB_BACKUP_PROGRESS, p)))
             {
-                Directory.Delete(Path.Combine(repo, folder + ".part"), true);
-                answer("FAILED", cancelled ? LocalBackupHandler.BackupErrorType.BACKUPCORE_DID_NOT_START : LocalBackupHandler.BackupErrorType.NOT_ENOUGH_SPACE);
-                return;
+                Directory.Delete(part, true);
+                return Failed(brcc, cancelled ? LocalBackupHandler.BackupErrorType.BACKUPCORE_DID_NOT_START : LocalBackupHandler.BackupErrorType.NOT_ENOUGH_SPACE);
             }
-            Directory.Move(Path.Combine(repo, folder + ".part"), Path.Combine(repo, folder));
+            Directory.Move(part, Path.Combine(repo, folder));
             DateTime now = DateTime.Now;
-            RepoTools.AppendToList(drive, id.ToString(), now, folder, points.Count == 0 ? oobeDescription : description);
+            RepoTools.AppendToList(drive, id.ToString(), now, folder, (string)(points.Count == 0 ? args[2] : args[1]) ?? "");
             RepoTools.SaveLocation(drive, null);
             new SchedulerWriter().writeLast(now);
-            answer("DONE");
+            Answer(brcc, LocalBackupHandler.FSB_BACKUP_DONE);
+            return true;
         }
 
-        internal static void Cancel()
+        [BrccCommand("FSB_CANCEL")]
+        private static bool Cancel(BRCCHandlerBase brcc, List<object> args)
         {
             cancelled = true;
+            return true;
         }
 
-        /// <summary>Records in the repository at location (a "System Recovery" folder) that it was archived on nbMedia discs.</summary>
-        internal static void RegisterCd(string location, int nbMedia)
+        /// <summary>Appends "date TAB number of discs" to Cd.lst of the repository at args[0] (a "System Recovery" folder).</summary>
+        [BrccCommand("FSB_REGISTER_CD")]
+        private static bool RegisterCd(BRCCHandlerBase brcc, List<object> args)
         {
-            string repo = Path.Combine(RepoTools.Native(location), Environment.MachineName);
+            string repo = Path.Combine(((string)args[0]).Replace('\\', '/'), Helper.getComputerName());
             Directory.CreateDirectory(repo);
-            File.AppendAllText(Path.Combine(repo, "Cd.lst"), DateTime.Now.ToString(RepoTools.DateFormat) + "\t" + nbMedia + "\n");
+            File.AppendAllText(Path.Combine(repo, "Cd.lst"), DateTime.Now.ToString(RepoTools.DateFormat) + "\t" + args[1] + "\n");
+            return true;
+        }
+
+        private static void Answer(BRCCHandlerBase brcc, uint code, params object[] values)
+        {
+            brcc.RaiseEvent(LocalBackupHandler.MESSAGE_ID, new BRCCEvent(code, values));
+        }
+
+        private static bool Failed(BRCCHandlerBase brcc, LocalBackupHandler.BackupErrorType error)
+        {
+            Answer(brcc, LocalBackupHandler.FSB_BACKUP_FAILED, error);
+            return false;
         }
 
         /// <summary>The stand-in drives, with their repository folder.</summary>
