@@ -65,5 +65,30 @@ namespace STUICore
         {
             return Environment.MachineName;
         }
+
+        /// <summary>Whether SetMUILanguage is still at work; it finishes before it returns here.</summary>
+        public static bool IsSetMuiLanguageRunning()
+        {
+            return false;
+        }
+
+        /// <summary>Opens a "System Recovery" folder to the program; stand-in folders are not locked, so true when it is there.</summary>
+        public static bool UnLockSystemRecoveryFolder(string folder)
+        {
+            return Directory.Exists(folder);
+        }
+
+        /// <summary>Opens a web address in the user's browser.</summary>
+        public static void OpenURL(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Exception e)
+            {
+                UILoger.Log("OpenURL " + url + ": " + e.Message);
+            }
+        }
     }
 }

@@ -3,14 +3,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DataSafe.Net.UserControls;
 using DataSafeHelp;
 using DataSafeResources;
 using SftBRCC;
-using SftBRCC.Utility;
 using ValtaDor;
 using STUICore;
-using STUtility;
 #endregion
 
 namespace DataSafe.Net.Flow

@@ -191,9 +191,9 @@ void changeLabel() {
       dispSystemRestore.Icon = DataSafeResources.Resources.GetImage(ResourceIDs.RestoreFromUsb);
       dispSystemRestore.Name = "RESTORE_SYSTEM";
       dispSystemRestore.Message = subTitle;
-        dispSystemRestore.Width = DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_Small ? 529 : 650;
+        dispSystemRestore.Width = DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Normal ? 529 : 650;
         dispSystemRestore.ClickBoxFunction += new roundContainer.ClickBoxFunction(dispSystemRestore_Clicked);
-        dispSystemRestore.Width = DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_Small ? 529 : 650;
+        dispSystemRestore.Width = DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Normal ? 529 : 650;
       TableAddControl(dispSystemRestore);
       if (!recoveryPartition.IsAvailable || !m_ContentHandler.SystemBackup.RecoveryEnvironnementCorrect)
           {
@@ -458,7 +458,7 @@ void dispFileFolderRestore_Clicked(Object sender, EventArgs e) {
     if (grcAppLaunched)
         return;
     if (m_FlowManager.m_HostForm.UpgradedComponents.RecoveryComponent) {
-        restInfos.RestoreChoice = RestoreInfos.RestoreChoiceOption.FileRestore;
+        restInfos.RestoreChoice = RestoreInfos.RestoreChoiceOption.FILE_FOLDER;
         // Same order as system restore, but there is no factory fallback. With no repository of
         // either kind the user ends on UPGR001.
         if (STUICore.RepoTools.GetCountRepos() > 0) {
@@ -479,7 +479,7 @@ private
 void dispSystemRestore_Clicked(Object sender, EventArgs e) {
     if (grcAppLaunched)
         return;
-    restInfos.RestoreChoice = RestoreInfos.RestoreChoiceOption.SystemRestore;
+    restInfos.RestoreChoice = RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE;
 
     // Order: linked repositories go to REST004; otherwise an unlinked chain on attached drives
     // goes to REST020; otherwise factory restore goes to REST005.

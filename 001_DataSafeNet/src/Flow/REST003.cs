@@ -34,13 +34,13 @@ namespace DataSafe.Net.Flow
         private System.ComponentModel.BackgroundWorker _bgKillWindow;
 
         private System.ComponentModel.IContainer components = null;
-        private syrevanButtonBar flowLayoutPanel4;
-        private syrevanButton btnCancel;
-        private syrevanButton btnNext;
-        private syrevanButton btnBack;
+        private sftButtonBar flowLayoutPanel4;
+        private sftButton btnCancel;
+        private sftButton btnNext;
+        private sftButton btnBack;
         private FlowLayoutPanel flowBackups;
         private FlowLayoutPanel flowLayoutPanel1;
-        private syrevanLabel lblTitle;
+        private sftLabel lblTitle;
         private TableLayoutPanel tlpGeneral;
 
         public REST003()
@@ -307,13 +307,13 @@ namespace DataSafe.Net.Flow
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(REST003));
-            this.flowLayoutPanel4 = new syrevanButtonBar();
-            this.btnCancel = new syrevanButton();
-            this.btnNext = new syrevanButton();
-            this.btnBack = new syrevanButton();
+            this.flowLayoutPanel4 = new sftButtonBar();
+            this.btnCancel = new sftButton();
+            this.btnNext = new sftButton();
+            this.btnBack = new sftButton();
             this.flowBackups = new FlowLayoutPanel();
             this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.lblTitle = new syrevanLabel();
+            this.lblTitle = new sftLabel();
             this.tlpGeneral = new TableLayoutPanel();
             this.flowLayoutPanel4.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();

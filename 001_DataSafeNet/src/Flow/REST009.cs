@@ -144,7 +144,7 @@ namespace DataSafe.Net.Flow
 
       if (Selectedimages.Count == 0)
         {
-            sftMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_098"),
+            syrevanMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_098"),
             m_LabelTool.getLabel("IDS_FR_099"),
             System.Windows.Forms.MessageBoxButtons.OK,
             System.Windows.Forms.MessageBoxIcon.Warning);
@@ -735,7 +735,7 @@ namespace DataSafe.Net.Flow
 
     private void lnkNotFound_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      sftMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_108"), m_LabelTool.getCommonLabel("IDS_DS_000"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+      syrevanMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_108"), m_LabelTool.getCommonLabel("IDS_DS_000"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
     }
 
     private void REST009_Layout(object sender, LayoutEventArgs e)

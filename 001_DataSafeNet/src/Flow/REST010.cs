@@ -59,7 +59,7 @@ namespace DataSafe.Net.Flow
             AskBox = new REST012(m_LabelTool);
 
             //Save Current Process post-critical data
-            RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.Restore);
+            RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.FILE_RESTORE_NORMAL);
 
             //Get the path of the extraction file
             ExtractionFilePath = m_ContentHandler.Find("ExtractionFilePath").ToString();
@@ -105,7 +105,7 @@ namespace DataSafe.Net.Flow
         private void LaunchFilesExtraction()
         {
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = SftTask.TaskState.InProgress;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
 
             // The callbacks are wired before ExtractFiles so that no early progress, query or
             // error is missed.
@@ -143,7 +143,7 @@ namespace DataSafe.Net.Flow
             AskBox.ShowDialog();
             // For an enum, GetHashCode gives the numeric value of the member, so dwRetVal receives
             // the number of the option picked in the dialog.
-            m_BRCCHandler.dwRetVal = Convert.ToUInt32(AskBox.Choice.GetHashCode());
+            m_BRCCHandler.dwRetVal = Convert.ToInt32(AskBox.Choice.GetHashCode());
             UILoger.Log("OVERWRITE_QUERY_ANSWER (" + filePath + "): " + AskBox.Choice.GetHashCode());
         }
 
@@ -180,7 +180,7 @@ namespace DataSafe.Net.Flow
                         }
                         else
                         {
-                            restInfos.AskDuplicationChoice = RestoreInfos.AskDuplicationOption.NONE;
+                            restInfos.AskDuplicationChoice = RestoreInfos.AskDuplicationOption.Cancel;
                         }
                         // Pushed back so that later steps see the ApplyAll flag and the stored
                         // choice.
@@ -188,16 +188,16 @@ namespace DataSafe.Net.Flow
 
                         switch (frmConfirm.Choice)
                         {
-                            case RestoreInfos.AskDuplicationOption.OVERWRITE:
+                            case RestoreInfos.AskDuplicationOption.Overwrite:
                                 break;
-                            case RestoreInfos.AskDuplicationOption.NONE:
+                            case RestoreInfos.AskDuplicationOption.Cancel:
                                 break;
-                            case RestoreInfos.AskDuplicationOption.DUPLICATE:
+                            case RestoreInfos.AskDuplicationOption.ApplyOverwriteAll:
                                 // With OVERWRITE this recursive call hits an empty case and
                                 // returns true at once.
                                 foundDuplicate(RestoreInfos.DuplicatedFileOption.OVERWRITE);
                                 break;
-                            case RestoreInfos.AskDuplicationOption.RENAME:
+                            case RestoreInfos.AskDuplicationOption.Rename:
                                 REST013 frmFileName = new REST013(m_LabelTool);
                                 frmFileName.ShowDialog(this.ParentForm);
                                 break;
@@ -268,7 +268,7 @@ namespace DataSafe.Net.Flow
                     {
                         // Forces the bar to full on success, whatever position was last reported.
                         taskDisp.ProgressBar.Value = 100;
-                        displayMessage(SftProcessResult.ResultState.OperationSucceed, m_LabelTool.getLabel("IDS_FR_088"));
+                        displayMessage(SftProcessResult.ResultState.Success, m_LabelTool.getLabel("IDS_FR_088"));
                     }
                 }
             }
@@ -290,10 +290,10 @@ namespace DataSafe.Net.Flow
         private void validateTaskAndGoNext()
         {
             if(taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = SftTask.TaskState.Done;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             SftTask t = taskDisp.NextTask();
             if (t != null)
-                t.State = SftTask.TaskState.InProgress;
+                t.State = SftTask.TaskState.Progress;
             // Also writes 3 into dwRetVal, through the position callback.
             ExtractFileSetPositionFunc(0);
         }
@@ -310,11 +310,11 @@ namespace DataSafe.Net.Flow
             taskDisp.ProcessResult.Result = state;
             taskDisp.ProcessResult.ResultMessage = message;
 
-            if (state == SftProcessResult.ResultState.OperationSucceed)
+            if (state == SftProcessResult.ResultState.Success)
             {
                 logEndOkStatus();
                 if(taskDisp.CurrentTask != null)
-                    taskDisp.CurrentTask.State = SftTask.TaskState.Done;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             else
             {
@@ -353,8 +353,8 @@ namespace DataSafe.Net.Flow
         private void logEndOkStatus()
         {
             LogInfo log = new LogInfo();
-            log.ComponentId = LogInfo.Component.Restore;
-            log.Type = LogInfo.LogType.USER;
+            log.ComponentId = LogInfo.Component.FILE_RESTORE_NORMAL;
+            log.Type = LogInfo.LogType.INFO;
             // On success the result text is the log message. On error it goes to Data under a
             // common label.
             log.Message = taskDisp.ProcessResult.ResultMessage;
@@ -364,7 +364,7 @@ namespace DataSafe.Net.Flow
         private void logEndErrorStatus()
         {
             LogInfo log = new LogInfo();
-            log.ComponentId = LogInfo.Component.Restore;
+            log.ComponentId = LogInfo.Component.FILE_RESTORE_NORMAL;
             log.Type = LogInfo.LogType.ERROR;
             log.Message = m_LabelTool.getCommonLabel("IDS_DS_084");
             log.Data = taskDisp.ProcessResult.ResultMessage;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SftBRCC;
 using ValtaDor;
-using STUICore.RestoreInfos;
+using static STUICore.RestoreInfos;
 
 namespace DataSafe.Net.Flow
 {

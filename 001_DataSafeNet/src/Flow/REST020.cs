@@ -7,7 +7,6 @@ using STUICore;
 using System.Configuration;
 using ValtaDor.Animation;
 using System.IO;
-using ValtaDor.roundContainer;
 
 namespace DataSafe.Net.Flow
 {
@@ -36,7 +35,7 @@ namespace DataSafe.Net.Flow
         {
             UILoger.Log("Enter InitForm");
 
-            animationBase1.Animation = AnimationBase.AnimationType.CIRCLING;
+            animationBase1.Animation = AnimationBase.AnimationType.Circle;
             // The handler is built once and reused when InitForm runs again.
             if (_fbh == null)
             {
@@ -95,7 +94,7 @@ namespace DataSafe.Net.Flow
             // Expects "restoreInfos" to have been pushed by an earlier step. The title depends on
             // its RestoreChoice.
             RestoreInfos restoreInfos = (RestoreInfos) m_ContentHandler.Find("restoreInfos");
-            if (restoreInfos.RestoreChoice == RestoreInfos.RestoreChoiceOption.RESTORE)
+            if (restoreInfos.RestoreChoice == RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE)
             {
                 lblTitle.Text = m_LabelTool.getLabel("IDS_FR_024");
             }
@@ -290,8 +289,8 @@ namespace DataSafe.Net.Flow
         private void BtnBackClick(object sender, EventArgs e)
         {
             // Both registrations are dropped before leaving, the same as on Cancel.
-            m_BRCCHandler.Unregister(this, (ushort)BackupRestoreCoreStructures.SFEProduct.SFE_REFRESH);
-            m_BRCCHandler.Unregister(this, (ushort)BackupRestoreCoreStructures.SFEProduct.SFE_PRODUCT_FS);
+            m_BRCCHandler.Unregister(this, 26);
+            m_BRCCHandler.Unregister(this, 0);
             GotoBack();
         }
 
@@ -305,8 +304,8 @@ namespace DataSafe.Net.Flow
 
         private void BtnCancelClick(object sender, EventArgs e)
         {
-            m_BRCCHandler.Unregister(this, (ushort)BackupRestoreCoreStructures.SFEProduct.SFE_REFRESH);
-            m_BRCCHandler.Unregister(this, (ushort)BackupRestoreCoreStructures.SFEProduct.SFE_PRODUCT_FS);
+            m_BRCCHandler.Unregister(this, 26);
+            m_BRCCHandler.Unregister(this, 0);
             m_FlowManager.GotoCancel();
         }
         #endregion Events

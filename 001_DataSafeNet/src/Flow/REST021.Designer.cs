@@ -116,7 +116,7 @@ namespace DataSafe.Net.Flow
 			// 
 			// animationBase1
 			// 
-			this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Waiting;
+			this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
 			this.animationBase1.BackColor = System.Drawing.Color.Transparent;
 			this.animationBase1.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("animationBase1.ListImages")));
 			this.animationBase1.Location = new System.Drawing.Point(259, 188);

@@ -9,9 +9,7 @@ using System.Diagnostics.Eventing;
 using SftBRCC;
 using Microsoft.Win32;
 using ValtaDor;
-using ValtaDor.ExtraControls;
 using ValtaDor.Animation;
-using ServiceSupport;
 using STUICore;
 
 namespace DataSafe.Net.Flow
@@ -69,8 +67,8 @@ namespace DataSafe.Net.Flow
 
         public override void InitForm()
 		{
-			animationBase1.Animation = AnimationBase.AnimationType.Waiting;
-            DynamicForm.NavBarContainer navBarContainer = new DynamicForm.NavBarContainer(m_FlowManager);
+			animationBase1.Animation = AnimationBase.AnimationType.Circle;
+            NavBarContainer navBarContainer = new NavBarContainer(m_FlowManager);
 			m_LabelTool.loadFile("FileRestore.lgg");
             // RRSTEXT-1360: REST021 screen comes up with missing titles for the navbar
             // RRSTEXT-1394: REST021 screen title still shows empty on navbar  after we click back from REST017 screen
@@ -108,21 +106,21 @@ namespace DataSafe.Net.Flow
 
            // Only non-System choices load the extra text, and only the File_Folder branch without
            // multi-repo browsing uses it.
-           if (infos.RestoreChoice != RestoreInfos.RestoreChoiceOption.System)
+           if (infos.RestoreChoice != RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE)
             {
                 strTxtExplanationFF = m_LabelTool.getLabel("IDS_FR_105");
             }
 
 			switch (infos.RestoreChoice)
 			{
-                case RestoreInfos.RestoreChoiceOption.System:
+                case RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE:
                     lblTitle.Text = m_LabelTool.getLabel("IDS_FR_024");
                     lblInfo.Text = m_LabelTool.getLabel("IDS_FR_090");
                     paneSearchField.Visible = false;
                     break;
 
                 // Any choice other than System is handled as a file or folder restore.
-                case RestoreInfos.RestoreChoiceOption.File_Folder:
+                case RestoreInfos.RestoreChoiceOption.FILE_FOLDER:
                 default:
 
                     // Modifications for looking for files/folders in selected backup (2011-08-30)
@@ -300,7 +298,7 @@ namespace DataSafe.Net.Flow
                 // value shows the error and reports failure to the chosen callback.
                 if (Event.VP1.ToString().Trim() != "0")//Repository is corrupted
                 {
-                    sftMessageBox.Show(this, MsgErrorCorruptedBackup, "Torritix Datasafe");
+                    syrevanMessageBox.Show(this, MsgErrorCorruptedBackup, "Torritix Datasafe");
                     SelectRepoDoneUIFunc(false,Event);
                     return;
                 }
@@ -325,9 +323,9 @@ namespace DataSafe.Net.Flow
                 RestoreInfos restoreInfos = (RestoreInfos)m_ContentHandler.Find("restoreInfos");
 
                 // Check Most Recent SystemBackup repository
-                if (restoreInfos.RestoreChoice != RestoreInfos.RestoreChoiceOption.File_Folder && int.Parse(Event.VP1.ToString()) == 0)
+                if (restoreInfos.RestoreChoice != RestoreInfos.RestoreChoiceOption.FILE_FOLDER && int.Parse(Event.VP1.ToString()) == 0)
                 {
-                    if (sftMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_022"), m_LabelTool.getLabel("IDS_FR_023"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    if (syrevanMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_022"), m_LabelTool.getLabel("IDS_FR_023"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     {
                         // The flag is reset on both exits so the next Next click can prompt again.
                         isPopupShown = false;
@@ -456,7 +454,7 @@ namespace DataSafe.Net.Flow
             // The callback must be set before CheckRepo, since selectRepoDone calls it without a
             // null check.
             RestoreInfos restoreInfos4proc = (RestoreInfos)m_ContentHandler.Find("restoreInfos");
-            if (restoreInfos4proc.RestoreChoice == RestoreInfos.RestoreChoiceOption.System)
+            if (restoreInfos4proc.RestoreChoice == RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE)
                 SelectRepoDoneUIFunc = new SelectRepoDoneUIFunction(SelectRepoDoneUISystem);
             else
                 SelectRepoDoneUIFunc = new SelectRepoDoneUIFunction(SelectRepoDoneUIFileFolder);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SftBRCC;
 using ValtaDor;
 using STUICore;
-using DataSafe.Lib.Flow;
 
 namespace DataSafe.Net.Flow
 {
@@ -123,7 +122,7 @@ namespace DataSafe.Net.Flow
             // again only when Vista points are listed.
             reposLst.Columns[2].Visible = false;
             RestoreInfos rInfos = (RestoreInfos)m_ContentHandler.Find("restoreInfos");
-            if( rInfos.RestoreChoice == RestoreInfos.RestoreChoiceOption.SYSTEM_IMAGE )
+            if( rInfos.RestoreChoice == RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE )
             {
                 lblTitle.Text = m_LabelTool.getLabel("IDS_FR_024");
                 lblInfo.Text = m_LabelTool.getLabel("IDS_FR_090");
@@ -289,7 +288,7 @@ namespace DataSafe.Net.Flow
             {
                 // the repository seems curropted 
                 // shows an error msg
-                sftMessageBox.Show(this, MsgErrorCorruptedBackup, "Torritix Datasafe");
+                syrevanMessageBox.Show(this, MsgErrorCorruptedBackup, "Torritix Datasafe");
                 // SelectRepoDoneUIFunc is assigned in bgwSelectRepo_RunWorkerCompleted just before
                 // checkRepo starts.
                 SelectRepoDoneUIFunc(false, Event);
@@ -313,7 +312,7 @@ namespace DataSafe.Net.Flow
                 // Int32.Parse throws if VP1 is not numeric. Answering No keeps the user on this
                 // page.
                 if (restInfos.RestoreChoice == RestoreInfos.RestoreChoiceOption.FILE_FOLDER || Int32.Parse(Event.VP1.ToString()) != 0
-                      || sftMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_022"),
+                      || syrevanMessageBox.Show(this, m_LabelTool.getLabel("IDS_FR_022"),
                       m_LabelTool.getLabel("IDS_FR_023"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     RecoveryPoint r = bs.Current as RecoveryPoint;
@@ -434,7 +433,7 @@ namespace DataSafe.Net.Flow
             RestoreInfos restInfos = (RestoreInfos)m_ContentHandler.Find("restoreInfos");
             // The handler has to be chosen before checkRepo, because selectRepoDone calls whatever
             // is assigned at that point.
-            if (restInfos.RestoreChoice == RestoreInfos.RestoreChoiceOption.SYSTEM_IMAGE)
+            if (restInfos.RestoreChoice == RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE)
             {
                 SelectRepoDoneUIFunc = new SelectRepoDoneUIFunction(SelectRepoDoneUISystem);
 
