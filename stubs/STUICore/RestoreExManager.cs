@@ -150,6 +150,8 @@ namespace STUICore
                 {
                     ExtractFileOverWriteHandlingFunc(dest, pointFileDate, fileDate);
                     reply = (RestoreInfos.AskDuplicationOption)Convert.ToInt32(m_BRCCHandler.dwRetVal);
+                    // The answer is taken: left there, a Rename (2) would read as a stop.
+                    m_BRCCHandler.dwRetVal = 0;
                 }
             }, null);
             answer = reply;

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DataSafe.Net;
@@ -25,6 +26,12 @@ namespace DataSafe.Tests
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             letter = Machine.Folder("Drives", "C", "Users", "Public", "Documents", "letter.txt");
             budget = Machine.Folder("Drives", "C", "Users", "Public", "Documents", "budget.csv");
+            File.WriteAllText(letter, "old letter");
+            File.WriteAllText(budget, "old budget");
+            Backup();
+            File.WriteAllText(letter, "new letter");
+            File.WriteAllText(budget, "new budget");
+            Backup();
         }
 
         public void Dispose()
@@ -34,15 +41,122 @@ namespace DataSafe.Tests
             Directory.Delete(root, true);
         }
 
-        /// <summary>Two recovery points: letter.txt and budget.csv are "old" in the first, "new" in the second.</summary>
-        private void TwoRecoveryPoints()
+        [Fact]
+        public void FileRestore_BringsTickedFilesBackFromTheOlderPoint()
         {
-            File.WriteAllText(letter, "old letter");
-            File.WriteAllText(budget, "old budget");
-            Backup();
-            File.WriteAllText(letter, "new letter");
-            File.WriteAllText(budget, "new budget");
-            Backup();
+            OpenRestoreMenu("RESTORE_FILE");
+            ChooseOlderPoint(2);
+
+            Until(() => Page is REST009 && Find<TreeView>("TV_REST009").Nodes.Count == 1);
+            TreeNode documents = Node(Find<TreeView>("TV_REST009").Nodes, "C:", "Users", "Public", "Documents");
+            Node(documents.Nodes, "letter.txt").Checked = true;
+            Node(documents.Nodes, "budget.csv").Checked = true;
+            Click("btnNext");
+            string target = RestoreInto(Path.Combine(root, "restored"));
+
+            Assert.Equal("old letter", File.ReadAllText(Path.Combine(target, "Users/Public/Documents/letter.txt")));
+            Assert.Equal("old budget", File.ReadAllText(Path.Combine(target, "Users/Public/Documents/budget.csv")));
+        }
+
+        [Fact]
+        public void Search_ListsTheBackupsHoldingTheFileAndRestoresIt()
+        {
+            OpenRestoreMenu("RESTORE_FILE");
+            Until(() => Page is REST004 && Find<Button>("btnSearch").Enabled);
+            Find<TextBox>("txtSearch").Text = "letter";
+            Click("btnSearch");
+
+            Until(() => Page is REST017 && Find<Button>("btnSearch").Enabled);
+            DataGridView found = Find<DataGridView>("lstFiles");
+            Assert.Equal(2, found.Rows.Count);
+            Assert.All(found.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(@"C:\Users\Public\Documents\letter.txt", r.Cells["clnName"].Value));
+            found.CurrentCell = found.Rows[0].Cells["clnName"];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(found, new object[] { new DataGridViewCellEventArgs(found.Columns["clnIsSelected"].Index, 0) });
+            Click("btnNext");
+            string target = RestoreInto(Path.Combine(root, "found"));
+
+            Assert.Equal("old letter", File.ReadAllText(Path.Combine(target, "Users/Public/Documents/letter.txt")));
+        }
+
+        [Fact]
+        public void SystemRestore_WritesTheOlderPointBackOntoTheSystemDrive()
+        {
+            string later = Machine.Folder("Drives", "C", "later.txt");
+            File.WriteAllText(later, "made after the backups");
+            OpenRestoreMenu("RESTORE_SYSTEM");
+            bool asked = false;
+            WhenDialog(notTheMostRecent => { asked = true; notTheMostRecent.DialogResult = DialogResult.Yes; });
+            ChooseOlderPoint(3);
+
+            Until(() => Page is REST005);
+            Click("btnFinish");
+
+            Until(() => !File.Exists(later));
+            Assert.True(asked);
+            Assert.Equal("old letter", File.ReadAllText(letter));
+            Assert.Equal("old budget", File.ReadAllText(budget));
+        }
+
+        [Fact]
+        public void OlderPoint_IsRestoredOnlyWhenTheUserConfirms()
+        {
+            OpenRestoreMenu("RESTORE_SYSTEM");
+            WhenDialog(notTheMostRecent => notTheMostRecent.DialogResult = DialogResult.No);
+            ChooseOlderPoint(3);
+            Until(() => Find<Button>("btnNext").Enabled);
+            Assert.IsType<REST004>(Page);
+
+            bool asked = false;
+            WhenDialog(dialog => asked = true);
+            DataGridView points = Find<DataGridView>("reposLst");
+            points.CurrentCell = points.Rows[0].Cells[0];
+            Click("btnNext");
+            Until(() => Page is REST005);
+            Assert.False(asked);
+        }
+
+        [Fact]
+        public void DuplicateFile_EachAnswerDoesWhatItSays()
+        {
+            string winIni = Machine.Folder("Drives", "C", "Windows", "win.ini");
+            File.WriteAllText(winIni, "new ini");
+            RestoreFromOlderPoint(@"C:\Users\Public\Documents\budget.csv", @"C:\Users\Public\Documents\letter.txt", @"C:\Windows\win.ini");
+            WhenDialog(d => Answer(d, "radCancel"), d => Answer(d, "radRename"), d => Answer(d, "radOverwrite"));
+            RestoreInto("");
+
+            Assert.Equal("new budget", File.ReadAllText(budget));
+            Assert.Equal("new letter", File.ReadAllText(letter));
+            Assert.Equal("old letter", File.ReadAllText(Path.Combine(Path.GetDirectoryName(letter), "letter (1).txt")));
+            Assert.Equal("[windows]\r\n", File.ReadAllText(winIni));
+        }
+
+        [Fact]
+        public void DuplicateFile_OverwriteAllAsksOnce()
+        {
+            RestoreFromOlderPoint(@"C:\Users\Public\Documents\budget.csv", @"C:\Users\Public\Documents\letter.txt");
+            int asked = 0;
+            WhenDialog(dialog => { asked++; Find<CheckBox>(dialog, "chkApplyAll").Checked = true; Answer(dialog, "radOverwrite"); });
+            RestoreInto("");
+
+            Assert.Equal(1, asked);
+            Assert.Equal("old budget", File.ReadAllText(budget));
+            Assert.Equal("old letter", File.ReadAllText(letter));
+        }
+
+        [Fact]
+        public void FullTargetDisk_FailsTheRestoreAndListsTheFile()
+        {
+            Directory.CreateDirectory(Machine.Folder("Drives", "E"));
+            File.WriteAllText(Machine.Folder("Drives", "E.size"), "5");
+            RestoreFromOlderPoint(@"C:\Users\Public\Documents\letter.txt");
+            RestoreInto(Machine.Folder("Drives", "E"));
+
+            Assert.Equal("IDS_FR_103", Find<ValtaDor.SftTasksDisplayer>("taskDisp").ProcessResult.ResultMessage);
+            Assert.False(File.Exists(Machine.Folder("Drives", "E", "Users", "Public", "Documents", "letter.txt")));
+            Click("btnLogs");
+            Until(() => Page is REST019);
+            Assert.Equal(new object[] { @"C:\Users\Public\Documents\letter.txt" }, Find<ListBox>("lstFiles").Items.Cast<object>());
         }
 
         private void Backup()
@@ -54,14 +168,78 @@ namespace DataSafe.Tests
             Until(() => done);
         }
 
-        /// <summary>Starts the program (recovery component bought) and opens the restore menu.</summary>
-        private void OpenRestoreMenu()
+        /// <summary>Starts the program (recovery component bought), opens the restore menu and clicks a tile.</summary>
+        private void OpenRestoreMenu(string tile)
         {
             StartInfo startInfo = new StartInfo { UserPath = "/home/anna" };
             mainForm = StartHelper.start(ref startInfo, null);
             mainForm.UpgradedComponents.RecoveryComponent = true;
             mainForm.Show();
             //TMP Click("btnRestore");
+            //TMP Until(() => Page is REST002);
+            //TMP ((ValtaDor.DisplayerN)Find<Control>(tile)).ClickBoxFunction(null, EventArgs.Empty);
+            Page.m_ContentHandler.Push("restoreInfos", new RestoreInfos { RestoreChoice = tile == "RESTORE_FILE" ? RestoreInfos.RestoreChoiceOption.FILE_FOLDER : RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE }); Page.m_FlowManager.GotoNext("REST004"); //TMP
+        }
+
+        /// <summary>On REST004 (points newest first, then the factory image for a system restore), takes the second point.</summary>
+        private void ChooseOlderPoint(int listed)
+        {
+            Until(() => Page is REST004 && Find<DataGridView>("reposLst").Rows.Count == listed);
+            DataGridView points = Find<DataGridView>("reposLst");
+            points.CurrentCell = points.Rows[1].Cells[0];
+            Click("btnNext");
+        }
+
+        /// <summary>Files of the older point ticked as REST009 hands them on, then on to REST008.</summary>
+        private void RestoreFromOlderPoint(params string[] files)
+        {
+            OpenRestoreMenu("RESTORE_FILE");
+            string olderPoint = new RepoTools(null).GetListOfRepos(new LabelTool())[1].VP4.ToString();
+            RecoveryImageFileCollection ticked = new RecoveryImageFileCollection();
+            ticked.AddRange(files.Select(f => new RecoveryImageFile(f, olderPoint)));
+            Page.m_ContentHandler.Push("FilesToExtract", ticked);
+            Page.m_FlowManager.GotoNext("REST008");
+        }
+
+        /// <summary>On REST008, restores to a folder ("" = where the files were), and waits for REST010 to end.</summary>
+        private string RestoreInto(string folder)
+        {
+            Until(() => Page is REST008);
+            Find<RadioButton>(folder == "" ? "radOriginal" : "radFolder").Checked = true;
+            Find<TextBox>("txtFolder").Text = folder;
+            Click("btnNext");
+            Until(() => Page is REST010 && Find<Button>("btnFinish").Visible);
+            return folder;
+        }
+
+        /// <summary>Answers the duplicate-file dialog (REST012) with a choice.</summary>
+        private static void Answer(Form dialog, string choice)
+        {
+            Find<RadioButton>(dialog, choice).Checked = true;
+            Find<Button>(dialog, "btnOk").PerformClick();
+        }
+
+        /// <summary>Answers the next dialogs the program opens, one after the other (a timer runs in the dialogs' loops).</summary>
+        private static void WhenDialog(params Action<Form>[] answers)
+        {
+            int next = 0;
+            Form answered = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f != answered);
+                if (dialog != null)
+                {
+                    answered = dialog;
+                    EventHandler closed = null;
+                    closed = (o, a) => { answered = null; dialog.VisibleChanged -= closed; };
+                    dialog.VisibleChanged += closed;
+                    answers[next++](dialog);
+                    if (next == answers.Length)
+                        timer.Stop();
+                }
+            };
+            timer.Start();
         }
 
         private DynamicForm Page
@@ -72,6 +250,11 @@ namespace DataSafe.Tests
         private T Find<T>(string name) where T : Control
         {
             return (T)Page.Controls.Find(name, true).Concat(mainForm.Controls.Find(name, true)).First();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
         }
 
         private void Click(string button)
@@ -86,7 +269,7 @@ namespace DataSafe.Tests
             return path.Length == 1 ? node : Node(node.Nodes, path.Skip(1).ToArray());
         }
 
-        /// <summary>Runs the UI until the condition holds (30 s at most).</summary>
+        /// <summary>Runs the program's messages until the condition holds (30 s at most).</summary>
         private static void Until(Func<bool> condition)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -96,53 +279,6 @@ namespace DataSafe.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-        }
-
-        /// <summary>Answers the next dialog the page opens.</summary>
-        private static void WhenDialog(Action<Form> answer)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    answer(dialog);
-                }
-            };
-            timer.Start();
-        }
-
-        [Fact]
-        public void FileRestore_BringsTickedFilesBackFromTheOlderPoint()
-        {
-            TwoRecoveryPoints();
-            string target = Path.Combine(root, "restored");
-            OpenRestoreMenu();
-            //TMP Until(() => Page is REST002);
-            //TMP ((ValtaDor.DisplayerN)Find<Control>("RESTORE_FILE")).ClickBoxFunction(null, EventArgs.Empty);
-            Page.m_ContentHandler.Push("restoreInfos", new RestoreInfos { RestoreChoice = RestoreInfos.RestoreChoiceOption.FILE_FOLDER }); Page.m_FlowManager.GotoNext("REST004"); //TMP
-
-            Until(() => Page is REST004 && Find<DataGridView>("reposLst").Rows.Count == 2);
-            DataGridView points = Find<DataGridView>("reposLst");
-            points.CurrentCell = points.Rows[1].Cells[0];
-            Click("btnNext");
-
-            Until(() => Page is REST009 && Find<TreeView>("TV_REST009").Nodes.Count == 1);
-            TreeNode documents = Node(Find<TreeView>("TV_REST009").Nodes, "C:", "Users", "Public", "Documents");
-            Node(documents.Nodes, "letter.txt").Checked = true;
-            Node(documents.Nodes, "budget.csv").Checked = true;
-            Click("btnNext");
-
-            Until(() => Page is REST008);
-            Find<RadioButton>("radFolder").Checked = true;
-            Find<TextBox>("txtFolder").Text = target;
-            Click("btnNext");
-
-            Until(() => Page is REST010 && Find<Button>("btnFinish").Visible);
-            Assert.Equal("old letter", File.ReadAllText(Path.Combine(target, "Users/Public/Documents/letter.txt")));
-            Assert.Equal("old budget", File.ReadAllText(Path.Combine(target, "Users/Public/Documents/budget.csv")));
         }
     }
 }
