@@ -1,13 +1,32 @@
-// Stand-in for STUICore.OsMediaManagement: the operating system media (Components\RMCCpn\OSMedia.xml).
+// Stand-in for STUICore.OsMediaManagement: the operating system media, kept on the recovery partition in
+// the folder OSMedia/ until media are made from it.
 using System.IO;
 
 namespace STUICore
 {
     public class OsMediaManagement
     {
+        internal static string Folder()
+        {
+            return Machine.Folder("RP", "OSMedia");
+        }
+
         public static bool OsMediaAvailable()
         {
-            return File.Exists(Path.Combine(PathHelper.GetInstallationPath(), "Components", "RMCCpn", "OSMedia.xml"));
+            return OsMediaAvailable(true);
+        }
+
+        /// <summary>The folder holds files; unless they are kept, only while no OS media were made from them.</summary>
+        public static bool OsMediaAvailable(bool keepOsMedia)
+        {
+            return Directory.Exists(Folder()) && Directory.GetFiles(Folder(), "*", SearchOption.AllDirectories).Length > 0
+                && (keepOsMedia || RMCSetInfoHandler.getOsMediaInfo() == null);
+        }
+
+        public static void DeleteOsMediaFolder()
+        {
+            if (Directory.Exists(Folder()))
+                Directory.Delete(Folder(), true);
         }
     }
 }

@@ -93,6 +93,18 @@ namespace SftBRCC
                 context.Post(state => Deliver(id, evenement), null);
         }
 
+        /// <summary>
+        /// Like RaiseEvent, but returns once the listeners have handled the event, so that the service
+        /// can read their answer in dwRetVal (a question such as retry or re-use the image).
+        /// </summary>
+        public void RaiseEventAndWait(ushort id, BRCCEvent evenement)
+        {
+            if (context == null || Thread.CurrentThread.ManagedThreadId == contextThread)
+                Deliver(id, evenement);
+            else
+                context.Send(state => Deliver(id, evenement), null);
+        }
+
         /// <summary>LCID of the user's language.</summary>
         public int getUserLanguage()
         {
