@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using STUICore;
 
 namespace ValtaDor
 {
@@ -15,7 +16,7 @@ namespace ValtaDor
         private sftLabel lblTitle;
         private roundContainer roundPane;
         private TableLayoutPanel tblMain;
-        private sftLabel lblMessage;
+        protected sftLabel lblMessage;
         private FlowLayoutPanel flpInfo;
 
         /// <summary>
