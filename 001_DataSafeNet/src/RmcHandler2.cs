@@ -529,6 +529,7 @@ namespace DataSafe.Net
         {
             this.m_BRCCHandler = m_BRCCHandler;
             this.m_ContentHandler = m_ContentHandler;
+            RMCPInfo = new RMCProcessInfo();
             // Only this constructor sets the content handler and reads the burned count. Methods
             // that use m_ContentHandler need this overload.
             strcdcFile = PathHelper.GetRecoveryPartitionLetterPath() + @"boot\strcdc.ini";
@@ -874,12 +875,12 @@ namespace DataSafe.Net
                         // VP1, VP2 or VP3, and the outer catch only logs it, so no callback runs
                         // for that event.
                         ST_MEDIA_TYPE mt = (ST_MEDIA_TYPE)(int.Parse(evenement.VP1.ToString()));
-                        if (Enum.IsDefined(typeof(ST_MEDIA_TYPE), mt) && mt != ST_MEDIA_TYPE.RMC_MEDIA_NONE)
+                        if (Enum.IsDefined(typeof(ST_MEDIA_TYPE), mt) && mt != ST_MEDIA_TYPE.ST_MEDIA_NONE)
                         {
                         }
                         else
                         {
-                            mt = ST_MEDIA_TYPE.RMC_MEDIA_INVALID;
+                            mt = ST_MEDIA_TYPE.ST_MEDIA_NONE;
                         }
                         ST_DISC_TYPE dt = (ST_DISC_TYPE)(int.Parse(evenement.VP2.ToString()));
 
@@ -996,6 +997,8 @@ namespace DataSafe.Net
                     case GET_DEVICES_COUNT_END:
                         CurrentStatus = RmcCurrentStatus.GetDeviceCount;
                         DEVICE_COUNT = Int32.Parse(evenement.VP1.ToString());
+                        if (GetDeviceCountFunc != null)
+                            GetDeviceCountFunc(DEVICE_COUNT);
                         if (DEVICE_COUNT == 0)
                             CurrentStatus = RmcCurrentStatus.GetDeviceInfos;
                         nbBurningDeviceIdx = 0;
@@ -1014,32 +1017,32 @@ namespace DataSafe.Net
                     // value, including "0", adds nothing.
                     case DEVICE_INFO_MEDIAR_TYPE:
                         if (evenement.VP1.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_CDR);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_CD_R);
                         if (evenement.VP2.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_DVDMINUSR);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_MINUS_R);
                         if (evenement.VP3.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_DVDPLUSR);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_R);
                         if (evenement.VP4.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_DVDMINUSR_DL);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDMDL);
                         if (evenement.VP5.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_DVDPLUSR_DL);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDPDL);
                         break;
                     case DEVICE_INFO_MEDIARW_TYPE:
                         if (evenement.VP1.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_CDRW);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_CD_RW);
                         // A single flag stands for both DVD-RW and DVD+RW, so both are added
                         // together.
                         if (evenement.VP2.ToString() == "1")
                         {
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_DVDMINUSRW);
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_DVDPLUSRW);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_RW);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_RW);
                         }
                         break;
                     case DEVICE_INFO_MEDIABD_TYPE:
                         if (evenement.VP1.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_BDR);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDR_SL);
                         if (evenement.VP2.ToString() == "1")
-                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.RMC_MEDIA_BDRE);
+                            CurrentDevice.AvailableMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDRE);
                         break;
                     // Stores QueryRetry so that a later VERIFICATION_START and the closing 0x3E7
                     // are both routed to the retry path.
@@ -1160,6 +1163,8 @@ namespace DataSafe.Net
 						else
 						{
 							RMCPInfo.LstDevices.Add(CurrentDevice);
+							if (GetDeviceInfosFunc != null)
+								GetDeviceInfosFunc(CurrentDevice);
 							nbBurningDeviceIdx++;
 							if (nbBurningDeviceIdx < DEVICE_COUNT)
 								GetDeviceInfo(nbBurningDeviceIdx);

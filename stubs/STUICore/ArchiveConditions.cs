@@ -17,5 +17,11 @@ namespace STUICore
         public int Size { get; set; }
         public int NumberOfSB { get; set; }
         public DateTime LastArchive { get; set; }
+
+        /// <summary>An archive is due when Days have passed since the last one.</summary>
+        public bool ArchiveRequired
+        {
+            get { return Days > 0 && (DateTime.Now - LastArchive).TotalDays >= Days; }
+        }
     }
 }

@@ -15,6 +15,18 @@ namespace STUICore
                 File.Copy(bootMgr, Path.Combine(rp, "bootmgr"), true);
         }
 
+        /// <summary>The burning engine of the backup service (its stand-in) is always there.</summary>
+        public static bool IsBurningEngineReady()
+        {
+            return true;
+        }
+
+        /// <summary>No web update restarts this machine.</summary>
+        public static bool IsRebootingFormWebUpdate()
+        {
+            return false;
+        }
+
         public static bool IsWinXP()
         {
             return false;

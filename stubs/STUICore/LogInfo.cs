@@ -27,6 +27,7 @@ namespace STUICore
             STADR,
             CMPT_FSBR,
             MANUAL_BURN,
+            RMC,
             fullconsolidation
         }
 

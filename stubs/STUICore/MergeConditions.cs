@@ -23,5 +23,11 @@ namespace STUICore
         public int CurrentSbSize { get; set; }
         public bool ShowMergeAlert { get; set; }
         public DateTime LastMerge { get; set; }
+
+        /// <summary>A merge is due when Days have passed since the last one.</summary>
+        public bool MergeRequired
+        {
+            get { return Days > 0 && (DateTime.Now - LastMerge).TotalDays >= Days; }
+        }
     }
 }

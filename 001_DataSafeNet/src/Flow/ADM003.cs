@@ -14,7 +14,7 @@ namespace DataSafe.Net.Flow
 {
     public partial class ADM003 : DynamicForm
     {
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private int nbNeededMedia;
         private int mediaIndex;
         private bool isMsgBoxOpen;
@@ -129,7 +129,7 @@ namespace DataSafe.Net.Flow
             // AdrIsoHandler path, and every method on this screen uses the same test.
             if (!((bool)m_ContentHandler.Find("ADR_TYPE_ISO")))
             {
-                rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+                rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
                 InitRmcEvents();
 
                 m_BRCCHandler.Register(rmcH, 22);
@@ -194,7 +194,7 @@ namespace DataSafe.Net.Flow
             rmcH.BurnIsoBeginFunc = BurnIsoBeginFunc;
             rmcH.BurnIsoProgressFunc = updateProgressBarValue;
             rmcH.BurnErrorFunc = BurnErrorFunc;
-            rmcH.PleaseInsertMediaFunc = PleaseInsertMediaFunc;
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
             rmcH.WaitForMediaCanceledFunc = CancelMediaCreationFunc;
             rmcH.BeginMediaCreationFunc = BeginMediaCreationFunc;
             rmcH.EndMediaCreationFunc = EndMediaCreationFunc;
@@ -406,7 +406,7 @@ namespace DataSafe.Net.Flow
                 {
                     m_BRCCHandler.dwRetVal = 3;
                     // Yes also moves the handler back to waiting for a medium.
-                    rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+                    rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
                 }
                 else
                 {

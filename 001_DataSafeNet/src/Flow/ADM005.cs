@@ -97,7 +97,7 @@ namespace DataSafe.Net.Flow
             // Marked running before registering, so the host treats the process as active from the
             // first callback.
             m_FlowManager.m_HostForm.IsProcessRunning = true;
-            rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+            rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             // Delegates are wired before registration so no callback arrives unassigned.
             InitRmcEvents();
             m_BRCCHandler.Register(rmcH, (ushort)ECallFunction.DS_Burner);
@@ -131,7 +131,7 @@ namespace DataSafe.Net.Flow
             rmcH.BurnIsoBeginFunc           = this.BurnIsoBeginFunc;
             rmcH.BurnIsoProgressFunc        = this.updateProgressBarValue;
             rmcH.BurnErrorFunc              = this.BurnErrorFunc;
-            rmcH.PleaseInsertMediaFunc      = this.PleaseInsertMediaFunc;
+            rmcH.PleaseInsertMediaFunc      = delegate { this.PleaseInsertMediaFunc(); };
             rmcH.WaitForMediaCanceledFunc   = this.CancelMediaCreationFunc;
             rmcH.BeginMediaCreationFunc     = this.BeginMediaCreationFunc;
             rmcH.EndMediaCreationFunc       = this.EndMediaCreationFunc;
@@ -279,7 +279,7 @@ namespace DataSafe.Net.Flow
                     // Yes answers 3 and puts the handler back into WaitingForMedia. No answers 2,
                     // the same value ReUseIsoFunc returns.
                     m_BRCCHandler.dwRetVal = 3u;
-                    rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+                    rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
                 }
                 else
                 {
@@ -609,7 +609,7 @@ namespace DataSafe.Net.Flow
         }
         #endregion
 
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private int nbNeededMedia;
         private int mediaIndex;
         private bool isMsgBoxOpen;

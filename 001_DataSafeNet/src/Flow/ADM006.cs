@@ -11,7 +11,7 @@ namespace DataSafe.Net.Flow
     public partial class ADM006 : DynamicForm
     {
         private string targetLocation;
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
 
         private STUICore.ST_MEDIA_TYPE MediaType;
         private int nbMediaNeeded;
@@ -116,14 +116,14 @@ namespace DataSafe.Net.Flow
         {
             // Must run before PleaseInsertMediaFunc, which sets the status on rmcH and would throw
             // while it is still null.
-            this.rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
-            this.rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(this.PleaseInsertMediaFunc);
-            this.rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(this.ReceivedMediaInfoFunc);
-            this.rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(this.DetectedMediaFunc);
-            this.rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(this.WaitForMediaCanceledFunc);
-            this.rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(this.GetDeviceCountFunc);
-            this.rmcH.BeginMediaCreationFunc = new RmcHandler.BeginMediaCreationFunction(this.beginMediaCreation);
-            this.rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(this.ReUseIsoFunc);
+            this.rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
+            this.rmcH.PleaseInsertMediaFunc = delegate { this.PleaseInsertMediaFunc(); };
+            this.rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(this.ReceivedMediaInfoFunc);
+            this.rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(this.DetectedMediaFunc);
+            this.rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(this.WaitForMediaCanceledFunc);
+            this.rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(this.GetDeviceCountFunc);
+            this.rmcH.BeginMediaCreationFunc = new RmcHandler2.BeginMediaCreationFunction(this.beginMediaCreation);
+            this.rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(this.ReUseIsoFunc);
             // Registered under both 0 and 22; every exit from this page must unregister both, as
             // beginMediaCreation and the non-waiting cancel path do.
             m_BRCCHandler.Register(this.rmcH, 0);
@@ -159,7 +159,7 @@ namespace DataSafe.Net.Flow
         {
             // btnCancel_Click checks this status to choose between the waiting and the full cancel
             // path.
-            rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+            rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
             btnCancel.Enabled = true;
             this.flowWaiting.Visible = true;
         }
@@ -211,7 +211,7 @@ namespace DataSafe.Net.Flow
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            STUICore.UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            STUICore.UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             m_FlowManager.m_HostForm.IsProcessRunning = false;
 
             string installationPath = STUICore.PathHelper.GetInstallationPath();
@@ -224,7 +224,7 @@ namespace DataSafe.Net.Flow
 
             // While waiting for media the handler stays registered and the page stays open;
             // teardown happens in WaitForMediaCanceledFunc.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 m_BRCCHandler.dwRetVal = 0u;
                 btnCancel.Enabled = false;

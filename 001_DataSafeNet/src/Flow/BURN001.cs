@@ -1,15 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DataSafe.Net.BRCCWrapper;
-using DataSafe.Net.Resources;
 
 namespace DataSafe.Net.Flow
 {
     public partial class BURN001 : DynamicForm
     {
 
-        RmcHandler rmcH;
+        RmcHandler2 rmcH;
         STUICore.LocalBackupHandler lbh;
         string targetLocation;
 
@@ -46,7 +44,7 @@ namespace DataSafe.Net.Flow
             {
                 string xmlFilePath = m_ContentHandler.Find("xmlFilePathForBurn").ToString();
                 STUICore.UILoger.Log("avant init rmc");
-                rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+                rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
                 STUICore.UILoger.Log("apres init rmc");
                 rmcH.burnFromXMLEx(xmlFilePath);
             }
@@ -137,7 +135,7 @@ namespace DataSafe.Net.Flow
         {
             // While waiting for media, Cancel does not leave the page: it sets dwRetVal to 0 and
             // disables itself so it cannot be pressed twice.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 m_BRCCHandler.dwRetVal = 0;
                 btnCancel.Enabled = false;

@@ -6,10 +6,10 @@ using STUICore;
 
 namespace DataSafe.Net.Flow
 {
-    public partial class BURN002 : DataSafe.Net.Framework.DynamicForm
+    public partial class BURN002 : DynamicForm
     {
         #region attributes
-        RmcHandler rmcH;
+        RmcHandler2 rmcH;
         System.Resources.ResourceManager rm;
         int ProgressMaxBurn;
         int ProgressMaxVerif;
@@ -63,12 +63,12 @@ namespace DataSafe.Net.Flow
             resetControl();
             m_FlowManager.m_HostForm.IsProcessRunning = true;
 
-            rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+            rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             // The callbacks are assigned before the Register calls, so each one is already set
             // when notifications start.
             InitRmcEvents();
-            m_BRCCHandler.Register(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_ISO_PROGRESS);
-            m_BRCCHandler.Register(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_CB_DONT_TOUCH_MY_TRAY);
+            m_BRCCHandler.Register(rmcH, (ushort)22);
+            m_BRCCHandler.Register(rmcH, (ushort)0);
         }
 
         /// <summary>
@@ -81,24 +81,24 @@ namespace DataSafe.Net.Flow
 
         void InitRmcEvents()
         {
-            rmcH.CreateIsoBeginFunc = new RmcHandler.CreateIsoBeginFunction(CreateIsoBeginFunc);
-            rmcH.CreateIsoProgressFunc = new RmcHandler.CreateIsoProgressFunction(updateProgressBarValue);
-            rmcH.BurnIsoBeginFunc = new RmcHandler.BurnIsoBeginFunction(BurnIsoBeginFunc);
-            rmcH.BurnIsoProgressFunc = new RmcHandler.BurnIsoProgressFunction(BurnIsoProgressFunc);
-            rmcH.BurnErrorFunc = new RmcHandler.BurnErrorFunction(BurnErrorFunc);
-            rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(PleaseInsertMediaFunc);
-            rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);
-            rmcH.EndMediaCreationFunc = new RmcHandler.EndMediaCreationFunction(EndMediaCreationFunc);
-            rmcH.CancelMediaCreationFunc = new RmcHandler.CancelMediaCreationFunction(CancelMediaCreationFunc);
+            rmcH.CreateIsoBeginFunc = new RmcHandler2.CreateIsoBeginFunction(CreateIsoBeginFunc);
+            rmcH.CreateIsoProgressFunc = new RmcHandler2.CreateIsoProgressFunction(updateProgressBarValue);
+            rmcH.BurnIsoBeginFunc = new RmcHandler2.BurnIsoBeginFunction(BurnIsoBeginFunc);
+            rmcH.BurnIsoProgressFunc = new RmcHandler2.BurnIsoProgressFunction(BurnIsoProgressFunc);
+            rmcH.BurnErrorFunc = new RmcHandler2.BurnErrorFunction(BurnErrorFunc);
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+            rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);
+            rmcH.EndMediaCreationFunc = new RmcHandler2.EndMediaCreationFunction(EndMediaCreationFunc);
+            rmcH.CancelMediaCreationFunc = new RmcHandler2.CancelMediaCreationFunction(CancelMediaCreationFunc);
 
-            rmcH.VerificationStartFunc = new RmcHandler.VerificationStartFunction(VerificationStartFunc);
-            rmcH.VerificationEndFunc = new RmcHandler.VerificationEndFunction(VerificationEndFunc);
-            rmcH.VerificationErrorFunc = new RmcHandler.VerificationErrorFunction(VerificationErrorFunc);
-            rmcH.VerificationProgressFunc = new RmcHandler.VerificationProgressFunction(VerificationProgressFunc);
+            rmcH.VerificationStartFunc = new RmcHandler2.VerificationStartFunction(VerificationStartFunc);
+            rmcH.VerificationEndFunc = new RmcHandler2.VerificationEndFunction(VerificationEndFunc);
+            rmcH.VerificationErrorFunc = new RmcHandler2.VerificationErrorFunction(VerificationErrorFunc);
+            rmcH.VerificationProgressFunc = new RmcHandler2.VerificationProgressFunction(VerificationProgressFunc);
 
-            rmcH.NotifyStartSplitFunc = new RmcHandler.NotifyStartSplitFunction(NotifyStartSplitFunc);
-            rmcH.NotifyEndSplitFunc = new RmcHandler.NotifyEndSplitFunction(NotifyEndSplitFunc);
-            rmcH.NotifyBurnTrayReloadFunc = new RmcHandler.NotifyBurnTrayReloadFunction(NotifyBurnTrayReloadFunc);
+            rmcH.NotifyStartSplitFunc = new RmcHandler2.NotifyStartSplitFunction(NotifyStartSplitFunc);
+            rmcH.NotifyEndSplitFunc = new RmcHandler2.NotifyEndSplitFunction(NotifyEndSplitFunc);
+            rmcH.NotifyBurnTrayReloadFunc = new RmcHandler2.NotifyBurnTrayReloadFunction(NotifyBurnTrayReloadFunc);
         }
 
         /// <summary>
@@ -193,14 +193,14 @@ namespace DataSafe.Net.Flow
         {
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_ISO_PROGRESS);
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_CB_DONT_TOUCH_MY_TRAY);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
             m_FlowManager.GotoNext("RMC009");
         }
         void CancelMediaCreationFunc()
         {
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_ISO_PROGRESS);
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_CB_DONT_TOUCH_MY_TRAY);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
             Goto("RMC010");
@@ -211,9 +211,9 @@ namespace DataSafe.Net.Flow
             if (System.Configuration.ConfigurationManager.AppSettings["Debug"].ToString().ToUpper() == "TRUE")
                 UILoger.Log("DSUI: RP TOO BIG");
 
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_ISO_PROGRESS);
-            m_BRCCHandler.Unregister(this, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_RP_TOO_BIG);
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_CB_DONT_TOUCH_MY_TRAY);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(this, (ushort)26);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
 
             m_ContentHandler.Message.SetMessage("rmc.lgg", "IDS_RMC_036");
             goToMessageFrame();
@@ -247,9 +247,9 @@ namespace DataSafe.Net.Flow
         /// </summary>
         void VerificationErrorFunc()
         {
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_ISO_PROGRESS);
-            m_BRCCHandler.Unregister(this, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_RP_TOO_BIG);
-            m_BRCCHandler.Unregister(rmcH, (ushort)ST_ARC_NOTIFY.ST_ARC_NOTIFY_CB_DONT_TOUCH_MY_TRAY);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(this, (ushort)26);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
             Goto("RMC011");

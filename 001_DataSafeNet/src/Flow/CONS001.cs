@@ -16,7 +16,7 @@ namespace DataSafe.Net.Flow
 
         private String strNormalText = "";
         private String strCheckingText = "";
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         LocalBackupHandler lbh;
         int nbBurningDeviceFound;
         int nbBurningDeviceIdx;
@@ -208,14 +208,14 @@ namespace DataSafe.Net.Flow
             flowDrives.Visible = true;
             nbBurningDeviceFound = 0;
             nbBurningDeviceIdx = 0;
-            rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+            rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             // The handler is registered here and unregistered in both completion paths of the
             // scan. Each scan creates a new handler, so every registration must be undone when its
             // scan ends.
             m_BRCCHandler.Register(rmcH, 22);
             m_BRCCHandler.Register(rmcH, 0);
             rmcH.GetDeviceCountFunc = GetDeviceCountDone;
-            rmcH.GetDevicesCount();
+            rmcH.GetDevicesInfos();
         }
 
         private void GetDeviceCountDone(int nbDevicesFound)

@@ -29,7 +29,7 @@ namespace DataSafe.Net.Flow
         private ValtaDor.Animation.AnimationBase animationBase1;
         private string fileName;
         private System.ComponentModel.IContainer components;
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private string strPageDesc = "";
         private string strMediaInserted = "";
         private string strMediaType = "";
@@ -74,11 +74,11 @@ namespace DataSafe.Net.Flow
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.btnCancel.Enabled = false;
-            UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
             // While waiting for media, this sets dwRetVal and stays on the page. Unregistering,
             // unlocking the tray and navigating happen only in the else branch.
-            if (this.rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (this.rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 this.m_BRCCHandler.dwRetVal = 0;
                 UILoger.Log("btnCancel_Click");
@@ -245,25 +245,25 @@ namespace DataSafe.Net.Flow
                 this.fileName = Path.Combine(installationPath, "sftcons.xml");
                 UILoger.Log("TargetLoc " + drive);
                 this.m_ContentHandler.Push("conso_targetLocation", drive);
-                this.rmcH = new RmcHandler(this.m_BRCCHandler, this.m_ContentHandler);
-                this.rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(this.PleaseInsertMediaFunc);
-                this.rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(this.ReceivedMediaInfoFunc);
-                rmcH.MediaDetectedFunc = new RmcHandler.MediaDetectedFunction(MediaDetectedFunc);
-                rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);                
-                this.rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(this.WaitForMediaCanceledFunc);
-                this.rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(this.GetDeviceCountFunc);
-                this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler.NotifyBurnInitStartedFunction(this.notifyBurnInitStartedFunc);
-                this.rmcH.NotifyStartSplitFunc = new RmcHandler.NotifyStartSplitFunction(this.NotifyStartSplitFunc);
-                this.rmcH.NotifySplitFailedFunc = new RmcHandler.NotifySplitFailedFunction(this.NotifySplitFailed);
-                this.rmcH.NotifyEndSplitFunc = new RmcHandler.NotifyEndSplitFunction(this.notifySplitEnd);
-                this.rmcH.NotifySplitAbortedFunc = new RmcHandler.NotifySplitAbortedFunction(this.WaitForMediaCanceledFunc);
-                this.rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(this.ReUseIsoFunc);
-                this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
-                this.rmcH.FailureInvalidEngineFunc = new RmcHandler.FailureInvalidEngine(this.FailureInvalidEngineFunc);
-                this.rmcH.FailureNoODDDeviceFunc = new RmcHandler.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
-                this.rmcH.FailureNoODDManagerFunc = new RmcHandler.FailureNoODDManager(this.FailureNoODDManagerFunc);
-                this.rmcH.ErrorDiskFullFunc = new RmcHandler.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
-                this.rmcH.NotifyRpTooBigFunc = new RmcHandler.NotifyRpTooBigFunction(this.ErrorDiskFullFunc);
+                this.rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
+                this.rmcH.PleaseInsertMediaFunc = delegate { this.PleaseInsertMediaFunc(); };
+                this.rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(this.ReceivedMediaInfoFunc);
+                rmcH.MediaDetectedFunc = new RmcHandler2.MediaDetectedFunction(MediaDetectedFunc);
+                rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);                
+                this.rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(this.WaitForMediaCanceledFunc);
+                this.rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(this.GetDeviceCountFunc);
+                this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler2.NotifyBurnInitStartedFunction(this.notifyBurnInitStartedFunc);
+                this.rmcH.NotifyStartSplitFunc = new RmcHandler2.NotifyStartSplitFunction(this.NotifyStartSplitFunc);
+                this.rmcH.NotifySplitFailedFunc = new RmcHandler2.NotifySplitFailedFunction(this.NotifySplitFailed);
+                this.rmcH.NotifyEndSplitFunc = new RmcHandler2.NotifyEndSplitFunction(this.notifySplitEnd);
+                this.rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(this.WaitForMediaCanceledFunc);
+                this.rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(this.ReUseIsoFunc);
+                this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler2.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
+                this.rmcH.FailureInvalidEngineFunc = new RmcHandler2.FailureInvalidEngine(this.FailureInvalidEngineFunc);
+                this.rmcH.FailureNoODDDeviceFunc = new RmcHandler2.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
+                this.rmcH.FailureNoODDManagerFunc = new RmcHandler2.FailureNoODDManager(this.FailureNoODDManagerFunc);
+                this.rmcH.ErrorDiskFullFunc = new RmcHandler2.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
+                this.rmcH.NotifyRpTooBigFunc = new RmcHandler2.NotifyRpTooBigFunction(this.ErrorDiskFullFunc);
                 this.btnCancel.Enabled = true;
                 // Holds -1 until MediaDetectedFunc or DetectedMediaFunc stores the detected type,
                 // which btnNext_Click then pushes as burn_mediaType.

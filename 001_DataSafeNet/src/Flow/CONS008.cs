@@ -19,7 +19,7 @@ namespace DataSafe.Net.Flow
     public class CONS008 : DataSafe.Net.Flow.DynamicForm
     {
         // Class Attribute
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private LocalBackupHandler lbh;
         private string targetLocation;
         private string strPageDesc = "";
@@ -96,15 +96,15 @@ namespace DataSafe.Net.Flow
         {
             #region initialize and register Rmc Handler to BRCC Handler
 
-            rmcH = new RmcHandler(m_BRCCHandler, this.m_ContentHandler);
-            rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(PleaseInsertMediaFunc);
-            rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
-            rmcH.MediaDetectedFunc = new RmcHandler.MediaDetectedFunction(MediaDetectedFunc);
-            rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);
-            rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
-            rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(GetDeviceCountFunc);
-            rmcH.BeginMediaCreationFunc = new RmcHandler.BeginMediaCreationFunction(beginMediaCreation);
-            rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(ReUseIsoFunc);
+            rmcH = new RmcHandler2(m_BRCCHandler, this.m_ContentHandler);
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+            rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
+            rmcH.MediaDetectedFunc = new RmcHandler2.MediaDetectedFunction(MediaDetectedFunc);
+            rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);
+            rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
+            rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(GetDeviceCountFunc);
+            rmcH.BeginMediaCreationFunc = new RmcHandler2.BeginMediaCreationFunction(beginMediaCreation);
+            rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
 
             // And register
             m_BRCCHandler.Register(this.rmcH,
@@ -185,7 +185,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         public void PleaseInsertMediaFunc()
         {
-            rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+            rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
             this.btnCancel.Enabled = true;
             this.panelWaiting.Visible = true;
         }
@@ -256,7 +256,7 @@ namespace DataSafe.Net.Flow
             // While waiting for media, Cancel only sets the return value and disables itself so a
             // second click does nothing. The rest of the teardown is left to the handler's
             // callbacks.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 m_BRCCHandler.dwRetVal = 0;
                 btnCancel.Enabled = false;

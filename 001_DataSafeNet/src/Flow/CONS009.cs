@@ -12,7 +12,7 @@ namespace DataSafe.Net.Flow
     {
         private string strNormalText = "";
         private string strCheckingText = "";
-        private RmcHandler rmcH = null;
+        private RmcHandler2 rmcH = null;
         private Int32 nbBurningDeviceFound = 0;
         private Int32 nbBurningDeviceIdx = 0;
         private Int32 selectedBurningDeviceIdx = 0;
@@ -188,13 +188,13 @@ namespace DataSafe.Net.Flow
             nbBurningDeviceFound = 0;
             nbBurningDeviceIdx = 0;
 
-            rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+            rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             m_BRCCHandler.Register(rmcH, (UInt16)BrccDefine.BRCC_USER_RMC_GETDEVICE_COUNT);
             m_BRCCHandler.Register(rmcH, (UInt16)BrccDefine.BRCC_USER_FINISHED);
             // The callback must be set before GetDevicesCount starts, or the count result has
             // nowhere to go.
             rmcH.GetDeviceCountFunc = GetDeviceCountDone;
-            rmcH.GetDevicesCount();
+            rmcH.GetDevicesInfos();
         }
 
 		private void GetDeviceCountDone(Int32 nbDevicesFound)

@@ -9,7 +9,7 @@ namespace DataSafe.Net.Flow
     [System.ComponentModel.ToolboxItem(false)]
     public partial class CONS010 : DynamicForm
     {
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private STUICore.ST_MEDIA_TYPE MediaType;
         private int nbMediaNeeded;
         private String fileName;
@@ -116,23 +116,23 @@ namespace DataSafe.Net.Flow
             string installPath = PathHelper.GetInstallationPath();
             fileName = System.IO.Path.Combine(installPath, "sftcons.xml");
 
-            rmcH = new RmcHandler(this.m_BRCCHandler, this.m_ContentHandler);
-            rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(PleaseInsertMediaFunc);
-            rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
-            rmcH.MediaDetectedFunc = new RmcHandler.MediaDetectedFunction(MediaDetectedFunc);
-            rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);
-            rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
-            rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(GetDeviceCountFunc);
-            rmcH.NotifyBurnInitStartedFunc = new RmcHandler.NotifyBurnInitStartedFunction(notifyBurnInitStartedFunc);
-            rmcH.NotifyStartSplitFunc = new RmcHandler.NotifyStartSplitFunction(NotifyStartSplitFunc);
-            rmcH.NotifySplitFailedFunc = new RmcHandler.NotifySplitFailedFunction(NotifySplitFailed);
-            rmcH.NotifyEndSplitFunc = new RmcHandler.NotifyEndSplitFunction(notifySplitEnd);
-            rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(ReUseIsoFunc);
-            rmcH.ErrorDiskFullFunc = new RmcHandler.ErrorDiskFullFunction(ErrorDiskFullFunc);
+            rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+            rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
+            rmcH.MediaDetectedFunc = new RmcHandler2.MediaDetectedFunction(MediaDetectedFunc);
+            rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);
+            rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
+            rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(GetDeviceCountFunc);
+            rmcH.NotifyBurnInitStartedFunc = new RmcHandler2.NotifyBurnInitStartedFunction(notifyBurnInitStartedFunc);
+            rmcH.NotifyStartSplitFunc = new RmcHandler2.NotifyStartSplitFunction(NotifyStartSplitFunc);
+            rmcH.NotifySplitFailedFunc = new RmcHandler2.NotifySplitFailedFunction(NotifySplitFailed);
+            rmcH.NotifyEndSplitFunc = new RmcHandler2.NotifyEndSplitFunction(notifySplitEnd);
+            rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
+            rmcH.ErrorDiskFullFunc = new RmcHandler2.ErrorDiskFullFunction(ErrorDiskFullFunc);
             // A restore point that is too big is handled the same way as a full disk.
-            rmcH.NotifyRpTooBigFunc = new RmcHandler.NotifyRpTooBigFunction(ErrorDiskFullFunc);
+            rmcH.NotifyRpTooBigFunc = new RmcHandler2.NotifyRpTooBigFunction(ErrorDiskFullFunc);
             // An aborted split is handled like a cancelled media wait, which resets the flow.
-            rmcH.NotifySplitAbortedFunc = new RmcHandler.NotifySplitAbortedFunction(WaitForMediaCanceledFunc); 
+            rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(WaitForMediaCanceledFunc); 
             
             m_BRCCHandler.Register((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
            m_BRCCHandler.Register((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
@@ -470,12 +470,12 @@ namespace DataSafe.Net.Flow
 
         private void btnCancel_Click(object sender, System.EventArgs e)
         {
-            UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
             // While waiting for media, Cancel only sets the return value and disables itself. It
             // returns without unregistering or leaving the page, but IsProcessRunning is already
             // cleared.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 m_BRCCHandler.dwRetVal = 0;
                 this.btnCancel.Enabled = false;

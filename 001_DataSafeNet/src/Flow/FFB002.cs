@@ -16,7 +16,7 @@ namespace DataSafe.Net.Flow
 	public class FFB002 : DynamicForm
 	{
 		private FileBackupProfile fbp;
-		private RmcHandler rmcH = null;
+		private RmcHandler2 rmcH = null;
 		private bool pwdChanged;
 
 		private sftButtonBar paneBtn;
@@ -131,7 +131,7 @@ namespace DataSafe.Net.Flow
 
 			checkMandoryFields();
 
-			rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+			rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
 			m_BRCCHandler.Register(rmcH, 22);
 			m_BRCCHandler.Register(rmcH, 0);//<-- For RemoteManagement purposes
 			// The DVD option stays disabled until the device count callback reports at least one
@@ -470,8 +470,8 @@ namespace DataSafe.Net.Flow
 		private void CheckForDevices()
 		{
 			rbl_DVD.Enabled = false;
-			rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(GetDeviceCountFunction);
-			rmcH.GetDevicesCount();
+			rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(GetDeviceCountFunction);
+			rmcH.GetDevicesInfos();
 		}
 
 		private void GetDeviceCountFunction(int nbDevicesFound)

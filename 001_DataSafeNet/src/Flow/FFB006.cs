@@ -13,7 +13,7 @@ namespace DataSafe.Net.Flow
     {
         #region Members Declaration
 
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
 
         /// <summary>
         /// Total discs for this backup, read from burn_mediaNbr.
@@ -125,7 +125,7 @@ namespace DataSafe.Net.Flow
 
         #endregion
 
-        #region RmcHandler
+        #region RmcHandler2
 
         private void hookUpBurning()
         {
@@ -133,7 +133,7 @@ namespace DataSafe.Net.Flow
 
             // IsProcessRunning stays true until endProcess clears it.
             this.m_FlowManager.m_HostForm.IsProcessRunning = true;
-            this.rmcH = new RmcHandler(this.m_BRCCHandler, this.m_ContentHandler);
+            this.rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
             this.InitRmcEvents();
             // Registers for notification events and for abort.
             this.m_BRCCHandler.Register(this.rmcH, (ushort)BRCC_CODES.BRCC_NOTIFICATION_EVENTS);
@@ -167,35 +167,35 @@ namespace DataSafe.Net.Flow
         {
             // CancelMediaCreationFunc also handles NotifyBurnInitStarted and WaitForMediaCanceled.
             // All three report an error and end the process.
-            this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler.NotifyBurnInitStartedFunction(this.CancelMediaCreationFunc);
+            this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler2.NotifyBurnInitStartedFunction(this.CancelMediaCreationFunc);
 
-            this.rmcH.CreateIsoBeginFunc = new RmcHandler.CreateIsoBeginFunction(this.CreateIsoBeginFunc);
-            this.rmcH.CreateIsoProgressFunc = new RmcHandler.CreateIsoProgressFunction(this.updateProgressBarValue);
-            this.rmcH.CreateIsoErrorFunc = new RmcHandler.CreateIsoErrorFunction(this.CreateIsoErrorFunc);
+            this.rmcH.CreateIsoBeginFunc = new RmcHandler2.CreateIsoBeginFunction(this.CreateIsoBeginFunc);
+            this.rmcH.CreateIsoProgressFunc = new RmcHandler2.CreateIsoProgressFunction(this.updateProgressBarValue);
+            this.rmcH.CreateIsoErrorFunc = new RmcHandler2.CreateIsoErrorFunction(this.CreateIsoErrorFunc);
 
-            this.rmcH.BurnIsoBeginFunc = new RmcHandler.BurnIsoBeginFunction(this.BurnIsoBeginFunc);
-            this.rmcH.BurnIsoProgressFunc = new RmcHandler.BurnIsoProgressFunction(this.updateProgressBarValue);
-            this.rmcH.BurnErrorFunc = new RmcHandler.BurnErrorFunction(this.BurnErrorFunc);
-            this.rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(this.PleaseInsertMediaFunc);
-            this.rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(this.CancelMediaCreationFunc);
-            this.rmcH.BeginMediaCreationFunc = new RmcHandler.BeginMediaCreationFunction(this.BeginMediaCreationFunc);
-            this.rmcH.EndMediaCreationFunc = new RmcHandler.EndMediaCreationFunction(this.EndMediaCreationFunc);
-            this.rmcH.CancelMediaCreationFunc = new RmcHandler.CancelMediaCreationFunction(this.CancelMediaCreationFunc);
-            this.rmcH.ErrorDiskFullFunc = new RmcHandler.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
+            this.rmcH.BurnIsoBeginFunc = new RmcHandler2.BurnIsoBeginFunction(this.BurnIsoBeginFunc);
+            this.rmcH.BurnIsoProgressFunc = new RmcHandler2.BurnIsoProgressFunction(this.updateProgressBarValue);
+            this.rmcH.BurnErrorFunc = new RmcHandler2.BurnErrorFunction(this.BurnErrorFunc);
+            this.rmcH.PleaseInsertMediaFunc = delegate { this.PleaseInsertMediaFunc(); };
+            this.rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(this.CancelMediaCreationFunc);
+            this.rmcH.BeginMediaCreationFunc = new RmcHandler2.BeginMediaCreationFunction(this.BeginMediaCreationFunc);
+            this.rmcH.EndMediaCreationFunc = new RmcHandler2.EndMediaCreationFunction(this.EndMediaCreationFunc);
+            this.rmcH.CancelMediaCreationFunc = new RmcHandler2.CancelMediaCreationFunction(this.CancelMediaCreationFunc);
+            this.rmcH.ErrorDiskFullFunc = new RmcHandler2.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
 
-            this.rmcH.VerificationStartFunc = new RmcHandler.VerificationStartFunction(this.VerificationStartFunc);
-            this.rmcH.VerificationProgressFunc = new RmcHandler.VerificationProgressFunction(this.updateProgressBarValue);
-            this.rmcH.VerificationEndFunc = new RmcHandler.VerificationEndFunction(this.VerificationEndFunc);
-            this.rmcH.VerificationErrorFunc = new RmcHandler.VerificationErrorFunction(this.VerificationErrorFunc);
+            this.rmcH.VerificationStartFunc = new RmcHandler2.VerificationStartFunction(this.VerificationStartFunc);
+            this.rmcH.VerificationProgressFunc = new RmcHandler2.VerificationProgressFunction(this.updateProgressBarValue);
+            this.rmcH.VerificationEndFunc = new RmcHandler2.VerificationEndFunction(this.VerificationEndFunc);
+            this.rmcH.VerificationErrorFunc = new RmcHandler2.VerificationErrorFunction(this.VerificationErrorFunc);
 
-            this.rmcH.QueryRetryOnBurningErrorFunc = new RmcHandler.QueryRetryOnBurningErrorFunction(this.QueryRetryOnBurningErrorFunc);
-            this.rmcH.NotifyBurnTrayReloadFunc = new RmcHandler.NotifyBurnTrayReloadFunction(this.NotifyBurnTrayReloadFunc);
-            this.rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(this.ReUseIsoFunc);
+            this.rmcH.QueryRetryOnBurningErrorFunc = new RmcHandler2.QueryRetryOnBurningErrorFunction(this.QueryRetryOnBurningErrorFunc);
+            this.rmcH.NotifyBurnTrayReloadFunc = new RmcHandler2.NotifyBurnTrayReloadFunction(this.NotifyBurnTrayReloadFunc);
+            this.rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(this.ReUseIsoFunc);
 
-            this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
-            this.rmcH.FailureInvalidEngineFunc = new RmcHandler.FailureInvalidEngine(this.FailureInvalidEngineFunc);
-            this.rmcH.FailureNoODDDeviceFunc = new RmcHandler.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
-            this.rmcH.FailureNoODDManagerFunc = new RmcHandler.FailureNoODDManager(this.FailureNoODDManagerFunc);
+            this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler2.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
+            this.rmcH.FailureInvalidEngineFunc = new RmcHandler2.FailureInvalidEngine(this.FailureInvalidEngineFunc);
+            this.rmcH.FailureNoODDDeviceFunc = new RmcHandler2.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
+            this.rmcH.FailureNoODDManagerFunc = new RmcHandler2.FailureNoODDManager(this.FailureNoODDManagerFunc);
         }
 
         private void updateProgressBarValue(int value)
@@ -356,7 +356,7 @@ namespace DataSafe.Net.Flow
                     this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_RETRY;
                     // On retry the handler is set to wait for media before the flow moves to
                     // FFB008.
-                    rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+                    rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
                     this.Goto("FFB008");
                 }
                 else

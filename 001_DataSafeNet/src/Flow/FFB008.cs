@@ -89,7 +89,7 @@ namespace DataSafe.Net.Flow
         #region Var
 
         string targetLocation;
-        RmcHandler rmcH;
+        RmcHandler2 rmcH;
         private STUICore.ST_MEDIA_TYPE MediaType;
         int nbMediaNeeded = 0;
 
@@ -161,17 +161,17 @@ namespace DataSafe.Net.Flow
         /// </summary>
         void initRMC()
         {
-            rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
-            rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(PleaseInsertMediaFunc);
-            rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
-            rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);
+            rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+            rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
+            rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);
 
-            rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
+            rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
 
-            rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(GetDeviceCountFunc);
-            rmcH.BeginMediaCreationFunc = new RmcHandler.BeginMediaCreationFunction(beginMediaCreation);
+            rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(GetDeviceCountFunc);
+            rmcH.BeginMediaCreationFunc = new RmcHandler2.BeginMediaCreationFunction(beginMediaCreation);
 
-            rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(ReUseIsoFunc);
+            rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
 
             // Register events to the BRCommunicationCenter
             m_BRCCHandler.Register(rmcH, (ushort)BRCCCalls.EBRCCTranslateBox);
@@ -206,7 +206,7 @@ namespace DataSafe.Net.Flow
         public void PleaseInsertMediaFunc()
         {
             // btnCancel reads this status to choose its path.
-            rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+            rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
             btnCancel.Enabled = true;
             flowWaiting.Visible = true;
         }
@@ -260,7 +260,7 @@ namespace DataSafe.Net.Flow
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             String defPath = PathHelper.GetInstallationPath();
             // The path is relative to the installation folder.
@@ -272,7 +272,7 @@ namespace DataSafe.Net.Flow
             // While the step is still waiting for a disc, cancelling only answers the pending call
             // with EBRCCFalse and disables the button. The tray, the registrations and the flow
             // are left alone here, and WaitForMediaCanceledFunc resets the flow instead.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 m_BRCCHandler.dwRetVal = unchecked((uint)BRCCRetVal.EBRCCFalse);
                 btnCancel.Enabled = false;

@@ -193,7 +193,7 @@ namespace DataSafe.Net.Flow
             this.roundPaneRMC.CornerColor = System.Drawing.Color.White;
             this.paneMessage.SetFlowBreak(this.roundPaneRMC, true);
             this.roundPaneRMC.FocusedFunc = null;
-            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.none;
+            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.None;
             this.roundPaneRMC.IsFocused = false;
             this.roundPaneRMC.LineFocusColor = System.Drawing.Color.Empty;
             this.roundPaneRMC.Location = new System.Drawing.Point(3, 131);

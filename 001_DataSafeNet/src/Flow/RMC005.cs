@@ -6,9 +6,9 @@ using System.Resources;
 using System.Diagnostics;
 using System.Configuration;
 using STUICore;
+using ValtaDor;
 using System.IO;
 using DataSafe.Net.BusinessClasses.Misc;
-using DataSafe.Net.BusinessClasses.MainClasses;
 using Windows7.DesktopIntegration;
 namespace DataSafe.Net.Flow
 {
@@ -26,7 +26,7 @@ namespace DataSafe.Net.Flow
         /// non-zero value.
         /// </summary>
         public int IMG_BUILD_RANGE = 1;
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private CreateWimHandler cwH;
         private String CurrentAction = "";
         private int RMC_NB_MEDIA_NEEDED;
@@ -100,7 +100,7 @@ namespace DataSafe.Net.Flow
             }
 
             if ((Screen.GetWorkingArea(this).Height <= 600) &&
-                ((int)DataSafeResources.Resources.CurrentDPI == (int)DataSafeResources.Resources.DPIEnum.Small))
+                ((int)DataSafeResources.Resources.CurrentDPI == (int)DataSafeResources.Resources.DPIEnum.Normal))
             {
                 if (adTextBox.Visible && acPowerMessage.Visible)
                 {
@@ -111,7 +111,7 @@ namespace DataSafe.Net.Flow
                     this.AutoScroll = false;
                 }
             }
-            RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.Recovery);
+            RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMC);
             m_ContentHandler.PowerManagement.ACPowerChanged +=
               new STUICore.PowerManagement.StPowerManagementHandler.ACPowerChangedFunction(ACPowerChanged);
             m_ContentHandler.PowerManagement.CheckACPowerChanged();
@@ -128,12 +128,12 @@ namespace DataSafe.Net.Flow
                 // replaced on the next line.
                 changeLabel();
                 lblTitle.Text = m_LabelTool.getLabel("IDS_RMC_066");
-                RmcHandler.deleteFakeRMCFile(PathHelper.GetRecoveryPartitionLetterPath(), m_FlowManager.m_HostForm.Configuration.FakeRMCFile);
+                RmcHandler2.deleteFakeRMCFile(PathHelper.GetRecoveryPartitionLetterPath(), m_FlowManager.m_HostForm.Configuration.FakeRMCFile);
                 CreateBootWim();
                 return;
             }
 
-            rmcH = new RmcHandler(m_BRCCHandler,m_ContentHandler);
+            rmcH = new RmcHandler2(m_BRCCHandler,m_ContentHandler);
             bootWimTooBig = false;
             // Both keys must be stored by earlier steps as integer text, otherwise Int32.Parse
             // throws.
@@ -170,7 +170,7 @@ namespace DataSafe.Net.Flow
             // On small-DPI screens with a working area 600 pixels tall or less, the form scrolls
             // only while both the ad and the power warning are shown.
             if ((Screen.GetWorkingArea(this).Height <= 600) &&
-                ((int)DataSafeResources.Resources.CurrentDPI == (int)DataSafeResources.Resources.DPIEnum.Small))
+                ((int)DataSafeResources.Resources.CurrentDPI == (int)DataSafeResources.Resources.DPIEnum.Normal))
             {
                 if (adTextBox.Visible && acPowerMessage.Visible)
                 {
@@ -208,12 +208,12 @@ namespace DataSafe.Net.Flow
                 if (res == DialogResult.Yes)
                 {
                     m_BRCCHandler.dwRetVal = 3;//set dwRetVal to 3 in order to run again
-                    rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+                    rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
                 }
                 else
                 {
                     m_BRCCHandler.dwRetVal = 2;
-                    rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.CancelProcess;
+                    rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.CancelProcess;
                 }
                 isMsgBoxOpen = false;
             }
@@ -232,14 +232,14 @@ namespace DataSafe.Net.Flow
         {
                 if (taskDisp.CurrentTask != null)
                 {
-                    taskDisp.CurrentTask.State = SftTask.TaskState.TASK_STATE_COMPLETED;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.End;
                 }
 
                 SftTask nextTask = taskDisp.NextTask();
 
                 if (nextTask != null)
                 {
-                    nextTask.State = SftTask.TaskState.TASK_STATE_PROCESSING;
+                    nextTask.State = SftTask.TaskState.Progress;
                 }
 
                 UpdateProgress(0);
@@ -253,7 +253,7 @@ namespace DataSafe.Net.Flow
                 // A new log entry is built on every call. Media count and type are filled in only
                 // when earlier steps stored them.
                 log2Save = new LogInfo();
-                log2Save.ComponentId = LogInfo.Component.Recovery;
+                log2Save.ComponentId = LogInfo.Component.RMC;
                 if (m_ContentHandler.ContainsKey("burn_mediaNbr"))
                 {
                     log2Save.NbMedia = (int)m_ContentHandler.Find("burn_mediaNbr");
@@ -262,11 +262,11 @@ namespace DataSafe.Net.Flow
                 {
                     log2Save.MediaType = (ST_MEDIA_TYPE)m_ContentHandler.Find("burn_mediaType");
                 }
-                log2Save.RmcLocation = LogInfo.RMCLocation.File;
+                log2Save.RmcLocation = LogInfo.RMCLocation.local;
                 log2Save.ResultMessage = taskDisp.ProcessResult.ResultMessage;
 
                 // Success is reported only from RealEndMediaCreationFunc, after the last medium.
-                if (state == ValtaDor.SftProcessResult.ResultState.SFT_RESULT_SUCCESS)
+                if (state == ValtaDor.SftProcessResult.ResultState.Success)
                 {
                     // One timestamp feeds the dashboard, the set info file and the activity log,
                     // so all three agree.
@@ -292,7 +292,7 @@ namespace DataSafe.Net.Flow
 
                     if (taskDisp.CurrentTask != null)
                     {
-                        taskDisp.CurrentTask.State = SftTask.TaskState.TASK_STATE_COMPLETED;
+                        taskDisp.CurrentTask.State = SftTask.TaskState.End;
 
                     }
                 }
@@ -302,7 +302,7 @@ namespace DataSafe.Net.Flow
 
                     if (taskDisp.CurrentTask != null)
                     {
-                        taskDisp.CurrentTask.State = SftTask.TaskState.TASK_STATE_ERROR;
+                        taskDisp.CurrentTask.State = SftTask.TaskState.Error;
 
                     }
 
@@ -322,13 +322,13 @@ namespace DataSafe.Net.Flow
         private void createFlags()
         {
             Cursor = Cursors.WaitCursor;
-            RmcHandler.CreateRMCFlags();
+            RmcHandler2.CreateRMCFlags();
             Cursor = Cursors.Default;
         }
 
         private void LogEndOkStatus()
         {
-            log2Save.Type = LogInfo.LogType.Success;
+            log2Save.Type = LogInfo.LogType.INFO;
             log2Save.Message = log2Save.ResultMessage;
             ActivityLogHandler.addLog(log2Save);
         }
@@ -337,7 +337,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void logEndErrorStatus()
         {
-            log2Save.Type = LogInfo.LogType.Error;
+            log2Save.Type = LogInfo.LogType.ERROR;
             log2Save.Message = m_LabelTool.getCommonLabel("IDS_DS_084");
             log2Save.ResultMessage = taskDisp.ProcessResult.ResultMessage;
             ActivityLogHandler.addLog(log2Save);
@@ -377,39 +377,39 @@ namespace DataSafe.Net.Flow
         }
         private void InitRmcEvents()
         {
-            rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(CancelMediaCreationFunc);
-            rmcH.NotifySplitAbortedFunc = new RmcHandler.NotifySplitAbortedFunction(CancelMediaCreationFunc);
+            rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(CancelMediaCreationFunc);
+            rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(CancelMediaCreationFunc);
 
-            rmcH.BeginMediaCreationFunc = new RmcHandler.BeginMediaCreationFunction(beginMediaCreation);
-            rmcH.CreateIsoBeginFunc = new RmcHandler.CreateIsoBeginFunction(CreateIsoBeginFunc);
-            rmcH.CreateIsoErrorFunc = new RmcHandler.CreateIsoErrorFunction(CreateIsoErrorFunc);
-            rmcH.CreateIsoProgressFunc = new RmcHandler.CreateIsoProgressFunction(CreateIsoProgressFunc);
+            rmcH.BeginMediaCreationFunc = new RmcHandler2.BeginMediaCreationFunction(beginMediaCreation);
+            rmcH.CreateIsoBeginFunc = new RmcHandler2.CreateIsoBeginFunction(CreateIsoBeginFunc);
+            rmcH.CreateIsoErrorFunc = new RmcHandler2.CreateIsoErrorFunction(CreateIsoErrorFunc);
+            rmcH.CreateIsoProgressFunc = new RmcHandler2.CreateIsoProgressFunction(CreateIsoProgressFunc);
 
-            rmcH.BurnIsoBeginFunc = new RmcHandler.BurnIsoBeginFunction(BurnIsoBeginFunc);
-            rmcH.BurnIsoProgressFunc = new RmcHandler.BurnIsoProgressFunction(BurnIsoProgressFunc);
-            rmcH.BurnErrorFunc = new RmcHandler.BurnErrorFunction(BurnErrorFunc);
-            rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(PleaseInsertMediaFunc);
-            rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);
+            rmcH.BurnIsoBeginFunc = new RmcHandler2.BurnIsoBeginFunction(BurnIsoBeginFunc);
+            rmcH.BurnIsoProgressFunc = new RmcHandler2.BurnIsoProgressFunction(BurnIsoProgressFunc);
+            rmcH.BurnErrorFunc = new RmcHandler2.BurnErrorFunction(BurnErrorFunc);
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+            rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);
 
-            rmcH.EndMediaCreationFunc= new RmcHandler.EndMediaCreationFunction(EndMediaCreationFunc);
-            rmcH.CancelMediaCreationFunc = new RmcHandler.CancelMediaCreationFunction(CancelMediaCreationFunc);
-            rmcH.NotifyRpTooBigFunc = new RmcHandler.NotifyRpTooBigFunction(NotifyRpTooBigFunc);
-            rmcH.ErrorDiskFullFunc = new RmcHandler.ErrorDiskFullFunction(ErrorDiskFullFunc);
-            rmcH.VerificationStartFunc = new RmcHandler.VerificationStartFunction(VerificationStartFunc);
-            rmcH.VerificationEndFunc = new RmcHandler.VerificationEndFunction(VerificationEndFunc);
-            rmcH.VerificationErrorFunc = new RmcHandler.VerificationErrorFunction(VerificationErrorFunc);
-            rmcH.VerificationProgressFunc = new RmcHandler.VerificationProgressFunction(VerificationProgressFunc);
-            rmcH.NotifyStartSplitFunc = new RmcHandler.NotifyStartSplitFunction(NotifyStartSplitFunc);
-            rmcH.NotifyEndSplitFunc = new RmcHandler.NotifyEndSplitFunction(NotifyEndSplitFunc);
-            rmcH.NotifyBurnTrayReloadFunc = new RmcHandler.NotifyBurnTrayReloadFunction(NotifyBurnTrayReloadFunc);
+            rmcH.EndMediaCreationFunc= new RmcHandler2.EndMediaCreationFunction(EndMediaCreationFunc);
+            rmcH.CancelMediaCreationFunc = new RmcHandler2.CancelMediaCreationFunction(CancelMediaCreationFunc);
+            rmcH.NotifyRpTooBigFunc = new RmcHandler2.NotifyRpTooBigFunction(NotifyRpTooBigFunc);
+            rmcH.ErrorDiskFullFunc = new RmcHandler2.ErrorDiskFullFunction(ErrorDiskFullFunc);
+            rmcH.VerificationStartFunc = new RmcHandler2.VerificationStartFunction(VerificationStartFunc);
+            rmcH.VerificationEndFunc = new RmcHandler2.VerificationEndFunction(VerificationEndFunc);
+            rmcH.VerificationErrorFunc = new RmcHandler2.VerificationErrorFunction(VerificationErrorFunc);
+            rmcH.VerificationProgressFunc = new RmcHandler2.VerificationProgressFunction(VerificationProgressFunc);
+            rmcH.NotifyStartSplitFunc = new RmcHandler2.NotifyStartSplitFunction(NotifyStartSplitFunc);
+            rmcH.NotifyEndSplitFunc = new RmcHandler2.NotifyEndSplitFunction(NotifyEndSplitFunc);
+            rmcH.NotifyBurnTrayReloadFunc = new RmcHandler2.NotifyBurnTrayReloadFunction(NotifyBurnTrayReloadFunc);
             //Other controls
-            rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(ReUseIsoFunc);
-            rmcH.QueryRetryOnBurningErrorFunc = new RmcHandler.QueryRetryOnBurningErrorFunction(QueryRetryOnBurningErrorFunc);
-            rmcH.RetryBurnFunc = new RmcHandler.RetryBurnFunction(RetryBurnFunc);
-            rmcH.FailureGenericDeviceErrorFunc = new RmcHandler.FailureGenericDeviceError(FailureGenericDeviceErrorFunc);
-            rmcH.FailureInvalidEngineFunc = new RmcHandler.FailureInvalidEngine(FailureInvalidEngineFunc);
-            rmcH.FailureNoODDDeviceFunc = new RmcHandler.FailureNoODDDevice(FailureNoODDDeviceFunc);
-            rmcH.FailureNoODDManagerFunc = new RmcHandler.FailureNoODDManager(FailureNoODDManagerFunc);
+            rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
+            rmcH.QueryRetryOnBurningErrorFunc = new RmcHandler2.QueryRetryOnBurningErrorFunction(QueryRetryOnBurningErrorFunc);
+            rmcH.RetryBurnFunc = new RmcHandler2.RetryBurnFunction(RetryBurnFunc);
+            rmcH.FailureGenericDeviceErrorFunc = new RmcHandler2.FailureGenericDeviceError(FailureGenericDeviceErrorFunc);
+            rmcH.FailureInvalidEngineFunc = new RmcHandler2.FailureInvalidEngine(FailureInvalidEngineFunc);
+            rmcH.FailureNoODDDeviceFunc = new RmcHandler2.FailureNoODDDevice(FailureNoODDDeviceFunc);
+            rmcH.FailureNoODDManagerFunc = new RmcHandler2.FailureNoODDManager(FailureNoODDManagerFunc);
         }
         private void createFactoryImage()
         {
@@ -459,7 +459,7 @@ namespace DataSafe.Net.Flow
                 // Marks an ISO-creation failure so that RetryBurnFunc does not send the flow to
                 // RMC006 for a reburn.
                 isCreateIso = true;
-                displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_001"));
+                displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_001"));
         }
         private void CreateIsoProgressFunc(int pourcent)
         {
@@ -580,7 +580,7 @@ namespace DataSafe.Net.Flow
                 m_BRCCHandler.Unregister(rmcH, 22);
                 m_BRCCHandler.Unregister(rmcH, 0);
                 m_LabelTool.loadFile("RMC.lgg");
-                displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_SUCCESS, m_LabelTool.getLabel("IDS_RMC_037"));
+                displayMessage(ValtaDor.SftProcessResult.ResultState.Success, m_LabelTool.getLabel("IDS_RMC_037"));
                 UILoger.Log("CALL resetRMCSet");
                 rmcH.resetRMCSet();
                 this.endProcess();
@@ -610,22 +610,22 @@ namespace DataSafe.Net.Flow
         }
         private void FailureGenericDeviceErrorFunc()
         {
-            displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_136"));
+            displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_136"));
             this.endProcess();
         }
         private void FailureInvalidEngineFunc()
         {
-            displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_137"));
+            displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_137"));
             this.endProcess();
         }
         private void FailureNoODDManagerFunc()
         {
-            displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_138"));
+            displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_138"));
             this.endProcess();
         }
         private void FailureNoODDDeviceFunc()
         {
-            displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_139"));
+            displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_139"));
             this.endProcess();
         }
         /// <summary>
@@ -673,7 +673,7 @@ namespace DataSafe.Net.Flow
                 m_BRCCHandler.Unregister(rmcH, 22);
                 m_BRCCHandler.Unregister(rmcH, 0);
                 Cursor = Cursors.Default;
-                displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_083"));
+                displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_083"));
                 endProcess();
         }
 
@@ -687,7 +687,7 @@ namespace DataSafe.Net.Flow
             m_BRCCHandler.Unregister(rmcH, 22);
             m_BRCCHandler.Unregister(this, 26);
             m_BRCCHandler.Unregister(rmcH, 0);
-            displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_001"));
+            displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_001"));
             endProcess();
         }
 
@@ -696,7 +696,7 @@ namespace DataSafe.Net.Flow
             m_BRCCHandler.Unregister(rmcH, 22);
             m_BRCCHandler.Unregister(this, 26);
             m_BRCCHandler.Unregister(rmcH, 0);
-            displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_001"));
+            displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_001"));
             endProcess();
         }
 
@@ -727,14 +727,14 @@ namespace DataSafe.Net.Flow
                 this.UpdateProgress(100);
                 if (taskDisp.CurrentTask != null)
                 {
-                    taskDisp.CurrentTask.State = SftTask.TaskState.TASK_STATE_COMPLETED;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.End;
                     taskDisp.CurrentTask.Description = m_LabelTool.getLabel("IDS_RMC_111");
                 }
         }
         private void VerificationErrorFunc()
         {
             UILoger.Log("VerificationErrorFunc goto RMC011");
-                displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_038"));
+                displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_038"));
         }
         /// <summary>
         /// Updates only the bar in the form; the taskbar keeps the last value from UpdateProgress.
@@ -747,7 +747,7 @@ namespace DataSafe.Net.Flow
 
         private void BurnErrorFunc()
         {
-                displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_067"));
+                displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_067"));
                 endProcess();
         }
         // RwNotify functions
@@ -769,7 +769,7 @@ namespace DataSafe.Net.Flow
         {
                 if (taskDisp.CurrentTask != null)
                 {
-                    taskDisp.CurrentTask.State = SftTask.TaskState.TASK_STATE_PROCESSING;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
                 }
 
                 // Stays a marquee until BuildBootImageSetPositionFunc reports a positive position.
@@ -801,7 +801,7 @@ namespace DataSafe.Net.Flow
             // holds.
             if (RetVal == (uint)CreateWimHandler.RMCProcessResult.RMC_RESULT_NOT_ENOUGH_SPACE)
             {
-                displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_086"));
+                displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_086"));
                 endProcess();
                 m_BRCCHandler.Unregister(cwH, 26);
                 m_BRCCHandler.Unregister(cwH, 0);
@@ -815,7 +815,7 @@ namespace DataSafe.Net.Flow
 
                 if (VP1 == "2")
                 {
-                    displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_086"));
+                    displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_086"));
                     endProcess();
                     m_BRCCHandler.Unregister(cwH, 26);
                     m_BRCCHandler.Unregister(cwH, 0);
@@ -830,7 +830,7 @@ namespace DataSafe.Net.Flow
                         m_BRCCHandler.Unregister(cwH, 0);
                         
                         this.UpdateProgress(100);
-                        displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_055"));
+                        displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_055"));
                         endProcess();
                     }
                     else
@@ -891,7 +891,7 @@ namespace DataSafe.Net.Flow
                 UILoger.Log("Disk Full");                
             }
             paneDontDisconnect.Visible = false;
-            displayMessage(ValtaDor.SftProcessResult.ResultState.SFT_RESULT_ERROR, m_LabelTool.getLabel("IDS_RMC_039"));
+            displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_039"));
         }
 
         private void changeLabel()

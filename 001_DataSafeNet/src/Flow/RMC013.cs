@@ -468,7 +468,7 @@ namespace DataSafe.Net.Flow
             this.roundPaneRMC.Controls.Add(this.tblPaneRMC);
             this.roundPaneRMC.CornerColor = System.Drawing.Color.White;
             this.roundPaneRMC.FocusedFunc = null;
-            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.SingleLine;
+            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.DotedLine;
             this.roundPaneRMC.IsFocused = false;
             this.roundPaneRMC.LineFocusColor = System.Drawing.Color.Empty;
             this.roundPaneRMC.Location = new System.Drawing.Point(4, 67);
@@ -576,7 +576,7 @@ namespace DataSafe.Net.Flow
             this.roundPaneAPPDriv.Controls.Add(this.tblPaneAPPDriv);
             this.roundPaneAPPDriv.CornerColor = System.Drawing.Color.White;
             this.roundPaneAPPDriv.FocusedFunc = null;
-            this.roundPaneAPPDriv.FocusType = ValtaDor.roundContainer.FocusTypeEnum.SingleLine;
+            this.roundPaneAPPDriv.FocusType = ValtaDor.roundContainer.FocusTypeEnum.DotedLine;
             this.roundPaneAPPDriv.IsFocused = false;
             this.roundPaneAPPDriv.LineFocusColor = System.Drawing.Color.Empty;
             this.roundPaneAPPDriv.Location = new System.Drawing.Point(4, 377);

@@ -6,13 +6,11 @@ using STUICore;
 using STUICore.AppDrv;
 using System.ServiceProcess;
 using ValtaDor;
-using BurnServices.DStore;
 using Windows7.DesktopIntegration;
-using WindowsSecurityUtilities;
 
 namespace DataSafe.Net.Flow
 {
-    public class RMC014 : DataSafe.Net.Flow.DynamicForm
+    public class RMC014 : DynamicForm
     {
         private RestoreInfos restInfos;
         private RecoveryPartition recoveryPartition = null;
@@ -63,7 +61,7 @@ namespace DataSafe.Net.Flow
             this.InitializeComponent();
         }
 
-        public RMC014(DataSafe.Net.Flow.FlowManager flowManager)
+        public RMC014(FlowManager flowManager)
         {
             m_FlowManager = flowManager;
             this.InitializeComponent();

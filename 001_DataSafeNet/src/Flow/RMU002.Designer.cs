@@ -336,7 +336,7 @@ namespace DataSafe.Net.Flow
             // 
             // waitAnim
             // 
-            this.waitAnim.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Arc;
+            this.waitAnim.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.waitAnim.BackColor = System.Drawing.Color.Transparent;
             this.waitAnim.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("waitAnim.ListImages")));
             this.waitAnim.Location = new System.Drawing.Point(250, 180);

@@ -27,7 +27,7 @@ namespace DataSafe.Net.Flow
 
             pic.Image = Resources.GetImage(ResourceIDs.SFT048);
             pictureBox1.Image = Resources.GetImage(ResourceIDs.SFT048);
-            waitAnim.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Arc;
+            waitAnim.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
 
             ChangeLabel();
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using STUICore;
-using BRCC_2010;
 
 namespace DataSafe.Net.Flow
 {
@@ -69,7 +68,7 @@ namespace DataSafe.Net.Flow
             // The boot image build and the disk preparation both run under the first ("Init")
             // task.
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Processing;
+                taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Progress;
 
             // The boot image is rebuilt only when the completion marker under sources on the
             // recovery partition is missing. Otherwise the USB steps start at once.
@@ -94,7 +93,7 @@ namespace DataSafe.Net.Flow
             cwHandler.BuildBootImageSetPositionFunc = BuildBootImageSetPositionFunc;
             cwHandler.BuildBootImageSetRangeFunc = BuildBootImageSetRangeFunc;
             cwHandler.RmcOperationAbortedFunc = RmcOperationAbortedFunc;
-            RmcHandler. deleteFakeRMCFile(PathHelper.GetRecoveryPartitionLetterPath(), m_FlowManager.m_HostForm.Configuration.FakeRMCFile);
+            RmcHandler2.deleteFakeRMCFile(PathHelper.GetRecoveryPartitionLetterPath(), m_FlowManager.m_HostForm.Configuration.FakeRMCFile);
             cwHandler.CreateBootWim();
         }
 
@@ -194,7 +193,7 @@ namespace DataSafe.Net.Flow
                 {
                     // Recorded before the write begins. endProcess calls SetFlagOk on every
                     // outcome.
-                    RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMCU_USB);
+                    RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMC);
                                        
                     // If the stored value does not parse as an integer, diskNo stays 0 and that
                     // value is passed on.
@@ -274,7 +273,7 @@ namespace DataSafe.Net.Flow
             taskDisp.ProcessResult.ResultMessage = message;
 
             // If success, create RMC flags
-            if (state == ValtaDor.SftProcessResult.ResultState.Ok)
+            if (state == ValtaDor.SftProcessResult.ResultState.Success)
             {
                 // One timestamp feeds the activity log, the dashboard and the flag file, so all
                 // three record the same moment.
@@ -294,7 +293,7 @@ namespace DataSafe.Net.Flow
                 RMCSetInfoHandler.SaveRmcSetInfo(flagRmu005FilePath, rmcSetInfo);
 
                 if (taskDisp.CurrentTask != null)
-                    taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Done;
+                    taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.End;
             }
             else
             {
@@ -322,16 +321,16 @@ namespace DataSafe.Net.Flow
         private void createFlags()
         {
             Cursor = Cursors.WaitCursor;
-            RmcHandler.CreateRMCFlags();
+            RmcHandler2.CreateRMCFlags();
             Cursor = Cursors.Default;
         }
 
         private void LogEndOkStatus(DateTime dt)
         {
             LogInfo log = new LogInfo();
-            log.ComponentId = LogInfo.Component.RMCU;
-            log.RmcLocation = LogInfo.RMCLocation.BOTH;
-            log.Type = LogInfo.LogType.LOG_OK;
+            log.ComponentId = LogInfo.Component.RMC;
+            log.RmcLocation = LogInfo.RMCLocation.USB;
+            log.Type = LogInfo.LogType.INFO;
             log.Message = m_LabelTool.getLabel("IDS_RMC_100");
             log.ResultMessage = m_LabelTool.getLabel("IDS_RMC_100");
             log.DateTime = dt;
@@ -341,9 +340,9 @@ namespace DataSafe.Net.Flow
         private void logEndErrorStatus()
         {
             LogInfo log = new LogInfo();
-            log.ComponentId = LogInfo.Component.RMCU;
-            log.RmcLocation = LogInfo.RMCLocation.BOTH;
-            log.Type = LogInfo.LogType.LOG_ERROR;
+            log.ComponentId = LogInfo.Component.RMC;
+            log.RmcLocation = LogInfo.RMCLocation.USB;
+            log.Type = LogInfo.LogType.ERROR;
             log.Message = m_LabelTool.getCommonLabel("IDS_DS_084");
             log.ResultMessage = taskDisp.ProcessResult.ResultMessage;
             ActivityLogHandler.addLog(log);
@@ -377,12 +376,12 @@ namespace DataSafe.Net.Flow
         private void CopyFilesStartFunc()
         {
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Done;
+                taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.End;
             // Copying belongs to the second ("Writing") task, so the first is closed and the bar
             // restarts from 0 for the copy.
             ValtaDor.SftTask newtask = taskDisp.NextTask();
             if (newtask != null)
-                newtask.State = ValtaDor.SftTask.TaskState.Processing;
+                newtask.State = ValtaDor.SftTask.TaskState.Progress;
 
             taskDisp.ProgressBar.Style = ProgressBarStyle.Continuous;
             taskDisp.ProgressBar.CompletionPattern = m_LabelTool.getCommonLabel("IDS_DS_082");
@@ -400,12 +399,12 @@ namespace DataSafe.Net.Flow
 	    grcHandler.Unregister();
             CopyFilesProgress(100);
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Done;
+                taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.End;
 
             String successMessage = string.Format("{0}\r\n{1}", m_LabelTool.getLabel("IDS_RMC_100"), m_LabelTool.getLabel("IDS_RMC_101"));
             // DisplayMessage resets the cursor, then createFlags shows a wait cursor only while
             // the flags are written.
-            DisplayMessage(ValtaDor.SftProcessResult.ResultState.Ok, successMessage);
+            DisplayMessage(ValtaDor.SftProcessResult.ResultState.Success, successMessage);
             createFlags();
             endProcess();            
         }

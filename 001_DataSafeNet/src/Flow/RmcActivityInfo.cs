@@ -59,7 +59,7 @@ namespace DataSafe.Net.Flow
             {
                 // Only a removable location shows its drive letter; other non-local locations end
                 // up as "-".
-                if (LogInf.RmcLocation == LogInfo.RMCLocation.removable
+                if (LogInf.RmcLocation == LogInfo.RMCLocation.USB
                     && logInf.Location != null
                     && !String.IsNullOrEmpty(logInf.Location.DriveLetter))
                     lblBackupLocationVal.Text = logInf.Location.DriveLetter;
@@ -77,7 +77,7 @@ namespace DataSafe.Net.Flow
 
                 // Unknown and a value whose name prints as "0" stay blank; any other name is
                 // appended to "IDS_RMC_" to form the caption key.
-                if (logInf.MediaType != DataSafe.Net.Setting.RemovableMediaSetting.MediaTypeEnum.Unknown
+                if (logInf.MediaType != ST_MEDIA_TYPE.ST_MEDIA_NONE
                     && logInf.MediaType.ToString() != "0")
                     lblMediaTypeVal.Text = m_labelTool.getLabel("IDS_RMC_" + logInf.MediaType.ToString());
 
@@ -114,7 +114,7 @@ namespace DataSafe.Net.Flow
         private void RmcActivityInfo_Layout(object sender, LayoutEventArgs e)
         {
             // At 120 DPI the caption column shrinks from 220 to 175.
-            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.dpi_120)
+            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
                 tblMain.ColumnStyles[0].Width = 175;
         }
 

@@ -223,7 +223,7 @@ namespace DataSafe.Net.Flow
             // 
             // picWaiting
             // 
-            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Wait;
+            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.picWaiting.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.picWaiting.BackColor = System.Drawing.Color.Transparent;
             this.picWaiting.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("picWaiting.ListImages")));

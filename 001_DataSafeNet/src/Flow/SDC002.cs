@@ -7,7 +7,6 @@ using COMSFTArchiverLib;
 using DataSafe.Net.BusinessClasses.Misc;
 using STUICore;
 using ValtaDor;
-using RightManagementClient.Properties;
 using System.Xml;
 using System.IO;
 using System.Threading;
@@ -86,7 +85,7 @@ namespace DataSafe.Net.Flow
         public override void InitForm()
         {
             // reset the animation picture.
-            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Wait;
+            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
 
             UILoger.Log("No Event DETECT USB");
             getDevicesOk = false;
@@ -97,7 +96,7 @@ namespace DataSafe.Net.Flow
             waitMedia = false;
             isAborting = false;
           
-            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Wait;
+            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
 
             pictureBox1.Image = DataSafeResources.Resources.GetImage(DataSafeResources.ResourceIDs.MediaInvalid);
 
@@ -116,7 +115,7 @@ namespace DataSafe.Net.Flow
             lblFilesSize.Text = " ";
             pnlInvalidMedia.Visible = false;
             _nbMediaNeeded = 0;
-            _mediaType = ST_MEDIA_TYPE.IMT_INVALID_MEDIA;
+            _mediaType = ST_MEDIA_TYPE.ST_MEDIA_NONE;
 
             oddSelected = false;
        
@@ -159,8 +158,8 @@ namespace DataSafe.Net.Flow
         {
 
             m_FlowManager.m_HostForm.activeUsbEvent = true;
-            m_FlowManager.m_HostForm._usbInserted = new HostForm.usbAction(onUsbInserted);
-            m_FlowManager.m_HostForm._usbRemoved = new HostForm.usbAction(onUsbRemoved);
+            m_FlowManager.m_HostForm._usbInserted = new HostForm1.usbAction(onUsbInserted);
+            m_FlowManager.m_HostForm._usbRemoved = new HostForm1.usbAction(onUsbRemoved);
 
         }
 
@@ -762,21 +761,21 @@ namespace DataSafe.Net.Flow
             lblMediaSelected.Text = "";
             if (!mediaAllow)
             {
-                if (mediaType == ST_MEDIA_TYPE.IMT_INVALID_MEDIA
-                    || mediaType == ST_MEDIA_TYPE.IMT_INVALID_UNIVERSAL_BURNER_MEDIA
+                if (mediaType == ST_MEDIA_TYPE.ST_MEDIA_NONE
+                    || mediaType == ST_MEDIA_TYPE.ST_MEDIA_NONE
                     || mediaStatus == MediaStatus.ST_MEDIA_STATUS_NODISC)
                 {
                         lblMediaSelected.Text = m_LabelTool.getCommonLabel("IDS_DS_086");
                 }
                 else
-                    if (mediaType == ST_MEDIA_TYPE.IMT_CDRW || mediaType == ST_MEDIA_TYPE.IMT_DVDRW
-                        || mediaType == ST_MEDIA_TYPE.IMT_DVDRWDL || mediaType == ST_MEDIA_TYPE.IMT_BDRE
-                        || mediaType == ST_MEDIA_TYPE.IMT_RWBIT_UNIVERSAL)
+                    if (mediaType == ST_MEDIA_TYPE.ST_MEDIA_TYPE_CD_RW || mediaType == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_RW
+                        || mediaType == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDMDL || mediaType == ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDRE
+                        || mediaType == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_RW)
                     {
                         lblMediaSelected.Text = strNoRewritableMedia;
                     }
                     else
-                        if (mediaType == ST_MEDIA_TYPE.IMT_BDR)
+                        if (mediaType == ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDR_SL)
                         {
                             // Concatenating an enum gives its member name, so the key here is
                             // "IDS_RMC_IMT_BDR".

@@ -145,7 +145,7 @@ namespace DataSafe.Net.Flow
         #region Form Methods
         private void LaunchAppDrivOddProcess()
         {
-            this.taskDisp.CurrentTask.State = SftTask.TaskState.Processing;
+            this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
 
             this.Cursor = Cursors.WaitCursor;
            
@@ -158,7 +158,7 @@ namespace DataSafe.Net.Flow
                 target = Convert.ToInt32(temp);
                 // Records the OS-media run as in progress. btnFinish_Click calls SetFlagOk to
                 // close it.
-                RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.OsMedia);
+                RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMC);
                 UILoger.Log("SDU_SELECTED_DEVICE_PATH " + target);
                 _osMediaThread = new Thread(new ParameterizedThreadStart(DoOsMediaOdd));
                 _osMediaThread.Name = "DoOsMediaOdd";
@@ -226,19 +226,19 @@ namespace DataSafe.Net.Flow
 
         private void CopyStarted()
         {
-            this.taskDisp.CurrentTask.State = SftTask.TaskState.Valided;
+            this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             SftTask newTask = taskDisp.NextTask();
             if(newTask!=null)
-                newTask.State = SftTask.TaskState.Processing;
+                newTask.State = SftTask.TaskState.Progress;
             this.UpdateProgressBarValue(0);
         }
 
         private void VerifyStarted()
         {
-            this.taskDisp.CurrentTask.State = SftTask.TaskState.Valided;
+            this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             SftTask newTask = taskDisp.NextTask();
             if (newTask != null)
-                newTask.State = SftTask.TaskState.Processing;
+                newTask.State = SftTask.TaskState.Progress;
             this.UpdateProgressBarValue(0);
         }
 
@@ -285,7 +285,7 @@ namespace DataSafe.Net.Flow
             // message is shown here.
             if  (!_stah.IsProcessAborted)
             {
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.Valided;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
                 this.m_LabelTool.loadFile("rmc.lgg");
                 this.DisplayMessage(SftProcessResult.ResultState.Success, m_LabelTool.getLabel("IDS_MEDIA_CONGRATULATION"));
             }
@@ -378,7 +378,7 @@ namespace DataSafe.Net.Flow
                 this.btnFinish.Visible = false;
                 if (this.taskDisp.CurrentTask != null)
                 {
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Processing;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
                 }
                 this.UpdateProgressBarValue(0);
             }
@@ -428,11 +428,11 @@ namespace DataSafe.Net.Flow
                 {
                     // On retry the copy task goes back to New and the previous task becomes
                     // current again. The copy step then restarts with a fresh progress bar.
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.New;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Initial;
                 }
                 SftTask newTask = taskDisp.PrevTask();
                 if (newTask != null)
-                    newTask.State = SftTask.TaskState.Processing;
+                    newTask.State = SftTask.TaskState.Progress;
                 this.UpdateProgressBarValue(0);
             }
             return isfailedAfter;
@@ -474,7 +474,7 @@ namespace DataSafe.Net.Flow
                 this.btnFinish.Visible = false;
                 if (this.taskDisp.CurrentTask != null)
                 {
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Processing;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
                 }
                 this.UpdateProgressBarValue(0);
             }
@@ -542,7 +542,7 @@ namespace DataSafe.Net.Flow
             this.taskDisp.resetTasks();
             if (this.taskDisp.CurrentTask != null)
             {
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.Processing;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             }
         }
 
@@ -564,7 +564,7 @@ namespace DataSafe.Net.Flow
                 this.validateTaskAndGoNext();
                 if (this.taskDisp.CurrentTask != null)
                 {
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Processing;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
                 }
                 this.UpdateProgressBarValue(0);
             }
@@ -575,11 +575,11 @@ namespace DataSafe.Net.Flow
         {
             if (this.taskDisp.CurrentTask != null)
             {
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.Valided;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             SftTask newTask = taskDisp.NextTask();
             if (newTask != null)
-                newTask.State = SftTask.TaskState.Processing;
+                newTask.State = SftTask.TaskState.Progress;
             this.UpdateProgressBarValue(0);
         }
         private void PleaseInsertMediaFunc()
@@ -597,7 +597,7 @@ namespace DataSafe.Net.Flow
             this.taskDisp.ProcessResult.ResultMessage = message;
 
             log2Save = new LogInfo();
-            log2Save.ComponentId = LogInfo.Component.OsMedia;
+            log2Save.ComponentId = LogInfo.Component.RMC;
             // The unboxing casts need burn_mediaNbr stored as an int and burn_mediaType as an
             // ST_MEDIA_TYPE. A missing or differently typed value throws here.
             log2Save.NbMedia = (int)this.m_ContentHandler.Find("burn_mediaNbr");
@@ -608,7 +608,7 @@ namespace DataSafe.Net.Flow
                 logEndOkStatus();
                 if (this.taskDisp.CurrentTask != null)
                 {
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Valided;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
                 }
             }
             else
@@ -616,7 +616,7 @@ namespace DataSafe.Net.Flow
                 logEndErrorStatus();
                 if (this.taskDisp.CurrentTask != null)
                 {
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Invalided;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.Error;
                 }
             }
 
@@ -625,7 +625,7 @@ namespace DataSafe.Net.Flow
 
         private void logEndOkStatus()
         {
-            log2Save.Type = LogInfo.LogType.Information;
+            log2Save.Type = LogInfo.LogType.INFO;
             log2Save.Message = log2Save.ResultMessage;
             ActivityLogHandler.addLog(log2Save);
             m_LabelTool.loadFile("Misc.lgg");
@@ -636,7 +636,7 @@ namespace DataSafe.Net.Flow
             // The error text comes from backup.lgg. Misc.lgg is reloaded afterwards because the
             // label tool holds one file at a time, and callers expect Misc.lgg to be loaded.
             m_LabelTool.loadFile("backup.lgg");
-            log2Save.Type = LogInfo.LogType.Error;
+            log2Save.Type = LogInfo.LogType.ERROR;
             log2Save.Message = m_LabelTool.getCommonLabel("IDS_DS_084");
             log2Save.ResultMessage = this.taskDisp.ProcessResult.ResultMessage;
             ActivityLogHandler.addLog(log2Save);

@@ -92,7 +92,7 @@ namespace DataSafe.Net.Flow
             btnCancel.Enabled = true;
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.DOING;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             }
             object tagedValue;
             int partitionNumberValue = 0;
@@ -104,7 +104,7 @@ namespace DataSafe.Net.Flow
 
                 // Marks this step as the running process. btnFinish_Click clears it with
                 // SetFlagOk.
-                RunningProcessManagement.SaveLastRunningProcess(STUICore.LogInfo.Component.SDU003);
+                RunningProcessManagement.SaveLastRunningProcess(STUICore.LogInfo.Component.RMC);
                 UILoger.Log("SDU_SELECTED_DEVICE_PATH " + partitionNumberValue);
                 _osMediaThreadDoOsMediaUsb = new Thread(new ParameterizedThreadStart(DoOsMediaUsb));
                 _osMediaThreadDoOsMediaUsb.Name = "DoOsMediaUsb";
@@ -157,7 +157,7 @@ namespace DataSafe.Net.Flow
         {
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.DONE;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             // The task list is Init, Collected, Verify. PrepareStarted does not advance because
             // Init is already DOING from LaunchAppDrivUsbProcess. Each later start marks the
@@ -166,7 +166,7 @@ namespace DataSafe.Net.Flow
             SftTask nextTask = taskDisp.NextTask();
             if (nextTask != null)
             {
-                nextTask.State = SftTask.TaskState.DOING;
+                nextTask.State = SftTask.TaskState.Progress;
             }
             UpdateProgressBarValue(0);
         }
@@ -175,12 +175,12 @@ namespace DataSafe.Net.Flow
         {
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.DONE;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             SftTask nextTask = taskDisp.NextTask();
             if (nextTask != null)
             {
-                nextTask.State = SftTask.TaskState.DOING;
+                nextTask.State = SftTask.TaskState.Progress;
             }
             UpdateProgressBarValue(0);
         }
@@ -193,11 +193,11 @@ namespace DataSafe.Net.Flow
             CopyFilesProgress(100);
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.DONE;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
 
             string finalMessage = m_LabelTool.getLabel("IDS_MEDIA_CONGRATULATION_FLASH");
-            DisplayMessage(SftProcessResult.ResultState.SUCCESS_, finalMessage); DashBoardInfoHandler.SaveDashBoardInfo(DashBoardType.lastRMCCreated, DateTime.Now);
+            DisplayMessage(SftProcessResult.ResultState.Success, finalMessage); DashBoardInfoHandler.SaveDashBoardInfo(DashBoardType.RMC, DateTime.Now);
             
             RecoveryPartition recoveryPartition = m_ContentHandler.Find("RecoveryPartition") as RecoveryPartition;
             if (recoveryPartition != null)
@@ -296,7 +296,7 @@ namespace DataSafe.Net.Flow
                     break;
             }
 
-            DisplayMessage(SftProcessResult.ResultState.ERROR_, errText);
+            DisplayMessage(SftProcessResult.ResultState.Error, errText);
 
             EndProcess();
         }
@@ -308,12 +308,12 @@ namespace DataSafe.Net.Flow
             taskDisp.ProcessResult.Result = state;
             taskDisp.ProcessResult.ResultMessage = message;
 
-            if (state == SftProcessResult.ResultState.SUCCESS_)
+            if (state == SftProcessResult.ResultState.Success)
             {
                 LogEndOkStatus();
                 if (taskDisp.CurrentTask != null)
                 {
-                    taskDisp.CurrentTask.State = SftTask.TaskState.DONE;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.End;
                 }
             }
             else
@@ -321,7 +321,7 @@ namespace DataSafe.Net.Flow
                 LogEndErrorStatus();
                 if (taskDisp.CurrentTask != null)
                 {
-                    taskDisp.CurrentTask.State = SftTask.TaskState.FAILED;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.Error;
                 }
             }
 
@@ -340,9 +340,9 @@ namespace DataSafe.Net.Flow
         private void LogEndOkStatus()
         {
             LogInfo logInfo = new LogInfo();
-            logInfo.ComponentId = LogInfo.Component.SDU003;
-            logInfo.RmcLocation = LogInfo.RMCLocation.App;
-            logInfo.Type = LogInfo.LogType.Info;
+            logInfo.ComponentId = LogInfo.Component.RMC;
+            logInfo.RmcLocation = LogInfo.RMCLocation.USB;
+            logInfo.Type = LogInfo.LogType.INFO;
             logInfo.Message = m_LabelTool.getLabel("IDS_RMC_100");
             logInfo.ResultMessage = m_LabelTool.getLabel("IDS_RMC_100");
 
@@ -352,9 +352,9 @@ namespace DataSafe.Net.Flow
         private void LogEndErrorStatus()
         {
             LogInfo logInfo = new LogInfo();
-            logInfo.ComponentId = LogInfo.Component.SDU003;
-            logInfo.RmcLocation = LogInfo.RMCLocation.App;
-            logInfo.Type = LogInfo.LogType.Error;
+            logInfo.ComponentId = LogInfo.Component.RMC;
+            logInfo.RmcLocation = LogInfo.RMCLocation.USB;
+            logInfo.Type = LogInfo.LogType.ERROR;
             logInfo.Message = m_LabelTool.getCommonLabel("IDS_DS_084");
             logInfo.ResultMessage = taskDisp.ProcessResult.ResultMessage;
 
@@ -373,7 +373,7 @@ namespace DataSafe.Net.Flow
 
             this.Cursor = Cursors.Default;
             m_LabelTool.loadFile("consolidation.lgg");
-            DisplayMessage(SftProcessResult.ResultState.ERROR_, m_LabelTool.getLabel("IDS_CONS_020"));
+            DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_CONS_020"));
         }
 
         private void btnFinish_Click(object sender, EventArgs e)

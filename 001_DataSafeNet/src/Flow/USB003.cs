@@ -7,7 +7,6 @@ using ValtaDor;
 using STUICore;
 using DataSafeResources;
 using DataSafe.Net.BusinessClasses.Misc;
-using DataSafe.Net.Misc;
 using STUICore.Burning;
 
 namespace DataSafe.Net.Flow
@@ -99,7 +98,7 @@ namespace DataSafe.Net.Flow
         private void CheckBootWim()
         {
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = SftTask.TaskState.Running;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
 
             // The recovery partition path is used as a prefix, so it is expected to end with a
             // separator.
@@ -142,7 +141,7 @@ namespace DataSafe.Net.Flow
             cwHandler.RmcOperationAbortedFunc = RmcOperationAbortedFunc;
             // The fake RMC file is removed from the recovery partition before the boot image is
             // built.
-            RmcHandler.deleteFakeRMCFile(PathHelper.GetRecoveryPartitionLetterPath(), m_FlowManager.m_HostForm.Configuration.FakeRMCFile);
+            RmcHandler2.deleteFakeRMCFile(PathHelper.GetRecoveryPartitionLetterPath(), m_FlowManager.m_HostForm.Configuration.FakeRMCFile);
             cwHandler.CreateBootWim();
 
         }
@@ -241,7 +240,7 @@ namespace DataSafe.Net.Flow
             btnCancel.Enabled = true;
 
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = SftTask.TaskState.Running;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
 
             // Initialization and copy both report through CopyFilesProgress, so the same bar is
             // reused and can restart from a lower value.
@@ -253,7 +252,7 @@ namespace DataSafe.Net.Flow
             int driveNumber = 0;
             if (m_ContentHandler.ContainsKey("ADU_SELECTED_DEVICE_PATH"))
             {
-                RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMC_APP_DRIVER_GRC);
+                RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMC);
                 // A value that doesn't parse as an integer leaves driveNumber at 0, and that 0 is
                 // still passed on.
                 int.TryParse(m_ContentHandler.Find("ADU_SELECTED_DEVICE_PATH").ToString(), out driveNumber);
@@ -294,7 +293,7 @@ namespace DataSafe.Net.Flow
             int driveNumber = 0;
             if (m_ContentHandler.ContainsKey("RMCU_SELECTED_DEVICE_PATH"))
             {
-                RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMC_APP_DRIVER_GRC);
+                RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.RMC);
                 int.TryParse(m_ContentHandler.Find("RMCU_SELECTED_DEVICE_PATH").ToString(), out driveNumber);
                 UILoger.Log("RMCU_SELECTED_DEVICE_PATH " + driveNumber);
                 UILoger.Log("RP " + PathHelper.GetRecoveryPartitionLetterPath());
@@ -382,7 +381,7 @@ namespace DataSafe.Net.Flow
                 RMCSetInfoHandler.SaveRmcSetInfo(path, rmcSetInfo);
 
                 if (taskDisp.CurrentTask != null)
-                    taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             else
             {
@@ -390,7 +389,7 @@ namespace DataSafe.Net.Flow
                 // Must stay after ResultMessage is assigned above, since the error log copies it.
                 LogEndErrorStatus();
                 if (taskDisp.CurrentTask != null)
-                    taskDisp.CurrentTask.State = SftTask.TaskState.KO;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.Error;
             }
 
             this.Cursor = Cursors.Default;
@@ -399,9 +398,9 @@ namespace DataSafe.Net.Flow
         private void LogEndOkStatus(DateTime dt)
         {
             LogInfo info = new LogInfo();
-            info.ComponentId = LogInfo.Component.RESET;
+            info.ComponentId = LogInfo.Component.RMC;
             info.RmcLocation = LogInfo.RMCLocation.USB;
-            info.Type = LogInfo.LogType.INFORMATION;
+            info.Type = LogInfo.LogType.INFO;
             info.Message = m_LabelTool.getLabel("IDS_RMC_100");
             info.ResultMessage = m_LabelTool.getLabel("IDS_RMC_100");
             info.DateTime = dt;
@@ -411,7 +410,7 @@ namespace DataSafe.Net.Flow
         private void LogEndErrorStatus()
         {
             LogInfo info = new LogInfo();
-            info.ComponentId = LogInfo.Component.RESET;
+            info.ComponentId = LogInfo.Component.RMC;
             info.RmcLocation = LogInfo.RMCLocation.USB;
             info.Type = LogInfo.LogType.ERROR;
             info.Message = m_LabelTool.getCommonLabel("IDS_DS_084");
@@ -448,13 +447,13 @@ namespace DataSafe.Net.Flow
         private void CopyFilesStartFunc()
         {
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
 
             // NextTask can return null when no task follows, so the state is only set when one
             // exists.
             SftTask task = taskDisp.NextTask();
             if (task != null)
-                task.State = SftTask.TaskState.Running;
+                task.State = SftTask.TaskState.Progress;
 
             taskDisp.ProgressBar.Style = ProgressBarStyle.Continuous;
             taskDisp.ProgressBar.CompletionPattern = m_LabelTool.getCommonLabel("IDS_DS_082");
@@ -474,7 +473,7 @@ namespace DataSafe.Net.Flow
             CopyFilesProgress(100);
 
             if (taskDisp.CurrentTask != null)
-                taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
 
             string message = string.Format(
                     "{0}\r\n{1}",
