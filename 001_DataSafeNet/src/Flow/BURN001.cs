@@ -45,6 +45,14 @@ namespace DataSafe.Net.Flow
                 string xmlFilePath = m_ContentHandler.Find("xmlFilePathForBurn").ToString();
                 STUICore.UILoger.Log("avant init rmc");
                 rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
+                rmcH.BeginMediaCreationFunc = beginMediaCreation;
+                rmcH.DetectedMediaFunc = delegate(STUICore.ST_MEDIA_TYPE mediaType, STUICore.ST_DISC_TYPE discType) { DetectedMediaFunc(mediaType); };
+                rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+                rmcH.ReceivedMediaInfoFunc = ReceivedMediaInfoFunc;
+                rmcH.WaitForMediaCanceledFunc = WaitForMediaCanceledFunc;
+                rmcH.NotifyStartSplitFunc = NotifyStartSplitFunc;
+                rmcH.NotifySplitFailedFunc = NotifySplitFailed;
+                rmcH.Register();
                 STUICore.UILoger.Log("apres init rmc");
                 rmcH.burnFromXMLEx(xmlFilePath);
             }

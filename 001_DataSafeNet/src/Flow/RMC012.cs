@@ -29,6 +29,12 @@ namespace DataSafe.Net.Flow
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
         }
 
+        /// <summary>The RMC.lgg label shown; the pages ending other wizards show their own.</summary>
+        protected virtual string MessageId
+        {
+            get { return "IDS_RMC_039"; }
+        }
+
         private void btnFinish_Click(object sender, EventArgs e)
         {
             // Finish returns the flow to its start.
@@ -38,7 +44,7 @@ namespace DataSafe.Net.Flow
         private void changeLabel()
         {
             this.m_LabelTool.loadFile("RMC.lgg");
-            this.lblDescription.Text = this.m_LabelTool.getLabel("IDS_RMC_039");
+            this.lblDescription.Text = this.m_LabelTool.getLabel(MessageId);
             this.btnFinish.Text = this.m_LabelTool.getCommonLabel("IDS_DS_036");
         }
 

@@ -139,7 +139,8 @@ namespace DataSafe.Net.Flow
             rmcLastSetMessage = m_LabelTool.getLabel("IDS_BKP_292");
             // Only the text before the first "\r\n" of IDS_BKP_292 is kept. The label must contain
             // that break, because IndexOf returns -1 otherwise and Substring then throws.
-            rmcLastSetMessage = rmcLastSetMessage.Substring(0, rmcLastSetMessage.IndexOf("\r\n"));
+            if (rmcLastSetMessage.IndexOf("\r\n") >= 0)
+                rmcLastSetMessage = rmcLastSetMessage.Substring(0, rmcLastSetMessage.IndexOf("\r\n"));
             rmcLastSetMessage = (rmcLastSetMessage + " " + m_LabelTool.getLabel("IDS_BKP_339"));
 
             // Page
