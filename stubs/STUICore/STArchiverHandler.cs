@@ -155,15 +155,16 @@ namespace STUICore
             return StandInMedia.Verify(pieces, key, p => UI(VerifyProgress, p)) || Error(CopyingError);
         }
 
+        /// <summary>The steps are told once for the whole media set; the discs after the first only show progress.</summary>
         private bool ToDiscs()
         {
             StandInBurner burner = StandInBurner.Get(SelectedTarget);
             if (burner == null)
                 return Error(CopyingError);
-            List<List<MediaPiece>> discs = StandInMedia.Split(Files(), burner.Capacity);
-            foreach (List<MediaPiece> disc in discs)
+            UI(PrepareStarted);
+            Delegate copyStarted = CopyStarted, verifyStarted = VerifyStarted;
+            foreach (List<MediaPiece> disc in StandInMedia.Split(Files(), burner.Capacity))
             {
-                UI(PrepareStarted);
                 string image = Path.Combine(burner.Folder, "image");
                 StandInMedia.Empty(image);
                 if (!StandInMedia.Write(disc, image, p => UI(BuildIsoProgress, p), () => aborted))
@@ -178,7 +179,8 @@ namespace STUICore
                             return false;
                         UI(UserCloseTrayOpenFinished);
                     }
-                    UI(CopyStarted);
+                    UI(copyStarted);
+                    copyStarted = null;
                     if (burner.IsDamaged)
                     {
                         burner.Eject("rejected", false);
@@ -188,7 +190,8 @@ namespace STUICore
                     }
                     if (!StandInMedia.Write(pieces, burner.Tray, p => UI(CopyProgress, p), () => aborted))
                         return false;
-                    UI(VerifyStarted);
+                    UI(verifyStarted);
+                    verifyStarted = null;
                     if (StandInMedia.Verify(pieces, burner.Tray, p => UI(VerifyProgress, p)))
                         break;
                     burner.Eject("rejected", false);
@@ -236,12 +239,18 @@ namespace STUICore
             return false;
         }
 
-        /// <summary>Runs a callback on MainControl's thread and returns its result; unset callbacks are skipped.</summary>
+        /// <summary>
+        /// Runs a callback on MainControl's thread and returns its result; unset callbacks are skipped.
+        /// The archiver's calls come from worker threads: a page still being opened gets a moment to
+        /// have its window.
+        /// </summary>
         private object UI(Delegate callback, params object[] args)
         {
             if (callback == null)
                 return null;
             Control control = MainControl as Control;
+            for (int wait = 0; control != null && !control.IsHandleCreated && wait < 500; wait++)
+                Thread.Sleep(10);
             if (control != null && control.InvokeRequired)
                 return control.Invoke(callback, args);
             return callback.DynamicInvoke(args);

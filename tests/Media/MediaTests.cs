@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -10,7 +11,7 @@ using Xunit;
 
 namespace DataSafe.Tests.Media
 {
-    /// <summary>The recovery-media jobs through their pages, on a stand-in machine with a burner and a USB key.</summary>
+    /// <summary>The recovery-media jobs through their pages, on a stand-in machine with burners and USB keys.</summary>
     public class MediaTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeMedia-" + Guid.NewGuid().ToString("N"));
@@ -20,6 +21,9 @@ namespace DataSafe.Tests.Media
         {
             Machine.Root = root;
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Write(Machine.Folder("RP", "sources", "install.swm"), 3000);
+            Write(Machine.Folder("RP", "boot", "bootmgr"), 100);
+            Write(Machine.Folder("RP", "OSMedia", "setup.exe"), 1500);
             StartInfo startInfo = new StartInfo { UserPath = "/home/anna" };
             mainForm = StartHelper.start(ref startInfo, null);
             mainForm.UpgradedComponents.RecoveryComponent = true;
@@ -29,7 +33,7 @@ namespace DataSafe.Tests.Media
         public void Dispose()
         {
             mainForm.Dispose();
-            //Directory.Delete(root, true);
+            Directory.Delete(root, true);
         }
 
         private static void Write(string file, int size)
@@ -38,10 +42,18 @@ namespace DataSafe.Tests.Media
             File.WriteAllBytes(file, Enumerable.Range(0, size).Select(i => (byte)(i * 7)).ToArray());
         }
 
-        private static void Burner(string name, long capacity)
+        private static string Burner(long capacity)
         {
-            Directory.CreateDirectory(Machine.Folder("Burners", name, "tray"));
-            File.WriteAllText(Machine.Folder("Burners", name, "tray.media"), "ST_MEDIA_TYPE_DVD_R " + capacity);
+            Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
+            File.WriteAllText(Machine.Folder("Burners", "DVD", "tray.media"), "ST_MEDIA_TYPE_DVD_R " + capacity);
+            return Machine.Folder("Burners", "DVD");
+        }
+
+        private static string Key(string name, long capacity)
+        {
+            Directory.CreateDirectory(Machine.Folder("Usb", name));
+            File.WriteAllText(Machine.Folder("Usb", name + ".size"), capacity.ToString());
+            return Machine.Folder("Usb", name);
         }
 
         private DynamicForm Page
@@ -66,25 +78,53 @@ namespace DataSafe.Tests.Media
             }
         }
 
+        private void Choose(string page, string radio)
+        {
+            Page.m_FlowManager.GotoNext(page);
+            Control<RadioButton>(radio).PerformClick();
+            Next();
+        }
+
         private void Next()
         {
             Until(() => Control<Button>("btnNext").Enabled);
             Control<Button>("btnNext").PerformClick();
         }
 
-        [Fact]
-        public void RecoveryDiscs_AreBurnedDiscByDisc()
+        private void UntilFinished()
         {
-            Write(Machine.Folder("RP", "sources", "install.swm"), 3000);
-            Write(Machine.Folder("RP", "boot", "bootmgr"), 100);
-            Burner("DVD", 2000);
+            Until(() => Control<Button>("btnFinish").Visible);
+        }
 
-            Page.m_FlowManager.GotoNext("RMC013");
-            Control<RadioButton>("radRMCMedia").PerformClick();
+        /// <summary>What media hold, their split pieces (name.001, .002 ...) joined again.</summary>
+        private static Dictionary<string, string> Content(params string[] media)
+        {
+            Dictionary<string, List<byte>> files = new Dictionary<string, List<byte>>();
+            foreach (string medium in media)
+                foreach (string f in Directory.GetFiles(medium, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
+                {
+                    string name = System.Text.RegularExpressions.Regex.Replace(f.Substring(medium.Length + 1), @"\.\d\d\d$", "");
+                    if (!files.ContainsKey(name))
+                        files[name] = new List<byte>();
+                    files[name].AddRange(File.ReadAllBytes(f));
+                }
+            return files.ToDictionary(f => f.Key, f => Convert.ToBase64String(f.Value.ToArray()));
+        }
+
+        private static Dictionary<string, string> RecoverySet()
+        {
+            Dictionary<string, string> rp = Content(Machine.Folder("RP"));
+            return rp.Where(f => f.Key == "images.lst" || f.Key.StartsWith("Preload/") || f.Key.StartsWith("boot/") || f.Key.StartsWith("sources/"))
+                .ToDictionary(f => f.Key, f => f.Value);
+        }
+
+        [Fact]
+        public void RecoveryDiscs_HoldTheRecoverySetSplitOverTwoDiscs_AndTheHomePageCountsTheSet()
+        {
+            string burner = Burner(2000);
+
+            Choose("RMC013", "radRMCMedia");
             Next();
-            Assert.Equal("RMC001", Page.Name);
-            Next();
-            Assert.Equal("RMC003", Page.Name);
             Next();
             while (Page.Name != "RMC005" || !Control<Button>("btnFinish").Visible)
             {
@@ -92,7 +132,121 @@ namespace DataSafe.Tests.Media
                     Next();
                 Application.DoEvents();
             }
-            Assert.True(Directory.Exists(Machine.Folder("Burners", "DVD", "discs", "2")));
+
+            Assert.Equal(new[] { "1", "2" }, Directory.GetDirectories(Path.Combine(burner, "discs")).Select(Path.GetFileName).OrderBy(d => d));
+            Assert.Equal(RecoverySet(), Content(Path.Combine(burner, "discs", "1"), Path.Combine(burner, "discs", "2")));
+            Assert.True(File.Exists(Path.Combine(burner, "discs", "1", "sources", "install.swm.001")));
+            Control<Button>("btnFinish").PerformClick();
+            Assert.Equal(1, RMCSetInfoHandler.getRMCSetInfo(Machine.Folder("RP", RMCSetInfoHandler.RMC_MADE_FLAG_FILE)).SetNumber);
+        }
+
+        [Fact]
+        public void RecoveryDiscs_WithoutBurner_ThePageSaysThereIsNoDevice()
+        {
+            Choose("RMC013", "radRMCMedia");
+
+            Until(() => Control<Button>("btnCheckDevices").Visible);
+            Assert.Equal("IDS_RMC_075", Control<Label>("lblMessage").Text);
+            Assert.False(Control<Button>("btnNext").Enabled);
+        }
+
+        [Fact]
+        public void RecoveryUsbKey_HoldsTheRecoverySet()
+        {
+            string key = Key("KEY8G", 8000000000);
+
+            Choose("RMC013", "radRMCUsb");
+            Next();
+            Next();
+            UntilFinished();
+
+            Assert.Equal(RecoverySet(), Content(key));
+            Assert.Equal(ValtaDor.SftProcessResult.ResultState.Success, Control<ValtaDor.SftTasksDisplayer>("taskDisp").ProcessResult.Result);
+        }
+
+        [Fact]
+        public void RecoveryUsbKey_TooSmall_IsRefused()
+        {
+            Key("KEY1K", 1000);
+
+            Choose("RMC013", "radRMCUsb");
+            Next();
+            Until(() => !mainForm.IsProcessRunning);
+
+            Assert.False(Page.Controls.Find("flowDrives", true)[0].Controls.OfType<ValtaDor.SftUsbDrive>().Single().Enabled);
+            Assert.False(Control<Button>("btnNext").Enabled);
+        }
+
+        [Fact]
+        public void OsMedia_OnDiscAndOnUsb_HoldTheOsMediaFolder()
+        {
+            mainForm.Configuration.KeepOSMedia = true;
+            string burner = Burner(1000);
+            string key = Key("KEY8G", 8000000000);
+            Dictionary<string, string> osMedia = Content(Machine.Folder("RP", "OSMedia"));
+
+            Choose("RMC014", "radOSMedia");
+            Next();
+            UntilFinished();
+            Control<Button>("btnFinish").PerformClick();
+            Choose("RMC014", "radOSMediaUSB");
+            Next();
+            UntilFinished();
+
+            Assert.Equal(osMedia, Content(Path.Combine(burner, "discs", "1"), Path.Combine(burner, "discs", "2")));
+            Assert.Equal(osMedia, Content(key));
+        }
+
+        [Fact]
+        public void BurnError_IsRetriedOnAnotherDisc_WhenTheUserSaysSo()
+        {
+            string burner = Burner(1 << 20);
+            File.WriteAllText(Path.Combine(burner, "tray.damaged"), "");
+            RmcHandler2 rmcH = new RmcHandler2(mainForm.m_BRCCHandler, mainForm.m_ContentHandler);
+            bool ended = false;
+            rmcH.QueryRetryOnBurningErrorFunc = () => mainForm.m_BRCCHandler.dwRetVal = 3;
+            rmcH.PleaseInsertMediaFunc = e => Directory.CreateDirectory(Path.Combine(burner, "tray"));
+            rmcH.BurnIsoProgressFunc = p => { };
+            rmcH.EndMediaCreationFunc = () => ended = true;
+            rmcH.Register();
+            mainForm.m_ContentHandler.Push("RMC_CURRENT_MEDIA", 0);
+            mainForm.m_ContentHandler.Push("RMC_DEVICE", 0);
+
+            rmcH.CreateFactoryImage(0);
+            Until(() => ended);
+
+            Assert.True(Directory.Exists(Path.Combine(burner, "rejected", "1")));
+            Assert.Equal(RecoverySet(), Content(Path.Combine(burner, "discs", "1")));
+        }
+
+        [Fact]
+        public void BurnList_FileThatDoesNotFitStartsTheNextDisc_FileLargerThanADiscIsSplit()
+        {
+            string folder = Machine.Folder("Drives", "D", "Archive");
+            Write(Path.Combine(folder, "a.bin"), 600);
+            Write(Path.Combine(folder, "b.bin"), 600);
+            Write(Path.Combine(folder, "c.bin"), 2500);
+            string burner = Burner(1000);
+            string list = Machine.Folder("burn.xml");
+            RmcHandler2 rmcH = new RmcHandler2(mainForm.m_BRCCHandler);
+            int discs = 0;
+            bool ended = false;
+            rmcH.NotifyEndSplitFunc = n => discs = n;
+            rmcH.BurnIsoProgressFunc = p => { };
+            rmcH.EndMediaCreationFunc = () => ended = true;
+            rmcH.Register();
+
+            Assert.True(rmcH.createXML4Burn(folder, list));
+            rmcH.getMediaCountFromXml(list);
+            Until(() => discs > 0);
+            rmcH.burnFromXMLEx(list);
+            Until(() => ended);
+
+            Assert.Equal(5, discs);
+            string[] burned = Enumerable.Range(1, 5).Select(i => Path.Combine(burner, "discs", i.ToString())).ToArray();
+            Assert.Equal(new[] { "a.bin" }, Directory.GetFiles(burned[0]).Select(Path.GetFileName));
+            Assert.Equal(new[] { "b.bin", "c.bin.001" }, Directory.GetFiles(burned[1]).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal(Content(folder), Content(burned));
         }
     }
 }

@@ -129,6 +129,8 @@ namespace DataSafe.Net.Flow
             btnCancel.Enabled = true;
             
             _processCancelled = false;
+            // The worker posts its results to this page, which needs its window for that.
+            CreateHandle();
           
             try
             {
