@@ -1,0 +1,28 @@
+// Stand-in for STUICore.STADRActivityInfo, the panel showing an application/driver recovery log entry.
+using System.Windows.Forms;
+using SftBRCC;
+
+namespace STUICore
+{
+    public class STADRActivityInfo : UserControl
+    {
+        private readonly Label lblInfo = new Label { Dock = DockStyle.Fill };
+        private LogInfo logInf;
+
+        public STADRActivityInfo(LabelTool labelTool)
+        {
+            Controls.Add(lblInfo);
+        }
+
+        /// <summary>The entry shown: its message and result message.</summary>
+        public LogInfo LogInf
+        {
+            get { return logInf; }
+            set
+            {
+                logInf = value;
+                lblInfo.Text = value == null ? "" : (value.Message + "\r\n" + value.ResultMessage).Trim();
+            }
+        }
+    }
+}
