@@ -257,7 +257,7 @@ namespace DataSafe.Net.Flow
         private void ACTI003_Layout(object sender, LayoutEventArgs e)
         {
             // At 125% DPI the label column shrinks from the designer's 291 to 175.
-            if (Resources.CurrentDPI == Resources.DPIEnum.Dpi125pc)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
             {
                 tblMain.ColumnStyles[0].Width = 175.0F;
             }

@@ -45,9 +45,9 @@ namespace DataSafe.Net.Flow
 
             if (LogInf == null) return;
             // A network location always shows one medium and no media type.
-            if (this.LogInf.RmcLocation == STUICore.LogInfo.RMCLocation.NETWORK)
+            if (this.LogInf.RmcLocation == STUICore.LogInfo.RMCLocation.local)
             {
-                this.lblBackupLocationVal.Text = STUICore.LogInfo.RMCLocation.NETWORK.ToString();
+                this.lblBackupLocationVal.Text = STUICore.LogInfo.RMCLocation.local.ToString();
                 this.lblNbrMediaVal.Text = "1";
             }
             else
@@ -74,7 +74,7 @@ namespace DataSafe.Net.Flow
                 // MediaType.ToString() gives "0" for a zero value that has no name, so both checks
                 // keep an unnamed type out of the lookup. A named type builds a key such as
                 // "IDS_RMC_" plus its name.
-                if ((this.logInf.MediaType != STUICore.EnumProxy.MediaType.NOT_DEFINED)
+                if ((this.logInf.MediaType != STUICore.ST_MEDIA_TYPE.ST_MEDIA_NONE)
                     && (this.logInf.MediaType.ToString() != "0"))
                 {
                     this.lblMediaTypeVal.Text = this.m_labelTool.getLabel("IDS_RMC_" + this.logInf.MediaType.ToString());
@@ -106,7 +106,7 @@ namespace DataSafe.Net.Flow
         private void ADRActivityInfo_Layout(object sender, LayoutEventArgs e)
         {
             // Only at 150% DPI is the caption column narrowed from the designer's 220 to 175.
-            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Current150)
+            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
             {
                 this.tblMain.ColumnStyles[0].Width = 175;
             }

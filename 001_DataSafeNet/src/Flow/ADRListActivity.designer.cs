@@ -34,7 +34,7 @@ namespace DataSafe.Net.Flow
 
             m_LabelTool.loadFile("backup.lgg");
 
-            string currCulture = this.m_FlowManager.m_HostForm.OriginalCulture;
+            System.Globalization.CultureInfo currCulture = this.m_FlowManager.m_HostForm.OriginalCulture;
 
             STUICore.AdrArchivingInfos adrArchiveArchivingInfos = STUICore.AdrArchiveCountManagement.GetAdrArchivingInfos();
             foreach (STUICore.DescItem item in adrArchiveArchivingInfos.DescItems)

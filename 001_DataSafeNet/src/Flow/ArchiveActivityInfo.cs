@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataSafeResources;
-using SyrevanBRCC;
+using SftBRCC;
 using ValtaDor;
 using STUICore;
 
@@ -21,27 +21,27 @@ namespace DataSafe.Net.Flow
 
 		private IContainer components;
 
-		private syrevanLabel lblBackupLocationVal;
+		private sftLabel lblBackupLocationVal;
 
-		private syrevanLabel lblBackupLocation;
+		private sftLabel lblBackupLocation;
 
 		private TableLayoutPanel tblMain;
 
-		private syrevanLabel lblAdditionalInfoVal;
+		private sftLabel lblAdditionalInfoVal;
 
-		private syrevanLabel lblAdditionalInfo;
+		private sftLabel lblAdditionalInfo;
 
-		private syrevanLabel lblMediaType;
+		private sftLabel lblMediaType;
 
-		private syrevanLabel lblNbRepoTreatedVal;
+		private sftLabel lblNbRepoTreatedVal;
 
-		private syrevanLabel lblNbRepoTreated;
+		private sftLabel lblNbRepoTreated;
 
-		private syrevanLabel lblNbrMedia;
+		private sftLabel lblNbrMedia;
 
-		private syrevanLabel lblNbrMediaVal;
+		private sftLabel lblNbrMediaVal;
 
-		private syrevanLabel lblMediaTypeVal;
+		private sftLabel lblMediaTypeVal;
 
 		public LogInfo LogInf
 		{
@@ -128,7 +128,7 @@ namespace DataSafe.Net.Flow
 		private void ArchiveActivityInfo_Layout(object sender, LayoutEventArgs e)
 		{
 			// At 200% DPI the label column shrinks from 220 to 175 on every layout pass.
-			if (Resources.CurrentDPI == Resources.DPIEnum.Dpi200P)
+			if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
 			{
 				tblMain.ColumnStyles[0].Width = 175f;
 			}
@@ -145,17 +145,17 @@ namespace DataSafe.Net.Flow
 
 		private void InitializeComponent()
 		{
-			this.lblBackupLocationVal = new ValtaDor.syrevanLabel();
-			this.lblBackupLocation = new ValtaDor.syrevanLabel();
+			this.lblBackupLocationVal = new ValtaDor.sftLabel();
+			this.lblBackupLocation = new ValtaDor.sftLabel();
 			this.tblMain = new System.Windows.Forms.TableLayoutPanel();
-			this.lblNbRepoTreatedVal = new ValtaDor.syrevanLabel();
-			this.lblNbRepoTreated = new ValtaDor.syrevanLabel();
-			this.lblNbrMedia = new ValtaDor.syrevanLabel();
-			this.lblNbrMediaVal = new ValtaDor.syrevanLabel();
-			this.lblAdditionalInfoVal = new ValtaDor.syrevanLabel();
-			this.lblMediaType = new ValtaDor.syrevanLabel();
-			this.lblAdditionalInfo = new ValtaDor.syrevanLabel();
-			this.lblMediaTypeVal = new ValtaDor.syrevanLabel();
+			this.lblNbRepoTreatedVal = new ValtaDor.sftLabel();
+			this.lblNbRepoTreated = new ValtaDor.sftLabel();
+			this.lblNbrMedia = new ValtaDor.sftLabel();
+			this.lblNbrMediaVal = new ValtaDor.sftLabel();
+			this.lblAdditionalInfoVal = new ValtaDor.sftLabel();
+			this.lblMediaType = new ValtaDor.sftLabel();
+			this.lblAdditionalInfo = new ValtaDor.sftLabel();
+			this.lblMediaTypeVal = new ValtaDor.sftLabel();
 			this.tblMain.SuspendLayout();
 			this.SuspendLayout();
 			this.lblBackupLocationVal.AutoSize = true;

@@ -18,33 +18,33 @@ namespace DataSafe.Net.Flow
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CONS001));
-            this.btnCancel = new ValtaDor.syrevanButton();
+            this.btnCancel = new ValtaDor.sftButton();
             this.paneTopDescription = new System.Windows.Forms.TableLayoutPanel();
-            this.lblDescription = new ValtaDor.syrevanLabel();
+            this.lblDescription = new ValtaDor.sftLabel();
             this.picTitle = new System.Windows.Forms.PictureBox();
             this.paneWaitMessage = new System.Windows.Forms.FlowLayoutPanel();
-            this.lblMessageRed = new ValtaDor.syrevanLabel();
-            this.paneBtn = new ValtaDor.syrevanButtonBar();
-            this.btnNext = new ValtaDor.syrevanButton();
-            this.btnBack = new ValtaDor.syrevanButton();
-            this.btnCheckDevices = new ValtaDor.syrevanButton();
-            this.lblTitle = new ValtaDor.syrevanLabel();
+            this.lblMessageRed = new ValtaDor.sftLabel();
+            this.paneBtn = new ValtaDor.sftButtonBar();
+            this.btnNext = new ValtaDor.sftButton();
+            this.btnBack = new ValtaDor.sftButton();
+            this.btnCheckDevices = new ValtaDor.sftButton();
+            this.lblTitle = new ValtaDor.sftLabel();
             this.paneTitle = new System.Windows.Forms.FlowLayoutPanel();
             this.tlpMissingTargetLocation = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.lblMissingTargetLocation = new ValtaDor.syrevanLabel();
+            this.lblMissingTargetLocation = new ValtaDor.sftLabel();
             this.PicWarning = new System.Windows.Forms.PictureBox();
-            this.btnRefresh = new ValtaDor.syrevanButton();
-            this.lblConsoDesc = new ValtaDor.syrevanLabel();
-            this.lblNote = new ValtaDor.syrevanLabel();
+            this.btnRefresh = new ValtaDor.sftButton();
+            this.lblConsoDesc = new ValtaDor.sftLabel();
+            this.lblNote = new ValtaDor.sftLabel();
             this.flowDrives = new System.Windows.Forms.FlowLayoutPanel();
             this.flpDevicesMissing = new System.Windows.Forms.FlowLayoutPanel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.paneBtnRetry = new System.Windows.Forms.FlowLayoutPanel();
-            this.lblNoDevicesFound = new ValtaDor.syrevanLabel();
+            this.lblNoDevicesFound = new ValtaDor.sftLabel();
             this.paneMain = new System.Windows.Forms.FlowLayoutPanel();
             this.paneCreateRecoveryMedia = new System.Windows.Forms.FlowLayoutPanel();
-            this.btnCreateRecoveryMedia = new ValtaDor.syrevanButton();
+            this.btnCreateRecoveryMedia = new ValtaDor.sftButton();
             this.paneTopDescription.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picTitle)).BeginInit();
             this.paneWaitMessage.SuspendLayout();
@@ -475,32 +475,32 @@ namespace DataSafe.Net.Flow
 
         #endregion
 
-        private ValtaDor.syrevanButton btnCancel;
-        private ValtaDor.syrevanLabel lblDescription;
-        private ValtaDor.syrevanButtonBar paneBtn;
-        private ValtaDor.syrevanButton btnNext;
-        private ValtaDor.syrevanButton btnBack;
-        private ValtaDor.syrevanLabel lblTitle;
+        private ValtaDor.sftButton btnCancel;
+        private ValtaDor.sftLabel lblDescription;
+        private ValtaDor.sftButtonBar paneBtn;
+        private ValtaDor.sftButton btnNext;
+        private ValtaDor.sftButton btnBack;
+        private ValtaDor.sftLabel lblTitle;
         private System.Windows.Forms.FlowLayoutPanel paneTitle;
         private System.Windows.Forms.TableLayoutPanel tlpMissingTargetLocation;
-        private ValtaDor.syrevanButton btnRefresh;
-        private ValtaDor.syrevanLabel lblMissingTargetLocation;
+        private ValtaDor.sftButton btnRefresh;
+        private ValtaDor.sftLabel lblMissingTargetLocation;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.PictureBox PicWarning;
-        private ValtaDor.syrevanLabel lblConsoDesc;
+        private ValtaDor.sftLabel lblConsoDesc;
         private System.Windows.Forms.TableLayoutPanel paneTopDescription;
         private System.Windows.Forms.PictureBox picTitle;
-        private ValtaDor.syrevanLabel lblNote;
+        private ValtaDor.sftLabel lblNote;
         private System.Windows.Forms.FlowLayoutPanel paneWaitMessage;
-        private ValtaDor.syrevanLabel lblMessageRed;
+        private ValtaDor.sftLabel lblMessageRed;
         private System.Windows.Forms.FlowLayoutPanel flowDrives;
         private System.Windows.Forms.FlowLayoutPanel flpDevicesMissing;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private ValtaDor.syrevanLabel lblNoDevicesFound;
+        private ValtaDor.sftLabel lblNoDevicesFound;
         private System.Windows.Forms.FlowLayoutPanel paneBtnRetry;
-        private ValtaDor.syrevanButton btnCheckDevices;
+        private ValtaDor.sftButton btnCheckDevices;
         private System.Windows.Forms.FlowLayoutPanel paneMain;
-        private ValtaDor.syrevanButton btnCreateRecoveryMedia;
+        private ValtaDor.sftButton btnCreateRecoveryMedia;
         private System.Windows.Forms.FlowLayoutPanel paneCreateRecoveryMedia;
     }
 }

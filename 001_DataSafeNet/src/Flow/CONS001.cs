@@ -10,7 +10,7 @@ using Drawing = System.Drawing;
 
 namespace DataSafe.Net.Flow
 {
-    public partial class CONS001 : ValtaDor.DynamicForm, ValtaDor.isftDriveContainer
+    public partial class CONS001 : DynamicForm, ValtaDor.isftDriveContainer
     {
         #region Member
 
@@ -55,7 +55,7 @@ namespace DataSafe.Net.Flow
 
             // At large DPI the right margins are widened so the text and button keep clear of the
             // edge.
-            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Large)
+            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
             {
                 lblDescription.Margin = new Padding(lblDescription.Margin.Left, lblDescription.Margin.Top, 70, lblDescription.Margin.Bottom);
 
@@ -254,7 +254,7 @@ namespace DataSafe.Net.Flow
 
         private void GetDeviceInfoDone(DeviceInfoEnum deviceInfo)
         {
-            SyrevanOddDrive drive = new SyrevanOddDrive(m_LabelTool);
+            SftOddDrive drive = new SftOddDrive(m_LabelTool);
             drive.Initialize(deviceInfo.DeviceModel, deviceInfo.DevicePath);
             // The tile keeps the index its details were requested for. That index is later passed
             // to setTargetDevice.
@@ -276,7 +276,7 @@ namespace DataSafe.Net.Flow
                 m_BRCCHandler.Unregister(rmcH, 0);
                 // The first tile is selected by default. Index 0 is the first device because
                 // CheckForDevices clears the list before a scan.
-                SyrevanOddDrive driveSelected = (SyrevanOddDrive)flowDrives.Controls[0];
+                SftOddDrive driveSelected = (SftOddDrive)flowDrives.Controls[0];
                 driveSelected.Selected = true;
                 selectedBurningDeviceIdx = driveSelected.DriveIndex;
                 btnNext.Enabled = true;
@@ -295,9 +295,9 @@ namespace DataSafe.Net.Flow
         {
             foreach (Control c in flowDrives.Controls)
             {
-                if (c is SyrevanOddDrive && c != sender)
+                if (c is SftOddDrive && c != sender)
                 {
-                    ((SyrevanOddDrive)c).Selected = false;
+                    ((SftOddDrive)c).Selected = false;
                  }
             }
             try
@@ -309,20 +309,20 @@ namespace DataSafe.Net.Flow
             {
                 UILoger.Log("Exception Scroll To View CONS001" + ex.Message);
             }
-            ((SyrevanOddDrive)sender).Selected = true;
-            selectedBurningDeviceIdx = ((SyrevanOddDrive)sender).DriveIndex;
+            ((SftOddDrive)sender).Selected = true;
+            selectedBurningDeviceIdx = ((SftOddDrive)sender).DriveIndex;
         }
         /// <summary>
-        /// Returns an empty string when no syrevanDrive in the list is selected.
+        /// Returns an empty string when no sftDrive in the list is selected.
         /// </summary>
         public string GetSelectedDriveId()
         {
             foreach (Control c in flowDrives.Controls)
             {
 
-                if (c is syrevanDrive)
+                if (c is sftDrive)
                 {
-                    syrevanDrive driveBtn = c as syrevanDrive;
+                    sftDrive driveBtn = c as sftDrive;
                     if (driveBtn.Selected)
                     {
                         return driveBtn.DriveLetter;
@@ -335,13 +335,13 @@ namespace DataSafe.Net.Flow
         /// The drive flagged JustSelected becomes the only selected drive, and its index is
         /// recorded.
         /// </summary>
-        public void syrevanDrive_Selection()
+        public void sftDrive_Selection()
         {
             foreach (Control c in flowDrives.Controls)
             {
-                if (c is syrevanDrive)
+                if (c is sftDrive)
                 {
-                    syrevanDrive driveBtn = c as syrevanDrive;
+                    sftDrive driveBtn = c as sftDrive;
                     if (driveBtn.JustSelected)
                     {
                         driveBtn.Selected = true;

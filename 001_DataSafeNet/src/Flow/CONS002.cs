@@ -3,8 +3,8 @@ namespace DataSafe.Net.Flow
     using AxWMPLib;
     using DataSafe;
     using DataSafe.Net;
-    using SyrevanBRCC;
-    using SyrevanBRCC.Registration;
+    using SftBRCC;
+    using SftBRCC.Registration;
     using ValtaDor;
     using ValtaDor.Animation;
     using STUICore;
@@ -41,19 +41,19 @@ namespace DataSafe.Net.Flow
         private STUICore.LocalBackupHandler lbh;
         private string targetLocation;
         private STUICore.DrvInfo _targetInfo;
-        private ValtaDor.syrevanButton btnCancel;
-        private ValtaDor.syrevanButton btnBack;
+        private ValtaDor.sftButton btnCancel;
+        private ValtaDor.sftButton btnBack;
         private FlowLayoutPanel flowLayoutPanel1;
-        private ValtaDor.syrevanLabel lblTitle;
-        private ValtaDor.syrevanButton btnNext;
-        private ValtaDor.syrevanLabel lblWait;
+        private ValtaDor.sftLabel lblTitle;
+        private ValtaDor.sftButton btnNext;
+        private ValtaDor.sftLabel lblWait;
         private Panel panelWaiting;
         private FlowLayoutPanel flowMediaInserted;
-        private ValtaDor.syrevanLabel lblMediaSelected;
-        private ValtaDor.syrevanButtonBar flowLayoutPanel4;
+        private ValtaDor.sftLabel lblMediaSelected;
+        private ValtaDor.sftButtonBar flowLayoutPanel4;
         private Panel pnlInvalidMedia;
         private Label label1;
-        private ValtaDor.syrevanLabel lblFilesSize;
+        private ValtaDor.sftLabel lblFilesSize;
         private TableLayoutPanel tlpGeneral;
 
         public CONS002()
@@ -300,18 +300,18 @@ namespace DataSafe.Net.Flow
         private void InitializeComponent()
         {
             ComponentResourceManager manager = new ComponentResourceManager(typeof(CONS002));
-            this.btnCancel = new ValtaDor.syrevanButton();
-            this.btnBack = new ValtaDor.syrevanButton();
+            this.btnCancel = new ValtaDor.sftButton();
+            this.btnBack = new ValtaDor.sftButton();
             this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.lblTitle = new ValtaDor.syrevanLabel();
-            this.btnNext = new ValtaDor.syrevanButton();
+            this.lblTitle = new ValtaDor.sftLabel();
+            this.btnNext = new ValtaDor.sftButton();
             this.panelWaiting = new Panel();
             this.animationBase1 = new ValtaDor.Animation.AnimationBase();
-            this.lblWait = new ValtaDor.syrevanLabel();
+            this.lblWait = new ValtaDor.sftLabel();
             this.flowMediaInserted = new FlowLayoutPanel();
-            this.lblMediaSelected = new ValtaDor.syrevanLabel();
-            this.lblFilesSize = new ValtaDor.syrevanLabel();
-            this.flowLayoutPanel4 = new ValtaDor.syrevanButtonBar();
+            this.lblMediaSelected = new ValtaDor.sftLabel();
+            this.lblFilesSize = new ValtaDor.sftLabel();
+            this.flowLayoutPanel4 = new ValtaDor.sftButtonBar();
             this.pnlInvalidMedia = new Panel();
             this.label1 = new Label();
             this.acPowerMessage = new ValtaDor.ACPowerMessage();

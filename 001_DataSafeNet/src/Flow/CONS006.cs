@@ -10,12 +10,12 @@ namespace DataSafe.Net.Flow
 	public class CONS006 : DynamicForm
 	{
 		private IContainer components;
-		private syrevanButtonBar flowLayoutPanel4;
-		private syrevanButton btnFinish;
+		private sftButtonBar flowLayoutPanel4;
+		private sftButton btnFinish;
 		private FlowLayoutPanel flowLayoutPanel1;
-		private syrevanLabel lblTitle;
+		private sftLabel lblTitle;
 		private FlowLayoutPanel flowLayoutPanel2;
-		private syrevanLabel lblDescription;
+		private sftLabel lblDescription;
 		private TableLayoutPanel tlpGeneral;
 
 		public CONS006()
@@ -64,12 +64,12 @@ namespace DataSafe.Net.Flow
 		private void InitializeComponent()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(CONS006));
-			this.flowLayoutPanel4 = new syrevanButtonBar();
-			this.btnFinish = new syrevanButton();
+			this.flowLayoutPanel4 = new sftButtonBar();
+			this.btnFinish = new sftButton();
 			this.flowLayoutPanel1 = new FlowLayoutPanel();
-			this.lblTitle = new syrevanLabel();
+			this.lblTitle = new sftLabel();
 			this.flowLayoutPanel2 = new FlowLayoutPanel();
-			this.lblDescription = new syrevanLabel();
+			this.lblDescription = new sftLabel();
 			this.tlpGeneral = new TableLayoutPanel();
 			this.flowLayoutPanel4.SuspendLayout();
 			this.flowLayoutPanel1.SuspendLayout();

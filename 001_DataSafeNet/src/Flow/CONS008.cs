@@ -16,7 +16,7 @@ namespace DataSafe.Net.Flow
     /// Media Creation form
     /// </summary>
     [ToolboxItem(false)]
-    public class CONS008 : DataSafe.Net.Flow.DynamicForm
+    public class CONS008 : DynamicForm
     {
         // Class Attribute
         private RmcHandler rmcH;

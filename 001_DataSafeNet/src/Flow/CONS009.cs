@@ -58,7 +58,7 @@ namespace DataSafe.Net.Flow
             btnCreateRecoveryMedia.Enabled = false;
 
             // At 120 DPI, the description and button get a wider right margin of 70.
-            if (Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Dpi120)
+            if (Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
             {
                 Padding temPaddingForDescription = lblDescription.Margin;
                 temPaddingForDescription.Right = 70;

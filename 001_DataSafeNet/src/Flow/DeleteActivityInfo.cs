@@ -74,7 +74,7 @@ namespace DataSafe.Net.Flow
         private void DeleteActivityInfo_Layout(object sender, LayoutEventArgs e)
         {
             // At 120 DPI the caption column shrinks from its designer width of 220 to 175.
-            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.dpi_120)
+            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
                 tblMain.ColumnStyles[0].Width = 175;
         }
 

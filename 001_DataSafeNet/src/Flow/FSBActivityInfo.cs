@@ -197,7 +197,7 @@ namespace DataSafe.Net.Flow
         {
             // At 96 DPI the first column shrinks from the designer's 220 to 175. This runs on
             // every layout pass.
-            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum._96)
+            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
             {
                 tblMain.ColumnStyles[0].Width = 175;
             }

@@ -55,7 +55,7 @@ namespace DataSafe.Net.Flow
             _log2Save = new STUICore.LogInfo();
             // This marks a LOCAL_BACKUP process as running. EndProcess calls SetFlagOk after any
             // result, including an error.
-            STUICore.RunningProcessManagement.SaveLastRunningProcess(STUICore.LogInfo.Component.LOCAL_BACKUP);
+            STUICore.RunningProcessManagement.SaveLastRunningProcess(STUICore.LogInfo.Component.MERGE);
             _lbh = new STUICore.LocalBackupHandler(m_BRCCHandler);
             _lbh.GetFsbLocationDoneFunc = new STUICore.LocalBackupHandler.GetFsbLocationDoneFunction(GetFsbLocationDoneFunc);
             _lbh.GetFsbLocation();
@@ -93,7 +93,7 @@ namespace DataSafe.Net.Flow
                 return;
             }
             STUICore.UILoger.Log("Repo location is missing");
-            this.DisplayMessage(SftProcessResult.ResultState.ERROR, m_LabelTool.getLabel("IDS_MER_017"));
+            this.DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MER_017"));
         }
 
         private void LaunchMerge()
@@ -134,7 +134,7 @@ namespace DataSafe.Net.Flow
             this.btnFinish.Enabled = true;
             merge.MergeRecoveryPoint(mfs);
 
-            taskDisp.CurrentTask.State = SftTask.TaskState.RUNNING;
+            taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
         }
 
         private void MergeUpdatePositionFunc(int position)
@@ -148,15 +148,15 @@ namespace DataSafe.Net.Flow
             this.EnableDisabledMenu(true);
             this.EnableDisabledNavBar(true);
             STUICore.UILoger.Log("END MERGE : Error code = " + errorCode);
-            _log2Save.ComponentId = STUICore.LogInfo.Component.LOCAL_BACKUP;
+            _log2Save.ComponentId = STUICore.LogInfo.Component.MERGE;
             // Zero means success, and any other code is reported as a failure.
             if (errorCode == 0)
             {
-                this.DisplayMessage(SftProcessResult.ResultState.OK, m_LabelTool.getLabel("IDS_MER_008"));
+                this.DisplayMessage(SftProcessResult.ResultState.Success, m_LabelTool.getLabel("IDS_MER_008"));
                 return;
             }
 
-            this.DisplayMessage(SftProcessResult.ResultState.ERROR, m_LabelTool.getLabel("IDS_MER_009"));
+            this.DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MER_009"));
         }
 
         /// <summary>
@@ -168,15 +168,15 @@ namespace DataSafe.Net.Flow
             taskDisp.ProcessResult.Result = state;
             taskDisp.ProcessResult.ResultMessage = message;
             _log2Save.Location = m_ContentHandler.SystemBackup.CurrentRepoLocation;
-            if (state == SftProcessResult.ResultState.OK)
+            if (state == SftProcessResult.ResultState.Success)
             {
                 LogEndOkStatus();
-                taskDisp.CurrentTask.State = SftTask.TaskState.COMPLETED;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             else
             {
                 LogEndErrorStatus();
-                taskDisp.CurrentTask.State = SftTask.TaskState.ERROR;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Error;
             }
             this.Cursor = Cursors.Default;
             EndProcess();
@@ -199,7 +199,7 @@ namespace DataSafe.Net.Flow
 
         private void LogEndOkStatus()
         {
-            _log2Save.Type = STUICore.LogInfo.LogType.NOTICE;
+            _log2Save.Type = STUICore.LogInfo.LogType.INFO;
 
             string complete_message = this.taskDisp.ProcessResult.ResultMessage;
             // The result message is split on CRLF, and the second line is logged when there is

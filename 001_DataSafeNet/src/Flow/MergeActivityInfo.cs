@@ -87,7 +87,7 @@ namespace DataSafe.Net.Flow
 		{
 			// At 120 DPI the caption column is narrowed from its designer width of 220 to 175;
 			// other DPI settings keep 220.
-			if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.dpi_120)
+			if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
 				tblMain.ColumnStyles[0].Width = 175;
 		}
 

@@ -1,4 +1,3 @@
-using DataSafe.Net.Flow.Common;
 using STUICore;
 using ValtaDor;
 using System;
@@ -303,7 +302,7 @@ namespace DataSafe.Net.Flow
             if (this.Controls["pnlForScroll"] != null)
             {
                 this.Controls["pnlForScroll"].Height = this.paneBtn.Top + this.paneBtn.Height;
-                if (Resources.CurrentDPI == Resources.DPIEnum.High)
+                if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
                     this.Controls["pnlForScroll"].Height += 20;
             }
 
