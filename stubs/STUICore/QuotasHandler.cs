@@ -1,11 +1,13 @@
-// Stand-in for STUICore.QuotasHandler: the quotas of the system backup repository (sizes in MB).
-using System.IO;
+// Stand-in for STUICore.QuotasHandler: checks how much of its quota (Quotas.xml, percent of the
+// drive, capped by the drive's free space) the repository on a stand-in drive uses.
+using System;
 using SftBRCC;
 
 namespace STUICore
 {
     public class QuotasHandler
     {
+        /// <summary>Share of the quota used: up to 80, 90, 100, 110 percent, or more.</summary>
         public enum ReservedSpaceEnum
         {
             Quota80,
@@ -15,34 +17,39 @@ namespace STUICore
             ExceedQuota
         }
 
+        /// <summary>Level, percent of the quota used, repository size and quota (MB).</summary>
         public delegate void CheckQuotasFunction(ReservedSpaceEnum reservedSpace, int usedSpace, int repoDiskSpace, int repoAvailableDiskSpace);
+
+        public static QuotaInfo AllowedSizeOnDisk { get; set; } = new QuotaInfo();
+        public static QuotaInfo DiskSpaceWarning { get; set; } = new QuotaInfo();
+        public static QuotaInfo DiskSpaceAlert { get; set; } = new QuotaInfo();
+
+        public CheckQuotasFunction CheckQuotasFunc;
 
         public QuotasHandler(BRCCHandlerBase brccHandler)
         {
         }
 
-        public static QuotaInfo AllowedSizeOnDisk { get; set; }
-        public static QuotaInfo DiskSpaceWarning { get; set; }
-        public static QuotaInfo DiskSpaceAlert { get; set; }
-
-        public CheckQuotasFunction CheckQuotasFunc { get; set; }
-
-        /// <summary>
-        /// Answers with the repository's size, the space the quota allows it on its drive and the
-        /// share of that space in use (80, 90, 100, 110 % or more).
-        /// </summary>
         public void CheckQuotasForLocalRecoveryPoints(DrvInfo location)
         {
-            const long MB = 1024 * 1024;
-            string drive = location.DriveLetter.TrimEnd('/', '\\');
-            int percent = AllowedSizeOnDisk != null ? AllowedSizeOnDisk.Maximum : 100;
-            int allowed = (int)(Machine.TotalSpace(drive) / MB * percent / 100);
-            int repo = (int)(Machine.UsedSpace(Path.Combine(drive, "System Recovery")) / MB);
-            int used = allowed > 0 ? repo * 100 / allowed : 100;
-            ReservedSpaceEnum reserved = used <= 80 ? ReservedSpaceEnum.Quota80 : used <= 90 ? ReservedSpaceEnum.Quota90
-                : used <= 100 ? ReservedSpaceEnum.Quota100 : used <= 110 ? ReservedSpaceEnum.Quota110 : ReservedSpaceEnum.ExceedQuota;
+            string folder = location.DriveLetter;
+            int used = (int)RepoTools.ToMB(RepoTools.SizeOf(location.DriveLetter));
+            long total = Machine.TotalSpace(folder) / (1024 * 1024), free = Machine.FreeSpace(folder) / (1024 * 1024);
+            int allowed = (int)Math.Min(total * AllowedPercent() / 100, used + free);
+            int percent = allowed > 0 ? (int)(100L * used / allowed) : 100;
+            ReservedSpaceEnum level = percent <= 80 ? ReservedSpaceEnum.Quota80 : percent <= 90 ? ReservedSpaceEnum.Quota90
+                : percent <= 100 ? ReservedSpaceEnum.Quota100 : percent <= 110 ? ReservedSpaceEnum.Quota110 : ReservedSpaceEnum.ExceedQuota;
             if (CheckQuotasFunc != null)
-                CheckQuotasFunc(reserved, used, repo, allowed);
+            {
+                CheckQuotasFunc(level, percent, used, allowed);
+            }
+        }
+
+        /// <summary>Percent of its drive the repository may use: Quotas.xml, else the configured maximum, else 100.</summary>
+        internal static int AllowedPercent()
+        {
+            STQuotaInfo stored = STQuotaManagement.LoadStQuotaInfos();
+            return stored != null ? stored.AvailableSize : AllowedSizeOnDisk != null && AllowedSizeOnDisk.Maximum > 0 ? AllowedSizeOnDisk.Maximum : 100;
         }
     }
 }
