@@ -1,6 +1,7 @@
 // Stand-in for STUICore.AdrArchiveCountManagement: the archive record, read from the activity log (each
 // entry is an event of the item it is about: its component and message), and the count of
-// application/driver archivings (Root/ProgramData/AdrArchiving.txt, one date a line).
+// application/driver archivings (Root/ProgramData/AdrArchiving.txt, one date a line); the archives
+// waiting to be burned are folders of Root/RP/AdrArchives/.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -33,15 +34,13 @@ namespace STUICore
             return infos;
         }
 
-        /// <summary>The application/driver archivings counted so far.</summary>
-        public static List<DateTime> GetAdrArchivingInfos2Burn()
+        /// <summary>The application-drive archives waiting to be burned: the folders of Root/RP/AdrArchives/.</summary>
+        public static List<AdrArchivingInfos> GetAdrArchivingInfos2Burn()
         {
-            List<DateTime> dates = new List<DateTime>();
-            if (File.Exists(CountFile))
-                foreach (string line in File.ReadAllLines(CountFile))
-                    if (line.Length > 0)
-                        dates.Add(DateTime.Parse(line, CultureInfo.InvariantCulture));
-            return dates;
+            List<AdrArchivingInfos> archives = new List<AdrArchivingInfos>();
+            foreach (string folder in StandInMedia.SortedFolders(Machine.Folder("RP", "AdrArchives")))
+                archives.Add(new AdrArchivingInfos());
+            return archives;
         }
 
         public static void IncrementAdrArchivingCount(DateTime date)
