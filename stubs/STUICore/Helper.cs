@@ -65,5 +65,28 @@ namespace STUICore
         {
             return Environment.MachineName;
         }
+
+        /// <summary>Opens a "System Recovery" folder to the program; stand-in folders are not locked, so true when it is there.</summary>
+        public static bool UnLockSystemRecoveryFolder(string folder)
+        {
+            return Directory.Exists(folder);
+        }
+
+        /// <summary>The same for the "System Recovery" folder of a drive.</summary>
+        public static bool UnLockSystemRecoveryFolder(DrvInfo drive)
+        {
+            return UnLockSystemRecoveryFolder(drive.DriveLetter + "System Recovery");
+        }
+
+        /// <summary>Closes the folder again; stand-in folders are never locked.</summary>
+        public static void LockSystemRecoveryFolder(DrvInfo drive)
+        {
+        }
+
+        /// <summary>A path as the service takes it (.NET strings are Unicode already).</summary>
+        public static string GetUnicode(string text)
+        {
+            return text;
+        }
     }
 }

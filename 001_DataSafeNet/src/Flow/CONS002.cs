@@ -1,10 +1,7 @@
 namespace DataSafe.Net.Flow
 {
-    using AxWMPLib;
-    using DataSafe;
     using DataSafe.Net;
     using SftBRCC;
-    using SftBRCC.Registration;
     using ValtaDor;
     using ValtaDor.Animation;
     using STUICore;
@@ -151,7 +148,7 @@ namespace DataSafe.Net.Flow
             this.btnBack.Enabled = false;
             this.pnlInvalidMedia.Visible = false;
             this.nbMediaNeeded = 0;
-            this.animationBase1.Animation = AnimationBase.AnimationType.Hourglass;
+            this.animationBase1.Animation = AnimationBase.AnimationType.Circle;
             this.m_FlowManager.m_HostForm.IsProcessRunning = true;
             StPowerManagementHandler powerManagement = this.m_ContentHandler.PowerManagement;
             // The handler is chained onto the existing delegate. CheckACPowerChanged then runs
@@ -385,7 +382,7 @@ namespace DataSafe.Net.Flow
             this.panelWaiting.Size = new Size(554, 0x75);
             this.panelWaiting.TabIndex = 1;
             this.animationBase1.Anchor = AnchorStyles.Top;
-            this.animationBase1.Animation = AnimationBase.AnimationType.Hourglass;
+            this.animationBase1.Animation = AnimationBase.AnimationType.Circle;
             this.animationBase1.BackColor = Color.Transparent;
             this.animationBase1.ListImages = (List<Image>) manager.GetObject("animationBase1.ListImages");
             this.animationBase1.Location = new Point(0x101, 0x36);

@@ -60,7 +60,7 @@ namespace DataSafe.Net.Flow
         public override void InitForm()
         {
             changeLabel();
-            animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Progress;
+            animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             //Add the navbar entry
             NavBarContainer oNav = new NavBarContainer(m_FlowManager);
             oNav.AddElement(new NavBarElement(m_LabelTool.getLabel("IDS_CONS_001"), "CONS008", false));
@@ -108,9 +108,9 @@ namespace DataSafe.Net.Flow
 
             // And register
             m_BRCCHandler.Register(this.rmcH,
-                 (ushort)(COMMANDS.CTYP_BACKUP | COMMANDS.CMDL_RMC));
+                 22);
             m_BRCCHandler.Register(this.rmcH,
-                 (ushort)(COMMANDS.CTYP_BR_BURN_OPERATION | COMMANDS.CMDL_RMC));
+                 0);
 
             #endregion
             // Cancel becomes usable only after the handler exists and is registered. InitForm
@@ -132,8 +132,8 @@ namespace DataSafe.Net.Flow
 
             // Both registrations are dropped before moving on so this page gets no more handler
             // callbacks after it is left.
-            m_BRCCHandler.Unregister(rmcH, (ushort)(COMMANDS.CTYP_BR_BURN_OPERATION | COMMANDS.CMDL_RMC));
-            m_BRCCHandler.Unregister(rmcH, (ushort)(COMMANDS.CTYP_BACKUP | COMMANDS.CMDL_RMC));
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, 22);
 
             this.GotoNext("CONS004");
 
@@ -153,10 +153,10 @@ namespace DataSafe.Net.Flow
             // does not.
             switch (MediaType)
             {
-                case ST_MEDIA_TYPE.MEDIA_TYPE_DVD_ANY:
-                case ST_MEDIA_TYPE.MEDIA_TYPE_DVD_DL_ANY:
-                case ST_MEDIA_TYPE.MEDIA_TYPE_DVD:
-                case ST_MEDIA_TYPE.MEDIA_TYPE_DVD_DL:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_R:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDPDL:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_R:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDMDL:
                     pnlInvalidMedia.Visible = false;
                     break;
             }
@@ -173,8 +173,8 @@ namespace DataSafe.Net.Flow
             this.MediaType = MediaType;
             switch (MediaType)
             {
-                case ST_MEDIA_TYPE.MEDIA_TYPE_DVD:
-                case ST_MEDIA_TYPE.MEDIA_TYPE_DVD_DL:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_R:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDMDL:
                     pnlInvalidMedia.Visible = false;
                     break;
             }
@@ -267,8 +267,8 @@ namespace DataSafe.Net.Flow
                 // In any other state this page tears down itself: unlock the tray, drop both
                 // registrations, discard burn_mediaIdx, restore the image list, then leave.
                 rmcH.UnlockTray();
-                m_BRCCHandler.Unregister(rmcH, (ushort)(COMMANDS.CTYP_BR_BURN_OPERATION | COMMANDS.CMDL_RMC));
-                m_BRCCHandler.Unregister(rmcH, (ushort)(COMMANDS.CTYP_BACKUP | COMMANDS.CMDL_RMC));
+                m_BRCCHandler.Unregister(rmcH, 0);
+                m_BRCCHandler.Unregister(rmcH, 22);
                 m_ContentHandler.Pop("burn_mediaIdx");
 
                 rollBackImageLst();
@@ -309,8 +309,8 @@ namespace DataSafe.Net.Flow
         private void btnBack_Click(object sender, EventArgs e)
         {
             // Callbacks are stopped before the tray is unlocked and the page is left.
-            m_BRCCHandler.Unregister(rmcH, (ushort)(COMMANDS.CTYP_BR_BURN_OPERATION | COMMANDS.CMDL_RMC));
-            m_BRCCHandler.Unregister(rmcH, (ushort)(COMMANDS.CTYP_BACKUP | COMMANDS.CMDL_RMC));
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, 22);
 
             rmcH.UnlockTray();
             m_FlowManager.GotoBack();
@@ -484,7 +484,7 @@ namespace DataSafe.Net.Flow
             // animationBase1
             // 
             this.animationBase1.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Progress;
+            this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.animationBase1.BackColor = System.Drawing.Color.Transparent;
             this.animationBase1.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("animationBase1.ListImages")));
             this.animationBase1.Location = new System.Drawing.Point(256, 54);

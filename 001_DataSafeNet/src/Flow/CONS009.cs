@@ -189,8 +189,8 @@ namespace DataSafe.Net.Flow
             nbBurningDeviceIdx = 0;
 
             rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
-            m_BRCCHandler.Register(rmcH, (UInt16)BrccDefine.BRCC_USER_RMC_GETDEVICE_COUNT);
-            m_BRCCHandler.Register(rmcH, (UInt16)BrccDefine.BRCC_USER_FINISHED);
+            m_BRCCHandler.Register(rmcH, 22);
+            m_BRCCHandler.Register(rmcH, 0);
             // The callback must be set before GetDevicesCount starts, or the count result has
             // nowhere to go.
             rmcH.GetDeviceCountFunc = GetDeviceCountDone;
@@ -217,8 +217,8 @@ namespace DataSafe.Net.Flow
 				// Enumeration ends here for zero or one device, so the two registrations from
 				// CheckForDevices are dropped. The multi-device path drops them in
 				// GetDeviceInfoDone instead.
-				m_BRCCHandler.Unregister(rmcH, (UInt16)BrccDefine.BRCC_USER_RMC_GETDEVICE_COUNT);
-				m_BRCCHandler.Unregister(rmcH, (UInt16)BrccDefine.BRCC_USER_FINISHED);
+				m_BRCCHandler.Unregister(rmcH, 22);
+				m_BRCCHandler.Unregister(rmcH, 0);
 
                 // Hide the device cards
                 flowDrives.Visible = false;
@@ -266,8 +266,8 @@ namespace DataSafe.Net.Flow
             }
             else
             {
-                m_BRCCHandler.Unregister(rmcH, (UInt16)BrccDefine.BRCC_USER_RMC_GETDEVICE_COUNT);
-                m_BRCCHandler.Unregister(rmcH, (UInt16)BrccDefine.BRCC_USER_FINISHED);
+                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, 0);
 
                 // This branch runs only when more than one device was reported, so flowDrives
                 // holds at least one card.

@@ -139,7 +139,7 @@ namespace DataSafe.Net.Flow
             // animationBase1
             // 
             this.animationBase1.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Loop;
+            this.animationBase1.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.animationBase1.BackColor = System.Drawing.Color.Transparent;
             this.animationBase1.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("animationBase1.ListImages")));
             this.animationBase1.Location = new System.Drawing.Point(345, 64);

@@ -75,7 +75,7 @@ namespace DataSafe.Net.Flow
                 UILoger.Log("this.targetLocation " + targetLocation);
 
                 string TargetLoc = "local";
-                if (repoLocationInfo.Type == DriveTypeEnum.Removable) 
+                if (repoLocationInfo.Type == DriveTypeEnum.DRIVE_REMOVABLE) 
                 {
                     // DriveLetter is joined with no separator, so it must end in one, as in "E:\"
                     // giving "E:\System Recovery\" plus the computer name. Any non-removable drive
@@ -93,15 +93,15 @@ namespace DataSafe.Net.Flow
                 this.m_ContentHandler.Push("conso_targetLocation", TargetLoc);
                 // Both location registrations are dropped before the burn list is built, so lbh
                 // gets no more callbacks on this page.
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.RMC_CALLBACK_GETFSBLOCATION);
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.REGISTERCD_HANDLE);
+                m_BRCCHandler.Unregister((object)lbh, 26);
+                m_BRCCHandler.Unregister((object)lbh, 0);
                 initBurnFromXML();
             }
             else
             {
                 UILoger.Log("PAS de location");
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.RMC_CALLBACK_GETFSBLOCATION);
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.REGISTERCD_HANDLE);
+                m_BRCCHandler.Unregister((object)lbh, 26);
+                m_BRCCHandler.Unregister((object)lbh, 0);
                 this.m_ContentHandler.Message.SetMessage("consolidation.lgg", "IDS_CONS_052");
                 m_FlowManager.GotoNext("BACK016");
             }
@@ -134,11 +134,11 @@ namespace DataSafe.Net.Flow
             // An aborted split is handled like a cancelled media wait, which resets the flow.
             rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(WaitForMediaCanceledFunc); 
             
-            m_BRCCHandler.Register((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
-           m_BRCCHandler.Register((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
+            m_BRCCHandler.Register((object)rmcH, 22);
+           m_BRCCHandler.Register((object)rmcH, 0);
 
             btnCancel.Enabled = true;
-            MediaType = ST_MEDIA_TYPE.MEDIA_NONE;
+            MediaType = ST_MEDIA_TYPE.ST_MEDIA_NONE;
             UILoger.Log("avant createXML4Burn");
 
             lblFilesSize.Text = "";
@@ -236,8 +236,8 @@ namespace DataSafe.Net.Flow
         private void notifyBurnInitStartedFunc()
         {
             this.m_ContentHandler.Push("conso_vista", true);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister((object)rmcH, 22);
 
             // Both burn registrations are dropped before leaving, so this page gets no later
             // notifications.
@@ -262,20 +262,20 @@ namespace DataSafe.Net.Flow
                 // The checks run in order: USB, dummy or no disc first, then write-once disc
                 // types, then FireWire, then any non-blank disc, then a generic message naming the
                 // media.
-                if (media == ST_MEDIA_TYPE.MEDIA_USB || media == ST_MEDIA_TYPE.MEDIA_DUMMY || discType == ST_DISC_TYPE.NO_DISC)
+                if (media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_FlashMemory || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_UNKNOWN || discType == ST_DISC_TYPE.ST_DISC_TYPE_UNKNOWN)
                 {
                     lblMediaSelected.Text = m_LabelTool.getCommonLabel("IDS_DS_086");
                 }
-                else if (media == ST_MEDIA_TYPE.MEDIA_CD || media == ST_MEDIA_TYPE.MEDIA_DVD_M || media == ST_MEDIA_TYPE.MEDIA_DVD_M_DL
-                    || media == ST_MEDIA_TYPE.MEDIA_DVD_P || media == ST_MEDIA_TYPE.MEDIA_DVD_P_DL)
+                else if (media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_CD_R || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_MINUS_R || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDMDL
+                    || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_R || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDPDL)
                 {
                     lblMediaSelected.Text = strNoRewritableMedia;
                 }
-                else if (media == ST_MEDIA_TYPE.MEDIA_FIREWIRE)
+                else if (media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_FlashMemory)
                 {
                     lblMediaSelected.Text = String.Format(m_LabelTool.getLabel("IDS_RMC_153"), m_LabelTool.getLabel("IDS_RMC_" + media));
                 }
-                else if (discType != ST_DISC_TYPE.BLANK)
+                else if (discType != ST_DISC_TYPE.ST_DISC_TYPE_BLANK)
                 {
                     lblMediaSelected.Text = strNotBlankMedia;
                 }
@@ -297,8 +297,8 @@ namespace DataSafe.Net.Flow
             this.MediaType = MediaType;
             switch (MediaType)
             {
-                case ST_MEDIA_TYPE.MEDIA_BD_L:
-                case ST_MEDIA_TYPE.MEDIA_BD_XL:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDR_SL:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDRE:
                     {
                         pnlInvalidMedia.Visible = false;
                         break;
@@ -367,7 +367,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void NotifySplitFailed()
         {
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
             MessageBox.Show("Split Failed");
             Application.Exit();
         }
@@ -484,8 +484,8 @@ namespace DataSafe.Net.Flow
             }
 
             rmcH.UnlockTray();
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister((object)rmcH, 22);
             this.GotoCancel();
         }
 
@@ -493,8 +493,8 @@ namespace DataSafe.Net.Flow
         {
             // Unregistering before GotoBack keeps burn callbacks from reaching this page after it
             // is left.
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister((object)rmcH, 22);
             rmcH.UnlockTray();
             this.m_FlowManager.GotoBack();
         }

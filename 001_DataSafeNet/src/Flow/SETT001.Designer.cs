@@ -166,7 +166,7 @@ namespace DataSafe.Net.Flow
             this.roundPaneRMC.Controls.Add(this.LocalBackupTable);
             this.roundPaneRMC.CornerColor = System.Drawing.Color.White;
             this.roundPaneRMC.FocusedFunc = null;
-            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.none;
+            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.None;
             this.roundPaneRMC.IsFocused = false;
             this.roundPaneRMC.LineFocusColor = System.Drawing.Color.Empty;
             this.roundPaneRMC.Location = new System.Drawing.Point(5, 30);
@@ -324,7 +324,7 @@ namespace DataSafe.Net.Flow
             this.roundPaneAPPDriv.Controls.Add(this.paneRepoManagement);
             this.roundPaneAPPDriv.CornerColor = System.Drawing.Color.White;
             this.roundPaneAPPDriv.FocusedFunc = null;
-            this.roundPaneAPPDriv.FocusType = ValtaDor.roundContainer.FocusTypeEnum.none;
+            this.roundPaneAPPDriv.FocusType = ValtaDor.roundContainer.FocusTypeEnum.None;
             this.roundPaneAPPDriv.IsFocused = false;
             this.roundPaneAPPDriv.LineFocusColor = System.Drawing.Color.Empty;
             this.roundPaneAPPDriv.Location = new System.Drawing.Point(5, 298);
