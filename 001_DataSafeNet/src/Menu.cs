@@ -114,6 +114,14 @@ namespace DataSafe.Net
             }
         }
 
+        private void btnSettings_Click(object sender, EventArgs e)
+        {
+            if (AllApiReleased)
+            {
+                GotoNext("SETT001");
+            }
+        }
+
         private void btnUpgradeMenu_Click(object sender, EventArgs e)
         {
             if (AllApiReleased)
@@ -125,6 +133,7 @@ namespace DataSafe.Net
         private FlowLayoutPanel pnlButtons;
         public ValtaDor.sftButton btnBackup;
         private ValtaDor.sftButton btnRestore;
+        private ValtaDor.sftButton btnSettings;
         public ValtaDor.sftButton btnUpgradeMenu;
 
         private void InitializeComponent()
@@ -133,6 +142,7 @@ namespace DataSafe.Net
             this.btnBackup = new ValtaDor.sftButton();
             this.btnRestore = new ValtaDor.sftButton();
             this.btnUpgradeMenu = new ValtaDor.sftButton();
+            this.btnSettings = new ValtaDor.sftButton();
             this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -141,6 +151,7 @@ namespace DataSafe.Net
             this.pnlButtons.Controls.Add(this.btnBackup);
             this.pnlButtons.Controls.Add(this.btnRestore);
             this.pnlButtons.Controls.Add(this.btnUpgradeMenu);
+            this.pnlButtons.Controls.Add(this.btnSettings);
             this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.pnlButtons.Location = new System.Drawing.Point(0, 0);
@@ -173,6 +184,14 @@ namespace DataSafe.Net
             this.btnUpgradeMenu.Text = "Upgrade";
             this.btnUpgradeMenu.Visible = false;
             this.btnUpgradeMenu.Click += new System.EventHandler(this.btnUpgradeMenu_Click);
+            // 
+            // btnSettings
+            // 
+            this.btnSettings.Name = "btnSettings";
+            this.btnSettings.Size = new System.Drawing.Size(215, 40);
+            this.btnSettings.TabIndex = 3;
+            this.btnSettings.Text = "Settings";
+            this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
             // 
             // Menu
             // 
