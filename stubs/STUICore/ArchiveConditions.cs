@@ -18,10 +18,20 @@ namespace STUICore
         public int NumberOfSB { get; set; }
         public DateTime LastArchive { get; set; }
 
-        /// <summary>An archive is due when Days have passed since the last one.</summary>
+        /// <summary>
+        /// An archiving is due when the repository holds a recovery point and a threshold set in the
+        /// configuration (0 = not used) is reached: NumberOfSB points, Days since the last archiving,
+        /// or a repository of Size MB.
+        /// </summary>
         public bool ArchiveRequired
         {
-            get { return Days > 0 && (DateTime.Now - LastArchive).TotalDays >= Days; }
+            get
+            {
+                int count = RepoTools.GetCountRepos();
+                return count >= 1 && ((NumberOfSB > 0 && count >= NumberOfSB)
+                    || (Days > 0 && (DateTime.Now - LastArchive).TotalDays >= Days)
+                    || (Size > 0 && RepoTools.ToMB(RepoTools.SizeOf(RepoTools.CurrentDrive())) >= Size));
+            }
         }
     }
 }

@@ -24,10 +24,20 @@ namespace STUICore
         public bool ShowMergeAlert { get; set; }
         public DateTime LastMerge { get; set; }
 
-        /// <summary>A merge is due when Days have passed since the last one.</summary>
+        /// <summary>
+        /// A merge is due when the repository holds at least three recovery points (the newest stays
+        /// apart) and a threshold set in the configuration (0 = not used) is reached: NumberOfSB points,
+        /// Days since the last merge, or a system backup of Size (CurrentSbSize).
+        /// </summary>
         public bool MergeRequired
         {
-            get { return Days > 0 && (DateTime.Now - LastMerge).TotalDays >= Days; }
+            get
+            {
+                int count = RepoTools.GetCountRepos();
+                return count >= 3 && ((NumberOfSB > 0 && count >= NumberOfSB)
+                    || (Days > 0 && (DateTime.Now - LastMerge).TotalDays >= Days)
+                    || (Size > 0 && CurrentSbSize >= Size));
+            }
         }
     }
 }
