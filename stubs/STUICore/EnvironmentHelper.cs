@@ -1,6 +1,7 @@
 // Stand-in for STUICore.EnvironmentHelper: facts about the Windows installation, answered from this machine.
 using System;
 using System.IO;
+using System.Linq;
 
 namespace STUICore
 {
@@ -29,6 +30,24 @@ namespace STUICore
         public static string GetDataSafeOnlineApplicationPath()
         {
             return string.Empty;
+        }
+
+        /// <summary>Name of the operating system (shown in the activity log).</summary>
+        public static string GetOSName()
+        {
+            return Environment.OSVersion.VersionString;
+        }
+
+        /// <summary>Number of real disks that hold the stand-in drives.</summary>
+        public static int GetNbInternalDisks()
+        {
+            return Machine.Drives().Select(d => new DriveInfo(d.DriveLetter).Name).Distinct().Count();
+        }
+
+        /// <summary>Whether the user's culture shows the time on 24 hours.</summary>
+        public static bool Is24Hours()
+        {
+            return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.Contains("H");
         }
 
         public static string GetSoftwareInstallerVersion()

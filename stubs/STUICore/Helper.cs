@@ -16,6 +16,12 @@ namespace STUICore
         /// <summary>Drive of the last repository location; empty when none was recorded.</summary>
         public static string LastRepoLocationDrive { get; set; }
 
+        /// <summary>Forgets the drive of the last repository location.</summary>
+        public static void CleanLastRepoLocationDrive()
+        {
+            LastRepoLocationDrive = string.Empty;
+        }
+
         /// <summary>Name of the user the program runs for (last segment of the user path).</summary>
         public static string UserName { get; set; }
 
