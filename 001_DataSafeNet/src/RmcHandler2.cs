@@ -893,6 +893,7 @@ namespace DataSafe.Net
                             id = 0;
 
                         UILoger.Log("RMC_DEVICE " + id);
+                        m_ContentHandler.Push("RMC_DEVICE", id);
                         if (MediaDetectedFunc != null)
                             MediaDetectedFunc(mt, dt, _allowedMedia);
                         if (DetectedMediaFunc != null)

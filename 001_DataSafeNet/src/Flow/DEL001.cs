@@ -32,7 +32,7 @@ namespace DataSafe.Net.Flow
             lstPoints.Items.Clear();
             foreach (BRCCEvent point in points)
             {
-                lstPoints.Items.Add(point.VP3 + "  " + point.VP2);
+                lstPoints.Items.Add(point.VP1 + "  " + point.VP3 + "  " + point.VP2);
             }
         }
 

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DataSafe.Net;
+using DataSafe.Net.Flow;
+using SftBRCC;
+using STUICore;
+using Xunit;
+
+namespace DataSafe.Tests.Manage
+{
+    /// <summary>Managing backups (issue 8) on a stand-in machine whose recovery points the system backup made on drive D.</summary>
+    public class ManageTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeManage-" + Guid.NewGuid().ToString("N"));
+        private readonly string letter;
+        private HostForm1 form;
+
+        public ManageTests()
+        {
+            Machine.Root = root;
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            letter = Machine.Folder("Drives", "C", "Users", "Public", "Documents", "letter.txt");
+        }
+
+        public void Dispose()
+        {
+            if (form != null)
+                form.Dispose();
+            Directory.Delete(root, true);
+        }
+
+        private static string Repo
+        {
+            get { return Machine.Folder("Drives", "D", "System Recovery", Helper.getComputerName()); }
+        }
+
+        private static string[] Points()
+        {
+            return File.ReadAllLines(Path.Combine(Repo, "Images.lst")).Where(l => l != "").Select(l => l.Split('\t')[2]).ToArray();
+        }
+
+        /// <summary>Recovery points made by the system backup, the letter changed before each one.</summary>
+        private void Backups(int count)
+        {
+            for (int i = 1; i <= count; i++)
+            {
+                File.WriteAllText(letter, "version " + i);
+                ManualResetEvent done = new ManualResetEvent(false);
+                LocalBackupHandler lbh = new LocalBackupHandler(new BRCCHandlerBase());
+                lbh.BackupDoneFunc = () => done.Set();
+                lbh.CreateRecoveryPoint();
+                Assert.True(done.WaitOne(10000));
+            }
+        }
+
+        private DynamicForm Start(string page)
+        {
+            StartInfo startInfo = new StartInfo { UserPath = "/home/anna" };
+            form = StartHelper.start(ref startInfo, null);
+            form.UpgradedComponents.RecoveryComponent = form.UpgradedComponents.FileBackupComponent = true;
+            form.Show();
+            Page.m_FlowManager.GotoNext(page);
+            return Page;
+        }
+
+        private DynamicForm Page
+        {
+            get { return (DynamicForm)form.pnlMain.Controls[0]; }
+        }
+
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)Page.Controls.Find(name, true)[0];
+        }
+
+        private void Click(string page, string button)
+        {
+            Pump(() => Page.Name == page && Find<Button>(button).Enabled && Find<Button>(button).Visible);
+            Find<Button>(button).PerformClick();
+        }
+
+        private static void Pump(Func<bool> until)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!until())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void Merge_ThroughMER000AndMER002_LeavesOnePointWithTheNewerFiles()
+        {
+            Backups(3);
+            File.Delete(Machine.Folder("Drives", "D", "System Recovery", Helper.getComputerName(), "RP0002", "Windows", "win.ini"));
+            Start("MER000");
+            Click("MER000", "btnNext");
+            Click("MER002", "btnFinish");
+
+            Assert.Equal(new[] { "RP0002", "RP0003" }, Points());
+            Assert.Equal("version 2", File.ReadAllText(Path.Combine(Repo, "RP0002", "Users", "Public", "Documents", "letter.txt")));
+            Assert.True(File.Exists(Path.Combine(Repo, "RP0002", "Windows", "win.ini")));
+            Assert.False(Directory.Exists(Path.Combine(Repo, "RP0001")));
+            LogInfo log = ActivityLogHandler.getLogs().Last();
+            Assert.Equal(LogInfo.Component.MERGE, log.ComponentId);
+            Assert.Equal(LogInfo.LogType.INFO, log.Type);
+        }
+
+        [Fact]
+        public void MergeOfAPointWhoseFolderIsGone_FailsAndLeavesTheRepository()
+        {
+            Backups(3);
+            Directory.Delete(Path.Combine(Repo, "RP0001"), true);
+            Start("MER002");
+            Click("MER002", "btnFinish");
+
+            Assert.Equal(new[] { "RP0001", "RP0002", "RP0003" }, Points());
+            Assert.False(Directory.Exists(Path.Combine(Repo, "RP0002.merge")));
+            Assert.Equal(LogInfo.LogType.ERROR, ActivityLogHandler.getLogs().Last().Type);
+        }
+
+        [Fact]
+        public void Archive_ThroughCONS001_BurnsTheRepositoryOntoADisc_AndTheArchiveListShowsIt()
+        {
+            Backups(1);
+            Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
+            Start("CONS001");
+            Click("CONS001", "btnNext");
+            Click("CONS002", "btnNext");
+            Pump(() => Page.Name == "CONS006");
+
+            string disc = Machine.Folder("Burners", "DVD", "discs", "1", Helper.getComputerName());
+            Assert.True(File.Exists(Path.Combine(disc, "RP0001", "Users", "Public", "Documents", "letter.txt")));
+            Assert.Equal(LogInfo.Component.fullconsolidation, ActivityLogHandler.getLogs().Last().ComponentId);
+            Page.m_FlowManager.GotoNext("ADRListActivity");
+            Assert.Contains(Find<DataGridView>("reposLst").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[1].Value == "fullconsolidation");
+        }
+
+        [Fact]
+        public void Delete_ThroughSETT001AndDEL001_RemovesThePointFromTheRepositoryAndTheRestoreList()
+        {
+            Backups(2);
+            Start("SETT001");
+            Find<Control>("lnkDelete").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Find<Control>("lnkDelete"), new object[] { EventArgs.Empty });
+            Pump(() => Page.Name == "DEL001");
+            Find<CheckedListBox>("lstPoints").SetItemChecked(1, true);
+            Click("DEL001", "btnNext");
+            Pump(() => Page.Name == "DEL002");
+
+            Assert.Equal(new[] { "RP0002" }, Points());
+            Assert.False(Directory.Exists(Path.Combine(Repo, "RP0001")));
+            Assert.DoesNotContain(new RepoTools(form.m_BRCCHandler).GetListOfRepos(form.m_LabelTool), p => p.VP4.ToString().EndsWith("RP0001"));
+            Assert.Equal(LogInfo.Component.CFG_DELETE, ActivityLogHandler.getLogs().Last().ComponentId);
+        }
+
+        [Fact]
+        public void ActivityLog_ListsEachEntryWithItsDate_AndShowsSuccessOrFailure()
+        {
+            DateTime date = new DateTime(2026, 3, 4, 5, 6, 0);
+            ActivityLogHandler.addLog(new LogInfo { ComponentId = LogInfo.Component.MERGE, Type = LogInfo.LogType.INFO, DateTime = date, Message = "merged" });
+            ActivityLogHandler.addLog(new LogInfo { ComponentId = LogInfo.Component.CFG_DELETE, Type = LogInfo.LogType.ERROR, DateTime = date.AddDays(1), Message = "RP0001" });
+            Start("ADRListActivity");
+
+            List<DescItem> items = ((BindingSource)Find<DataGridView>("reposLst").DataSource).List.Cast<DescItem>().ToList();
+            Assert.Equal(new[] { "RP0001", "merged" }, items.Select(i => i.Desc));
+            Assert.Equal("2026-03-04 05:06", items[1].Version);
+            using (ADRItemActivity failed = new ADRItemActivity(form.m_LabelTool, items[0]))
+            using (ADRItemActivity succeeded = new ADRItemActivity(form.m_LabelTool, items[1]))
+            {
+                Assert.Equal("Failed", ((ListView)failed.Controls["lstEvents"]).Items[0].SubItems[1].Text);
+                Assert.Equal("Success", ((ListView)succeeded.Controls["lstEvents"]).Items[0].SubItems[1].Text);
+            }
+        }
+
+        [Fact]
+        public void MergeConditions_NeedThreePointsAndAThresholdReached()
+        {
+            MergeConditions conditions = new MergeConditions("0", "0", "3") { LastMerge = DateTime.Now };
+            Backups(2);
+            Assert.False(conditions.MergeRequired);
+            Backups(1);
+            Assert.True(conditions.MergeRequired);
+            Assert.False(new MergeConditions("30", "0", "0") { LastMerge = DateTime.Now.AddDays(-29) }.MergeRequired);
+            Assert.True(new MergeConditions("30", "0", "0") { LastMerge = DateTime.Now.AddDays(-30) }.MergeRequired);
+        }
+
+        [Fact]
+        public void ArchiveConditions_NeedAPointAndAThresholdReached()
+        {
+            ArchiveConditions byDays = new ArchiveConditions("7", "0", "0") { LastArchive = DateTime.Now.AddDays(-8) };
+            Assert.False(byDays.ArchiveRequired);
+            Backups(1);
+            Assert.True(byDays.ArchiveRequired);
+            Assert.False(new ArchiveConditions("7", "0", "2") { LastArchive = DateTime.Now }.ArchiveRequired);
+            Assert.False(new ArchiveConditions("0", "2", "0") { LastArchive = DateTime.Now }.ArchiveRequired);
+            File.WriteAllBytes(Path.Combine(Repo, "RP0001", "big.iso"), new byte[2 * 1024 * 1024]);
+            Assert.True(new ArchiveConditions("0", "2", "0") { LastArchive = DateTime.Now }.ArchiveRequired);
+        }
+    }
+}
