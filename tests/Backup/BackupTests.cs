@@ -79,7 +79,7 @@ namespace DataSafe.Tests
             Assert.True(File.Exists(Path.Combine(point, "Windows", "win.ini")));
             Assert.False(File.Exists(Path.Combine(point, "Pictures", "holiday.jpg")));
             Assert.False(File.Exists(Path.Combine(point, "big.iso")));
-            Assert.Equal(2, lbh.GetNbFilesOfLatestRepo() - 1);
+            Assert.Equal(3, lbh.GetNbFilesOfLatestRepo());
         }
 
         [Fact]

@@ -68,6 +68,7 @@ namespace DataSafe.Net.Flow
 
             this.lblTitle.AutoSize = true;
             this.lblTitle.StyleName = "HeaderLabel";
+            this.lblTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
             this.lblMove.AutoSize = true;
             foreach (ValtaDor.sftButton button in new[] { this.btnCancel, this.btnNext, this.btnBack })
             {
@@ -79,6 +80,7 @@ namespace DataSafe.Net.Flow
             this.btnCancel.Click += new EventHandler(this.BtnCancelClick);
             this.btnNext.Click += new EventHandler(this.BtnNextClick);
             this.btnBack.Click += new EventHandler(this.BtnBackClick);
+            this.paneBtn.BackColor = System.Drawing.Color.Gainsboro;
             this.paneBtn.Dock = DockStyle.Fill;
             this.paneBtn.FlowDirection = FlowDirection.RightToLeft;
 

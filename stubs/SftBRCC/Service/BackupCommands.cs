@@ -60,7 +60,10 @@ namespace SftBRCC
             return true;
         }
 
-        /// <summary>Moves the repository's files to the drive recorded by FSB_SET_MOVE_INFO: FSB_MOVE_PROGRESS(percent)..., FSB_MOVE_END or FSB_MOVE_ERROR.</summary>
+        /// <summary>
+        /// Moves the repository's files to the drive recorded by FSB_SET_MOVE_INFO: FSB_MOVE_PROGRESS(percent)...,
+        /// FSB_MOVE_END, or FSB_MOVE_ERROR leaving the repository where it was and forgetting the move.
+        /// </summary>
         [BrccCommand("FSB_MOVE")]
         private static bool Move(BRCCHandlerBase brcc, List<object> args)
         {
@@ -91,6 +94,7 @@ namespace SftBRCC
             }
             if (error != null)
             {
+                RepoTools.SaveLocation(RepoTools.Location()[0], null);
                 Answer(brcc, LocalBackupHandler.FSB_MOVE_ERROR, error.Value);
                 return false;
             }
