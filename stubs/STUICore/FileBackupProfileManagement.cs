@@ -1,5 +1,5 @@
 // Stand-in for STUICore.FileBackupProfileManagement: the file backup profiles, one XML file per profile
-// in the user's AppData\local\Garrolia\Profiles.
+// in the user's AppData\local\Garrolia\Profiles (XML; the password only as its hash).
 using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
@@ -15,9 +15,23 @@ namespace STUICore
             List<FileBackupProfile> profiles = new List<FileBackupProfile>();
             if (Directory.Exists(ProfilesFolder()))
                 foreach (string file in Directory.GetFiles(ProfilesFolder(), "*.xml"))
-                    using (FileStream stream = File.OpenRead(file))
-                        profiles.Add((FileBackupProfile)serializer.Deserialize(stream));
+                    profiles.Add(Load(file));
             return profiles;
+        }
+
+        /// <summary>
+        /// A saved profile. Its password is only its hash: the hash becomes OldPassword and its first 5
+        /// characters stand in the password box, so an unchanged box keeps the hash (see FFB002).
+        /// </summary>
+        internal static FileBackupProfile Load(string file)
+        {
+            FileBackupProfile profile;
+            using (FileStream stream = File.OpenRead(file))
+                profile = (FileBackupProfile)serializer.Deserialize(stream);
+            string hash = profile.ArchiveInformations.HashedPassword;
+            profile.ArchiveInformations.OldPassword = hash;
+            profile.ArchiveInformations.Password = string.IsNullOrEmpty(hash) ? hash : hash.Substring(0, 5);
+            return profile;
         }
 
         public static bool isProfilesExist()

@@ -17,3 +17,9 @@ int QueryPerformanceFrequency(int64_t *frequency)
     *frequency = 1000000000;
     return 1;
 }
+
+/* LoadLibrary (the folder chooser's shell string table): no Windows module exists here. */
+void *LoadLibrary(const char *name)
+{
+    return 0;
+}

@@ -43,7 +43,7 @@ namespace DataSafe.Net.Flow
             this.radByCategory = new ValtaDor.sftRadioButton();
             this.radByFF = new ValtaDor.sftRadioButton();
             this.paneFileSelector = new System.Windows.Forms.Panel();
-            this.specificFilesSelector = new BrowseFolder.sftFolderBrowserControl();
+            this.specificFilesSelector = new BrowseFolder.syrevanFolderBrowserControl();
             this.paneDescription = new System.Windows.Forms.FlowLayoutPanel();
             this.timerTreeview = new System.Windows.Forms.Timer(this.components);
             this.tlpGeneral = new System.Windows.Forms.TableLayoutPanel();
@@ -426,7 +426,7 @@ namespace DataSafe.Net.Flow
         private ValtaDor.sftRadioButton radByCategory;
         private ValtaDor.sftRadioButton radByFF;
         private System.Windows.Forms.Panel paneFileSelector;
-        private BrowseFolder.sftFolderBrowserControl specificFilesSelector;
+        private BrowseFolder.syrevanFolderBrowserControl specificFilesSelector;
         private ValtaDor.sftLabel lblDescription;
         private System.Windows.Forms.FlowLayoutPanel paneDescription;
         private System.Windows.Forms.Timer timerTreeview;

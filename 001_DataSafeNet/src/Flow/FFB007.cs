@@ -3,17 +3,14 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DataSafe.Net.Flow;
 using ValtaDor;
-using DataSafe.Lib;
-using STUICore;
 using System.Security.Cryptography;
 #endregion
 
 namespace DataSafe.Net.Flow
 {
     [ToolboxItem(false)] 
-    public partial class FFB007 : DataSafe.Net.Flow.DynamicForm
+    public partial class FFB007 : DynamicForm
     {
         #region -Constructor-
         public FFB007()
@@ -21,7 +18,7 @@ namespace DataSafe.Net.Flow
             InitializeComponent();
         }
 
-        public FFB007(DataSafe.Net.Flow.FlowManager flowManager)
+        public FFB007(FlowManager flowManager)
         {
             this.m_FlowManager = flowManager;
             InitializeComponent();

@@ -15,27 +15,27 @@ namespace DataSafe.Net.Flow
 	{
 		private LogInfo _logInf;
 
-		private readonly global::SyrevanBRCC.LabelTool _mLabelTool;
+		private readonly global::SftBRCC.LabelTool _mLabelTool;
 
         private IContainer components;
 
-		private syrevanLabel lblBackupLocationVal;
+		private sftLabel lblBackupLocationVal;
 
-		private syrevanLabel lblBackupLocation;
+		private sftLabel lblBackupLocation;
 
-		private syrevanLabel lblNbFileBackedupVal;
+		private sftLabel lblNbFileBackedupVal;
 
-		private syrevanLabel lblNbFileBackedup;
+		private sftLabel lblNbFileBackedup;
 
 		private TableLayoutPanel tblMain;
 
-		private syrevanLabel lblBackupProfileVal;
+		private sftLabel lblBackupProfileVal;
 
-		private syrevanLabel lblBackupProfile;
+		private sftLabel lblBackupProfile;
 
-		private syrevanLabel lblAdditionalInfoVal;
+		private sftLabel lblAdditionalInfoVal;
 
-		private syrevanLabel lblAdditionalInfo;
+		private sftLabel lblAdditionalInfo;
 
 		public LogInfo LogInf
 		{
@@ -50,7 +50,7 @@ namespace DataSafe.Net.Flow
 			}
 		}
 
-		public FFBActivityInfo(global::SyrevanBRCC.LabelTool labelTool)
+		public FFBActivityInfo(global::SftBRCC.LabelTool labelTool)
 		{
 			InitializeComponent();
 			_mLabelTool = labelTool;
@@ -80,7 +80,7 @@ namespace DataSafe.Net.Flow
 				lblAdditionalInfoVal.Text = LogInf.Message;
 			}
 			// Success entries show only Message, never ResultMessage.
-			if (!string.IsNullOrEmpty(LogInf.ResultMessage) && _logInf.Type != LogInfo.LogType.LOG_TYPE_INFORMATION_SUCCESS)
+			if (!string.IsNullOrEmpty(LogInf.ResultMessage) && _logInf.Type != LogInfo.LogType.INFO)
 			{
 				lblAdditionalInfoVal.Text = string.Format("{0}\r\n{1}", lblAdditionalInfoVal.Text, LogInf.ResultMessage);
 			}
@@ -108,7 +108,7 @@ namespace DataSafe.Net.Flow
 
 		private void FFBActivityInfo_Layout(object sender, LayoutEventArgs e)
 		{
-			if (Resources.CurrentDPI == Resources.DPIEnum.Dpi200P)
+			if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
 			{
 				tblMain.ColumnStyles[0].Width = 175f;
 			}
@@ -126,14 +126,14 @@ namespace DataSafe.Net.Flow
 		private void InitializeComponent()
 		{
 			this.tblMain = new System.Windows.Forms.TableLayoutPanel();
-			this.lblAdditionalInfoVal = new ValtaDor.syrevanLabel();
-			this.lblBackupProfile = new ValtaDor.syrevanLabel();
-			this.lblBackupProfileVal = new ValtaDor.syrevanLabel();
-			this.lblNbFileBackedupVal = new ValtaDor.syrevanLabel();
-			this.lblBackupLocation = new ValtaDor.syrevanLabel();
-			this.lblNbFileBackedup = new ValtaDor.syrevanLabel();
-			this.lblBackupLocationVal = new ValtaDor.syrevanLabel();
-			this.lblAdditionalInfo = new ValtaDor.syrevanLabel();
+			this.lblAdditionalInfoVal = new ValtaDor.sftLabel();
+			this.lblBackupProfile = new ValtaDor.sftLabel();
+			this.lblBackupProfileVal = new ValtaDor.sftLabel();
+			this.lblNbFileBackedupVal = new ValtaDor.sftLabel();
+			this.lblBackupLocation = new ValtaDor.sftLabel();
+			this.lblNbFileBackedup = new ValtaDor.sftLabel();
+			this.lblBackupLocationVal = new ValtaDor.sftLabel();
+			this.lblAdditionalInfo = new ValtaDor.sftLabel();
 			this.tblMain.SuspendLayout();
 			this.SuspendLayout();
 			this.tblMain.ColumnCount = 2;
