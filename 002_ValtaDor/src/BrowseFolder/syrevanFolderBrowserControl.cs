@@ -559,7 +559,7 @@ namespace BrowseFolder
                     // When the folder no longer exists on disk, its node is removed, and so is
                     // each ancestor that has also disappeared. The walk stops at the first
                     // ancestor that still exists.
-                    while ((directoryInfo != null) && (!Directory.Exists(directoryInfo.FullName)))
+                    while ((directoryInfo != null) && (CurrentNode.Parent != null) && (!Directory.Exists(directoryInfo.FullName)))
                     {
                         syrevanTreeNode TempNode = (syrevanTreeNode)CurrentNode.Parent;
                         CurrentNode.Remove();
