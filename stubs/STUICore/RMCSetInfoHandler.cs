@@ -2,6 +2,7 @@
 // partition (lines "Rmc=<sets>;<yyyy-MM-dd HH:mm:ss>", "AppDrive=..", "OsMedia=..", and "RmcMade=<count>"
 // for the media flags set).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using SftBRCC;
 
