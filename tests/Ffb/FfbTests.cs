@@ -89,6 +89,28 @@ namespace DataSafe.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Opens the chooser's drive "/" down to a folder and ticks it, as the user would.</summary>
+        private static void Tick(TreeView tree, string folder)
+        {
+            TreeNode node = Nodes(tree.Nodes).First(n => n.Text == "/");
+            foreach (string name in folder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                node.Expand();
+                node = node.Nodes.Cast<TreeNode>().First(n => n.Text == name);
+            }
+            node.Checked = true;
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode d in Nodes(n.Nodes))
+                    yield return d;
+            }
+        }
+
         private void WaitFor(Func<bool> condition)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
@@ -98,14 +120,38 @@ namespace DataSafe.Tests
         }
 
         [Fact]
-        public void Explore()
+        public void ProfileOfACategoryAndAFolder_IsSavedRunAndListedOnTheHomePage()
         {
-            Assert.IsType<HOME001>(Page);
             Click("pctCollapseExpand_FF_DISP");
-            Page.m_FlowManager.GotoNext("FFB001");
+            Click("btnCreateProfile_FF_DISP");
             Assert.IsType<FFB001>(Page);
-            WaitFor(() => Find<FileCategory>("CAT_PIC").FilesNbr == 1);
-            Assert.Equal(1, Find<FileCategory>("CAT_DOC").FilesNbr);
+            Click("btnUnselectAll");
+            Find<FileCategory>("CAT_PIC").setChecked(true);
+            string chosen = Machine.Folder("Drives", "E", "Chosen");
+            Tick(Find<TreeView>("specificFilesSelector"), chosen);
+            Click("btnNext");
+
+            Assert.IsType<FFB002>(Page);
+            Find<TextBox>("txtName").Text = "Holidays";
+            Find<TextBox>("txtPassword").Text = "secret1";
+            Find<TextBox>("txtConfirmPassword").Text = "secret1";
+            Click("btnNext");
+
+            Assert.IsType<FFB003>(Page);
+            Click("btnFinish");
+            WaitFor(() => Page is FFB007);
+
+            string destination = Path.Combine(Machine.Folder("User"), "My Backup Files");
+            string backup = Directory.GetDirectories(destination).Single();
+            Assert.StartsWith("Holidays_", Path.GetFileName(backup));
+            Assert.Equal(new[] { "D/Photos/beach.jpg", "E/Chosen/a.dat", "E/Chosen/sub/b.bin" },
+                Directory.GetFiles(backup, "*", SearchOption.AllDirectories).Select(f => f.Substring(backup.Length + 1)).OrderBy(f => f));
+            LogInfo log = ActivityLogHandler.getLogs().Last();
+            Assert.Equal(LogInfo.Component.FFB_BACKUP, log.ComponentId);
+            Assert.Equal(3, log.NbFilesBackupedUp);
+
+            Click("btnFinish");
+            Assert.Equal("Holidays", Find<FFBDisplayer>("FF_DISP").LstProfile.Single().Name);
         }
     }
 }

@@ -144,7 +144,7 @@ namespace DataSafe.Net.Flow
         public override void InitForm()
         {
             this.sftStateViewFFB005.SelectedTab = this.tbWait; //Avoid to see the treeview
-            this.picWaiting.Animation = AnimationBase.AnimationType.none;
+            this.picWaiting.Animation = AnimationBase.AnimationType.None;
             this.pictureBox1.Image = global::DataSafeResources.Resources.GetImage(DataSafeResources.ResourceIDs.ImgWarning32);
 
             this.changeLabel();
@@ -453,7 +453,7 @@ namespace DataSafe.Net.Flow
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            STUICore.UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            STUICore.UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
             this.btnCancel.Enabled = false;
 
@@ -882,7 +882,7 @@ namespace DataSafe.Net.Flow
             // picWaiting
             // 
             this.picWaiting.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.picWaiting.Animation = AnimationBase.AnimationType.none;
+            this.picWaiting.Animation = AnimationBase.AnimationType.None;
             this.picWaiting.BackColor = System.Drawing.Color.Transparent;
             this.picWaiting.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("picWaiting.ListImages")));
             this.picWaiting.Location = new System.Drawing.Point(319, 44);

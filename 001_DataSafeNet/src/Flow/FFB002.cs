@@ -8,7 +8,6 @@ using DataSafeResources;
 using STUICore;
 using ValtaDor;
 using System.Drawing;
-using DataSafeHelp;
 
 namespace DataSafe.Net.Flow
 {
@@ -171,7 +170,7 @@ namespace DataSafe.Net.Flow
 
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
-			sftFolderBrowserDialog fbd = new sftFolderBrowserDialog(this.FindForm(), lblTitle.Text);
+			syrevanFolderBrowserDialog fbd = new syrevanFolderBrowserDialog(this.FindForm(), lblTitle.Text);
 			if (fbd.ShowDialog() == DialogResult.OK)
 			{
 				if (!string.IsNullOrEmpty(fbd.SelectedPath))

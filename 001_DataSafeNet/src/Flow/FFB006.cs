@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DataSafe.Net.FlowEngine;
 using DataSafe.Net.BusinessClasses.Misc;
 using STUICore;
 using ValtaDor;
@@ -76,7 +75,7 @@ namespace DataSafe.Net.Flow
             else
             {
                 log2Save = new LogInfo();
-                log2Save.ComponentId = LogInfo.Component.Backup;
+                log2Save.ComponentId = LogInfo.Component.FFB_BACKUP;
             }
 
             resetControl();
@@ -120,7 +119,7 @@ namespace DataSafe.Net.Flow
             this.updateProgressBarValue(50);
 
             if (this.taskDisp.CurrentTask != null)
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.Running;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
         }
 
         #endregion
@@ -136,8 +135,8 @@ namespace DataSafe.Net.Flow
             this.rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
             this.InitRmcEvents();
             // Registers for notification events and for abort.
-            this.m_BRCCHandler.Register(this.rmcH, (ushort)BRCC_CODES.BRCC_NOTIFICATION_EVENTS);
-            this.m_BRCCHandler.Register(this.rmcH, (ushort)BRCC_CODES.BRCC_ABORT);
+            this.m_BRCCHandler.Register(this.rmcH, (ushort)22);
+            this.m_BRCCHandler.Register(this.rmcH, (ushort)0);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -155,7 +154,7 @@ namespace DataSafe.Net.Flow
             {
                 // The reply is reset to CONTINUE before the abort request. The wait cursor stays
                 // until displayMessage restores the default.
-                this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_CONTINUE;
+                this.m_BRCCHandler.dwRetVal = 0;
                 this.rmcH.AbortCurrent();
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 // Stops a second abort while the first is pending.
@@ -209,7 +208,7 @@ namespace DataSafe.Net.Flow
             updateProgressBarValue(100);
             validateTaskAndGoNext();
             if (this.taskDisp.CurrentTask != null)
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.Running;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             updateProgressBarValue(0);
         }
 
@@ -260,7 +259,7 @@ namespace DataSafe.Net.Flow
             if (this.taskDisp.CurrentTask != null)
             {
                 this.taskDisp.CurrentTask.Description = this.m_LabelTool.getLabel("IDS_MISC_048");
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
         }
 
@@ -316,7 +315,7 @@ namespace DataSafe.Net.Flow
             this.m_LabelTool.loadFile("backup.lgg");
 
             this.displayMessage(
-                ValtaDor.SftProcessResult.ResultState.Ok,
+                ValtaDor.SftProcessResult.ResultState.Success,
                 this.m_LabelTool.getLabel("IDS_BKP_130"));
 
             UILoger.Log("DELETE TEMP FILES");
@@ -339,7 +338,7 @@ namespace DataSafe.Net.Flow
             {
                 // The reply is CONTINUE while the box is open. Yes replaces it with RETRY and No
                 // with ABORT_SETUP.
-                this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_CONTINUE;
+                this.m_BRCCHandler.dwRetVal = 0;
 
                 this.isMsgBoxOpen = true;
                 this.reBurnOnFailed = true;
@@ -353,7 +352,7 @@ namespace DataSafe.Net.Flow
 
                 if (rslt == System.Windows.Forms.DialogResult.Yes)
                 {
-                    this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_RETRY;
+                    this.m_BRCCHandler.dwRetVal = 3;
                     // On retry the handler is set to wait for media before the flow moves to
                     // FFB008.
                     rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
@@ -361,7 +360,7 @@ namespace DataSafe.Net.Flow
                 }
                 else
                 {
-                    this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_ABORT_SETUP;
+                    this.m_BRCCHandler.dwRetVal = 2;
                 }
 
                 this.isMsgBoxOpen = false;
@@ -373,7 +372,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void ReUseIsoFunc()
         {
-            this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_ABORT_SETUP;
+            this.m_BRCCHandler.dwRetVal = 2;
         }
 
         private void FailureGenericDeviceErrorFunc()
@@ -425,10 +424,10 @@ namespace DataSafe.Net.Flow
         private void validateTaskAndGoNext()
         {
             if (this.taskDisp.CurrentTask != null)
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             SftTask newTask = this.taskDisp.NextTask();
             if (newTask != null)
-                newTask.State = SftTask.TaskState.Running;
+                newTask.State = SftTask.TaskState.Progress;
             updateProgressBarValue(0);
         }
 
@@ -442,11 +441,11 @@ namespace DataSafe.Net.Flow
             // ST_MEDIA_TYPE.
             log2Save.NbMedia = (int)m_ContentHandler.Find("burn_mediaNbr");
             log2Save.MediaType = (ST_MEDIA_TYPE)this.m_ContentHandler.Find("burn_mediaType");
-            if (state == ValtaDor.SftProcessResult.ResultState.Ok)
+            if (state == ValtaDor.SftProcessResult.ResultState.Success)
             {
                 logEndOkStatus();
                 if (this.taskDisp.CurrentTask != null)
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             else
             {
@@ -489,7 +488,7 @@ namespace DataSafe.Net.Flow
             this.m_LabelTool.loadFile("backup.lgg");
 
             log2Save.DateTime = DateTime.Now;
-            log2Save.Type = LogInfo.LogType.Success;
+            log2Save.Type = LogInfo.LogType.INFO;
             // The label is a format string filled with the number of files backed up.
             log2Save.Message = string.Format(this.m_LabelTool.getLabel("IDS_BKP_230"), this.log2Save.NbFilesBackupedUp);
 
@@ -511,7 +510,7 @@ namespace DataSafe.Net.Flow
         {
             this.m_LabelTool.loadFile("backup.lgg");
 
-            log2Save.Type = LogInfo.LogType.Error;
+            log2Save.Type = LogInfo.LogType.ERROR;
             log2Save.Message = this.m_LabelTool.getCommonLabel("IDS_DS_084");
             log2Save.ResultMessage = this.taskDisp.ProcessResult.ResultMessage;
 

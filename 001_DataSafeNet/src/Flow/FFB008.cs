@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Management;
 
 using STUICore;
-using STIFLOW;
-using STUILib;
 using DataSafeResources;
 
 namespace DataSafe.Net.Flow
@@ -128,7 +126,7 @@ namespace DataSafe.Net.Flow
         {
             changeLabel();
            
-            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Color;
+            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
 
             //Navigator
             NavBarContainer container = new NavBarContainer(m_FlowManager);
@@ -174,8 +172,8 @@ namespace DataSafe.Net.Flow
             rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
 
             // Register events to the BRCommunicationCenter
-            m_BRCCHandler.Register(rmcH, (ushort)BRCCCalls.EBRCCTranslateBox);
-            m_BRCCHandler.Register(rmcH, (ushort)BRCCCalls.EBRCCConfirmResult);
+            m_BRCCHandler.Register(rmcH, (ushort)22);
+            m_BRCCHandler.Register(rmcH, (ushort)0);
         }
 
         void beginMediaCreation(int mediaIndex, int NbMediaNeeded)
@@ -186,8 +184,8 @@ namespace DataSafe.Net.Flow
 
             // Both registrations are dropped before leaving, so this step's handler gets no
             // further calls once FFB006 is shown.
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCConfirmResult);
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCTranslateBox);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
 
             GotoNext("FFB006");
         }
@@ -253,7 +251,7 @@ namespace DataSafe.Net.Flow
         private void ReUseIsoFunc()
         {
             //Burn from iso
-            m_BRCCHandler.dwRetVal = unchecked((uint)BRCCRetVal.EBRCCUseRemainFile);
+            m_BRCCHandler.dwRetVal = 3;
         }
      
         #endregion
@@ -274,7 +272,7 @@ namespace DataSafe.Net.Flow
             // are left alone here, and WaitForMediaCanceledFunc resets the flow instead.
             if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
-                m_BRCCHandler.dwRetVal = unchecked((uint)BRCCRetVal.EBRCCFalse);
+                m_BRCCHandler.dwRetVal = 0;
                 btnCancel.Enabled = false;
                 UILoger.Log("btnCancel_Click");
                 return;
@@ -282,8 +280,8 @@ namespace DataSafe.Net.Flow
             
             rmcH.UnlockTray();
             // Unregistering before GotoCancel stops callbacks into a step that has been left.
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCConfirmResult);
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCTranslateBox);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
             FileBackupHandler fileIDHandler = new FileBackupHandler(m_BRCCHandler);
             fileIDHandler.DeleteBackupFiles();
             m_ContentHandler.Pop("burn_mediaIdx");
@@ -311,7 +309,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void FFB008_Layout(object sender, LayoutEventArgs e)
         {
-            if (Resources.CurrentDPI == Resources.DPIEnum.Large)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
             {
                 this.AutoScroll = true;
                 if (!paneMsg.Visible)
@@ -466,7 +464,7 @@ namespace DataSafe.Net.Flow
             // 
             // picWaiting
             // 
-            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Color;
+            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.picWaiting.BackColor = System.Drawing.Color.Transparent;
             this.picWaiting.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("picWaiting.ListImages")));
             this.picWaiting.Location = new System.Drawing.Point(313, 44);
