@@ -17,6 +17,7 @@ namespace DataSafe.Tests
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeFfb-" + Guid.NewGuid().ToString("N"));
         private readonly HostForm1 mainForm;
         private readonly List<string> messages = new List<string>();
+        private readonly Timer closer = new Timer { Interval = 50 };
 
         public FfbTests()
         {
@@ -30,16 +31,12 @@ namespace DataSafe.Tests
             StartInfo startInfo = new StartInfo { UserPath = Machine.Folder("User") };
             mainForm = StartHelper.start(ref startInfo, null);
             mainForm.Show();
-            // The test's own call: file backup and recovery purchased.
-            mainForm.UpgradedComponents.FileBackupComponent = true;
-            mainForm.UpgradedComponents.RecoveryComponent = true;
-            Page.m_FlowManager.ResetFlow();
-            Timer closer = new Timer { Interval = 50 };
             closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    messages.Add(string.Join("|", Descendants(f).Select(c => c.Text)));
+                    // Mono's message box keeps its text in a field.
+                    messages.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f) as string);
                     f.Close();
                 }
             };
@@ -48,7 +45,7 @@ namespace DataSafe.Tests
 
         public void Dispose()
         {
-            if (File.Exists(Path.Combine(root, "DataSafeUI.log"))) Console.WriteLine(File.ReadAllText(Path.Combine(root, "DataSafeUI.log")));
+            closer.Dispose();
             mainForm.Dispose();
             File.Delete(Path.Combine(PathHelper.GetInstallationPath(), "Components", "FileBackup", "ffbackups.xml"));
             Directory.Delete(root, true);
@@ -66,14 +63,12 @@ namespace DataSafe.Tests
             File.WriteAllBytes(file, new byte[size]);
         }
 
-        private static IEnumerable<Control> Descendants(Control c)
+        /// <summary>The test's own call: file backup and recovery purchased; the home page is shown again.</summary>
+        private void Upgrade()
         {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control d in Descendants(child))
-                    yield return d;
-            }
+            mainForm.UpgradedComponents.FileBackupComponent = true;
+            mainForm.UpgradedComponents.RecoveryComponent = true;
+            Page.m_FlowManager.ResetFlow();
         }
 
         private T Find<T>(string name) where T : Control
@@ -119,30 +114,36 @@ namespace DataSafe.Tests
             Assert.True(condition());
         }
 
-        [Fact]
-        public void ProfileOfACategoryAndAFolder_IsSavedRunAndListedOnTheHomePage()
+        /// <summary>From the home page's file backup tile to FFB002, with the pictures category (and a chosen folder).</summary>
+        private void CreateProfileUpToFFB002(string chosenFolder = null)
         {
+            Upgrade();
             Click("pctCollapseExpand_FF_DISP");
             Click("btnCreateProfile_FF_DISP");
             Assert.IsType<FFB001>(Page);
             Click("btnUnselectAll");
             Find<FileCategory>("CAT_PIC").setChecked(true);
-            string chosen = Machine.Folder("Drives", "E", "Chosen");
-            Tick(Find<TreeView>("specificFilesSelector"), chosen);
+            if (chosenFolder != null)
+                Tick(Find<TreeView>("specificFilesSelector"), chosenFolder);
             Click("btnNext");
-
             Assert.IsType<FFB002>(Page);
+        }
+
+        [Fact]
+        public void ProfileOfACategoryAndAFolder_IsSavedRunAndListedOnTheHomePage()
+        {
+            // Not purchased: the home page shows the upgrade tile in place of the file backup.
+            Assert.IsType<DisplayerN>(Find<Control>("FF_DISP"));
+            CreateProfileUpToFFB002(Machine.Folder("Drives", "E", "Chosen"));
             Find<TextBox>("txtName").Text = "Holidays";
             Find<TextBox>("txtPassword").Text = "secret1";
             Find<TextBox>("txtConfirmPassword").Text = "secret1";
             Click("btnNext");
-
             Assert.IsType<FFB003>(Page);
             Click("btnFinish");
             WaitFor(() => Page is FFB007);
 
-            string destination = Path.Combine(Machine.Folder("User"), "My Backup Files");
-            string backup = Directory.GetDirectories(destination).Single();
+            string backup = Directory.GetDirectories(Path.Combine(Machine.Folder("User"), "My Backup Files")).Single();
             Assert.StartsWith("Holidays_", Path.GetFileName(backup));
             Assert.Equal(new[] { "D/Photos/beach.jpg", "E/Chosen/a.dat", "E/Chosen/sub/b.bin" },
                 Directory.GetFiles(backup, "*", SearchOption.AllDirectories).Select(f => f.Substring(backup.Length + 1)).OrderBy(f => f));
@@ -152,6 +153,94 @@ namespace DataSafe.Tests
 
             Click("btnFinish");
             Assert.Equal("Holidays", Find<FFBDisplayer>("FF_DISP").LstProfile.Single().Name);
+        }
+
+        [Fact]
+        public void Categories_CountTheFilesOfTheDrives()
+        {
+            Upgrade();
+            Click("pctCollapseExpand_FF_DISP");
+            Click("btnCreateProfile_FF_DISP");
+            FileCategory pictures = Find<FileCategory>("CAT_PIC");
+            WaitFor(() => pictures.FilesNbr == 1);
+            Assert.Equal(3000, pictures.FilesSpace);
+            // notes.txt, and letter.txt of the default machine's drive C
+            Assert.Equal(2, Find<FileCategory>("CAT_DOC").FilesNbr);
+            Assert.Equal(0, Find<FileCategory>("CAT_MUS").FilesNbr);
+        }
+
+        [Fact]
+        public void EmptyOrForbiddenName_IsRefusedByFFB002()
+        {
+            File.WriteAllText("excludename.xml", "<names><name>con</name></names>");
+            try
+            {
+                CreateProfileUpToFFB002();
+                Assert.False(Find<Button>("btnNext").Enabled);
+
+                Find<TextBox>("txtName").Text = "MyCon1";
+                Click("btnNext");
+                WaitFor(() => messages.Count == 1);
+                Assert.Contains("IDS_BKP_247", messages[0]);
+                Assert.IsType<FFB002>(Page);
+            }
+            finally
+            {
+                File.Delete("excludename.xml");
+            }
+        }
+
+        [Fact]
+        public void SavedProfile_HoldsOnlyThePasswordsHash_WhichAnUnchangedBoxKeeps()
+        {
+            CreateProfileUpToFFB002();
+            Find<TextBox>("txtName").Text = "Papers";
+            Find<TextBox>("txtPassword").Text = "secret1";
+            Find<TextBox>("txtConfirmPassword").Text = "secret1";
+            Click("btnNext");
+            Find<CheckBox>("chkBackupNow").Checked = false;
+            Click("btnFinish");
+
+            string file = FileBackupProfileManagement.getProfileFullPath(new FileBackupProfile { Name = "Papers" });
+            Assert.DoesNotContain("secret1", File.ReadAllText(file));
+            byte[] hash = Convert.FromBase64String(FileBackupProfileManagement.LoadProfiles().Single().ArchiveInformations.OldPassword);
+            using (System.Security.Cryptography.Rfc2898DeriveBytes pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes("secret1", hash.Take(16).ToArray(), 10000))
+                Assert.Equal(hash.Skip(16), pbkdf2.GetBytes(32));
+
+            // Edited again, with the password box left as shown: the saved hash is kept.
+            Click("pctCollapseExpand_FF_DISP");
+            Click("btnEdit_FF_DISP");
+            Click("btnNext");
+            Assert.Equal(Convert.ToBase64String(hash).Substring(0, 5), Find<TextBox>("txtPassword").Text);
+            Click("btnNext");
+            Assert.Equal(Convert.ToBase64String(hash), ((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).ArchiveInformations.HashedPassword);
+        }
+
+        [Fact]
+        public void BackupForDisc_IsBurnedDiscByDisc()
+        {
+            Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
+            File.WriteAllText(Machine.Folder("Burners", "DVD", "tray.media"), "ST_MEDIA_TYPE_DVD_R 2000");
+            FileBackupProfile profile = new FileBackupProfile { Name = "Photos" };
+            profile.ArchiveInformations.Name = "Photos";
+            profile.ArchiveInformations.Is4Burn = true;
+            profile.ArchiveInformations.DestinationFolder = ArchiveInformations.FOLDER_PATH_4_BURN;
+            profile.BackupFileInformations.IsPictures = true;
+            FileBackupProfileManagement.saveProfile(profile);
+            Upgrade();
+
+            Click("pctCollapseExpand_FF_DISP");
+            Click("btnBackupNow_FF_DISP");
+            WaitFor(() => Page is FFB005 && Find<Button>("btnNext").Enabled);
+            Click("btnNext");
+            WaitFor(() => Page is FFB006 && Find<Button>("btnFinish").Visible);
+
+            // beach.jpg (3000 bytes) does not fit on one 2000-byte disc.
+            string[] discs = Directory.GetDirectories(Machine.Folder("Burners", "DVD", "discs")).OrderBy(d => d).ToArray();
+            Assert.Equal(2, discs.Length);
+            Assert.Equal(3000, discs.Sum(d => Directory.GetFiles(d, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length)));
+            Assert.Equal(LogInfo.LogType.INFO, ActivityLogHandler.getLogs().Last().Type);
+            Assert.False(Directory.Exists(ArchiveInformations.FOLDER_PATH_4_BURN));
         }
     }
 }
