@@ -179,6 +179,17 @@ namespace DataSafe.Tests.Manage
         }
 
         [Fact]
+        public void ACTI003_ShowsAMergeEntryWithItsDateAndMergePanel()
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            Start("HOME001").m_ContentHandler.Push("Log2Display", new LogInfo { ComponentId = LogInfo.Component.MERGE, DateTime = new DateTime(2026, 3, 4, 5, 6, 0), NbRepoTreated = 2 });
+            Page.m_FlowManager.GotoNext("ACTI003");
+
+            Assert.Contains("2026", Find<Label>("lblDateVal").Text);
+            Assert.Equal("2", Find<Label>("lblNbRepoTreatedVal").Text);
+        }
+
+        [Fact]
         public void MergeConditions_NeedThreePointsAndAThresholdReached()
         {
             MergeConditions conditions = new MergeConditions("0", "0", "3") { LastMerge = DateTime.Now };
