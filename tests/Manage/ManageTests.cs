@@ -17,6 +17,7 @@ namespace DataSafe.Tests.Manage
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeManage-" + Guid.NewGuid().ToString("N"));
         private readonly string letter;
+        private readonly System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
         private HostForm1 form;
 
         public ManageTests()
@@ -28,6 +29,7 @@ namespace DataSafe.Tests.Manage
 
         public void Dispose()
         {
+            Thread.CurrentThread.CurrentCulture = culture;
             if (form != null)
                 form.Dispose();
             Directory.Delete(root, true);
