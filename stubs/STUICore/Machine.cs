@@ -52,7 +52,8 @@ namespace STUICore
             return System.IO.Path.Combine(dir, fileName);
         }
 
-        /// <summary>The fixed drives Root/Drives/&lt;L&gt;/; DriveLetter is the folder's absolute path with a trailing '/'.</summary>
+        /// <summary>The fixed drives Root/Drives/&lt;L&gt;/; DriveLetter is the folder's absolute path with a trailing '/'.
+        /// FreeSpace and TotalSpace are in MB, as the drive tiles show them.</summary>
         public static List<DrvInfo> Drives()
         {
             List<DrvInfo> drives = new List<DrvInfo>();
@@ -63,7 +64,7 @@ namespace STUICore
             folders.Sort((a, b) => string.CompareOrdinal(a.Name, b.Name));
             foreach (DirectoryInfo d in folders)
             {
-                DrvInfo info = new DrvInfo(d.FullName + "/", d.Name, FreeSpace(d.FullName).ToString(), TotalSpace(d.FullName).ToString(), null);
+                DrvInfo info = new DrvInfo(d.FullName + "/", d.Name, (FreeSpace(d.FullName) / (1024 * 1024)).ToString(), (TotalSpace(d.FullName) / (1024 * 1024)).ToString(), null);
                 info.Type = DriveTypeEnum.DRIVE_HARDDISK;
                 drives.Add(info);
             }
