@@ -16,6 +16,12 @@ namespace STUICore
         /// <summary>Drive of the last repository location; empty when none was recorded.</summary>
         public static string LastRepoLocationDrive { get; set; }
 
+        /// <summary>Forgets the drive of the last repository location.</summary>
+        public static void CleanLastRepoLocationDrive()
+        {
+            LastRepoLocationDrive = string.Empty;
+        }
+
         /// <summary>Name of the user the program runs for (last segment of the user path).</summary>
         public static string UserName { get; set; }
 
@@ -64,6 +70,29 @@ namespace STUICore
         public static string getComputerName()
         {
             return Environment.MachineName;
+        }
+
+        /// <summary>Opens a "System Recovery" folder to the program; stand-in folders are not locked, so true when it is there.</summary>
+        public static bool UnLockSystemRecoveryFolder(string folder)
+        {
+            return Directory.Exists(folder);
+        }
+
+        /// <summary>The same for the "System Recovery" folder of a drive.</summary>
+        public static bool UnLockSystemRecoveryFolder(DrvInfo drive)
+        {
+            return UnLockSystemRecoveryFolder(drive.DriveLetter + "System Recovery");
+        }
+
+        /// <summary>Closes the folder again; stand-in folders are never locked.</summary>
+        public static void LockSystemRecoveryFolder(DrvInfo drive)
+        {
+        }
+
+        /// <summary>A path as the service takes it (.NET strings are Unicode already).</summary>
+        public static string GetUnicode(string text)
+        {
+            return text;
         }
     }
 }
