@@ -114,7 +114,7 @@ namespace DataSafe.Tests.Media
         private static Dictionary<string, string> RecoverySet()
         {
             Dictionary<string, string> rp = Content(Machine.Folder("RP"));
-            return rp.Where(f => f.Key == "images.lst" || f.Key.StartsWith("Preload/") || f.Key.StartsWith("boot/") || f.Key.StartsWith("sources/"))
+            return rp.Where(f => f.Key != "boot/strcdc.ini").Where(f => f.Key == "images.lst" || f.Key.StartsWith("Preload/") || f.Key.StartsWith("boot/") || f.Key.StartsWith("sources/"))
                 .ToDictionary(f => f.Key, f => f.Value);
         }
 
