@@ -16,11 +16,10 @@ namespace STUICore
             return OsMediaAvailable(true);
         }
 
-        /// <summary>The folder holds files; unless they are kept, only while no OS media were made from them.</summary>
+        /// <summary>The OS media are there while their folder holds files (SDC003 deletes it unless KeepOSMedia).</summary>
         public static bool OsMediaAvailable(bool keepOsMedia)
         {
-            return Directory.Exists(Folder()) && Directory.GetFiles(Folder(), "*", SearchOption.AllDirectories).Length > 0
-                && (keepOsMedia || RMCSetInfoHandler.getOsMediaInfo() == null);
+            return Directory.Exists(Folder()) && Directory.GetFiles(Folder(), "*", SearchOption.AllDirectories).Length > 0;
         }
 
         public static void DeleteOsMediaFolder()

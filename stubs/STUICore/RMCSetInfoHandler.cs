@@ -42,11 +42,6 @@ namespace STUICore
             return true;
         }
 
-        internal static RMCSetInfo getOsMediaInfo()
-        {
-            return Read(FlagFile(), "OsMedia");
-        }
-
         /// <summary>How many times recovery media flags were set (RmcHandler2.CreateRMCFlags).</summary>
         public static int getNbRmcMade()
         {

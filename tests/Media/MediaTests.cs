@@ -138,6 +138,7 @@ namespace DataSafe.Tests.Media
             Assert.True(File.Exists(Path.Combine(burner, "discs", "1", "sources", "install.swm.001")));
             Control<Button>("btnFinish").PerformClick();
             Assert.Equal(1, RMCSetInfoHandler.getRMCSetInfo(Machine.Folder("RP", RMCSetInfoHandler.RMC_MADE_FLAG_FILE)).SetNumber);
+            Assert.NotEqual(DateTime.MinValue, Control<ValtaDor.GRCDisplayer>("RMC_DISP").LastBackupComplete);
         }
 
         [Fact]
