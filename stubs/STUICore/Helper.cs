@@ -65,5 +65,18 @@ namespace STUICore
         {
             return Environment.MachineName;
         }
+
+        /// <summary>Opens a web address in the user's browser.</summary>
+        public static void OpenURL(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Exception e)
+            {
+                UILoger.Log("OpenURL " + url + ": " + e.Message);
+            }
+        }
     }
 }

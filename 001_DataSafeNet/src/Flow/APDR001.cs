@@ -30,7 +30,7 @@ namespace DataSafe.Net.Flow
 
         public override void InitForm()
         {
-            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.RotateWaitingPict;
+            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             ChangeLabel();
 
             InitAdr();
@@ -234,7 +234,7 @@ namespace DataSafe.Net.Flow
         string _supportUrl;
         private void lnkSupport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Helper.OpenURL(_supportUrl);
+            STUICore.Helper.OpenURL(_supportUrl);
         }
 
         private void upgradeBox_sftBtnUpgradeClick(object sender, EventArgs e)
@@ -484,7 +484,7 @@ namespace DataSafe.Net.Flow
             // 
             // picWaiting
             // 
-            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.RotateWaitingPict;
+            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.picWaiting.BackColor = Color.Transparent;
             this.picWaiting.ListImages = (List<Image>)resources.GetObject("picWaiting.ListImages");
             this.picWaiting.Location = new Point(235, 36);

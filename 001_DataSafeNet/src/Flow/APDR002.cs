@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DataSafe.Net.BusinessClasses.Misc;
-using DataSafe.Net.BusinessRule;
-using IniProcess.util;
 using DataSafeResources;
 using ValtaDor;
 using DataSafeHelp;

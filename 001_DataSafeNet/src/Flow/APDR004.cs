@@ -8,7 +8,7 @@ using System.Collections.Generic;
 namespace DataSafe.Net.Flow
 {
     [ToolboxItem(false)]
-    public partial class APDR004 : DataSafe.Net.Flow.DynamicForm
+    public partial class APDR004 : DynamicForm
     {
         #region Declarations
         private AppDrvHandler _adh;
@@ -87,7 +87,7 @@ namespace DataSafe.Net.Flow
             // With the marquee style from the constructor this value is not drawn; it shows only
             // after InstallationDone switches to blocks.
             UpdateProgressBarValue(50);
-            this.taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Running;
+            this.taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Progress;
         }
 
         #endregion
@@ -149,12 +149,12 @@ namespace DataSafe.Net.Flow
             if (state == ValtaDor.SftProcessResult.ResultState.Success)
             {
                 LogEndOkStatus();
-                this.taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Success;
+                this.taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.End;
             }
             else
             {
                 LogEndErrorStatus();
-                this.taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Failed;
+                this.taskDisp.CurrentTask.State = ValtaDor.SftTask.TaskState.Error;
             }
 
             // Appended after logging, so the success log entry holds only the result text, without
@@ -186,8 +186,8 @@ namespace DataSafe.Net.Flow
         private void LogEndOkStatus()
         {
             LogInfo log = new STUICore.LogInfo();
-            log.ComponentId = LogInfo.Component.SystemRecoveryTool;
-            log.Type = LogInfo.LogType.Success;
+            log.ComponentId = LogInfo.Component.STADR;
+            log.Type = LogInfo.LogType.INFO;
             log.Message = this.taskDisp.ProcessResult.ResultMessage;
             log.Data = _appDrvCurrentState;
             ActivityLogHandler.addLog(log);
@@ -196,8 +196,8 @@ namespace DataSafe.Net.Flow
         private void LogEndErrorStatus()
         {
             LogInfo log = new STUICore.LogInfo();
-            log.ComponentId = LogInfo.Component.SystemRecoveryTool;
-            log.Type = LogInfo.LogType.Error;
+            log.ComponentId = LogInfo.Component.STADR;
+            log.Type = LogInfo.LogType.ERROR;
             // The error entry always holds the plain error text, not what is on screen.
             log.Message = _finishErrorText;
             log.Data = _appDrvCurrentState;
