@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataSafeResources;
 using SftBRCC;
-using STUtility;
 using ValtaDor;
-using STService;
 
 #endregion
 

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Windows.Forms;
 
 [assembly: InternalsVisibleTo("DataSafe.Tests")]
@@ -28,11 +29,23 @@ namespace DataSafe.Net
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += ShowCrashReport;
             HostForm1 mainForm = StartHelper.start(ref startInfo, null);
             if (mainForm != null)
             {
                 Application.Run(mainForm);
             }
+        }
+
+        /// <summary>An error nothing caught: the crash report says the program must close, then it ends.</summary>
+        internal static void ShowCrashReport(object sender, ThreadExceptionEventArgs e)
+        {
+            STUICore.UILoger.Log("Unhandled exception: " + e.Exception);
+            using (CrashReport report = new CrashReport(new SftBRCC.LabelTool()))
+            {
+                report.ShowDialog();
+            }
+            Application.Exit();
         }
 
         internal static StartInfo ReadStartInfo(string[] args)

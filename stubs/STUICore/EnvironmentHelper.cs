@@ -15,6 +15,11 @@ namespace STUICore
                 File.Copy(bootMgr, Path.Combine(rp, "bootmgr"), true);
         }
 
+        /// <summary>Removes the Windows compatibility mode set on the program; there is none here.</summary>
+        public static void DeleteCompatibilityMode()
+        {
+        }
+
         public static bool IsWinXP()
         {
             return false;

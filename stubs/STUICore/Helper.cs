@@ -1,5 +1,6 @@
 // Stand-in for STUICore.Helper, the outside library's grab-bag of user settings and shell helpers.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -77,6 +78,64 @@ namespace STUICore
             {
                 UILoger.Log("OpenURL " + url + ": " + e.Message);
             }
+        }
+
+        /// <summary>The user's EULA choices (updates, usage data) and automatic update, kept in Root/ProgramData/Settings.txt.</summary>
+        public static bool EulaUpdateValueExist()
+        {
+            return Setting("EulaUpdate") != null;
+        }
+
+        public static bool GetEulaUpdateValue()
+        {
+            return Setting("EulaUpdate") == "1";
+        }
+
+        public static void SetEulaUpdateValue(bool value)
+        {
+            SetSetting("EulaUpdate", value);
+        }
+
+        public static bool EulaUsageDataExist()
+        {
+            return Setting("EulaUsageData") != null;
+        }
+
+        public static bool GetEulaUsageData()
+        {
+            return Setting("EulaUsageData") == "1";
+        }
+
+        public static void SetEulaUsageData(bool value)
+        {
+            SetSetting("EulaUsageData", value);
+        }
+
+        public static bool DslAutoUpdateExist()
+        {
+            return Setting("DslAutoUpdate") != null;
+        }
+
+        public static bool GetDslAutoUpdate()
+        {
+            return Setting("DslAutoUpdate") == "1";
+        }
+
+        public static void SetDslAutoUpdate(bool value)
+        {
+            SetSetting("DslAutoUpdate", value);
+        }
+
+        private static string Setting(string name)
+        {
+            return KeyValueFile.Get(KeyValueFile.Read(Machine.ProgramData("Settings.txt")), name);
+        }
+
+        private static void SetSetting(string name, bool value)
+        {
+            Dictionary<string, string> values = KeyValueFile.Read(Machine.ProgramData("Settings.txt"));
+            values[name] = value ? "1" : "0";
+            KeyValueFile.Write(Machine.ProgramData("Settings.txt"), values);
         }
     }
 }

@@ -16,11 +16,11 @@ namespace DataSafe.Net.Flow
     {
         private Timer _timerRestart;
         private System.ComponentModel.IContainer components = null;
-        private syrevanButtonBar paneBtn;
-        private syrevanButton btnRestart;
+        private sftButtonBar paneBtn;
+        private sftButton btnRestart;
         private PictureBox picLogo;
         private FlowLayoutPanel paneMessage;
-        private syrevanLabel lblMessage;
+        private sftLabel lblMessage;
 
         public COMP001()
         {
@@ -91,11 +91,11 @@ namespace DataSafe.Net.Flow
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(COMP001));
-            this.paneBtn = new syrevanButtonBar();
-            this.btnRestart = new syrevanButton();
+            this.paneBtn = new sftButtonBar();
+            this.btnRestart = new sftButton();
             this.picLogo = new PictureBox();
             this.paneMessage = new FlowLayoutPanel();
-            this.lblMessage = new syrevanLabel();
+            this.lblMessage = new sftLabel();
             this.paneBtn.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             this.paneMessage.SuspendLayout();
@@ -123,7 +123,7 @@ namespace DataSafe.Net.Flow
             this.btnRestart.Location = new System.Drawing.Point(475, 8);
             this.btnRestart.Name = "btnRestart";
             this.btnRestart.Size = new System.Drawing.Size(75, 26);
-            this.btnRestart.StyleName = "syrevanButtonBar";
+            this.btnRestart.StyleName = "sftButtonBar";
             this.btnRestart.TabIndex = 0;
             this.btnRestart.Text = "Restart";
             this.btnRestart.UseVisualStyleBackColor = true;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using STUICore;
-using ValtaDor.Common;
+using static ValtaDor.Common;
 using System.Collections.Generic;
 using DataSafeResources;
 using Microsoft.Win32;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using STUICore;
-using STUICore.DsUpd;
 using ValtaDor;
 using DataSafe.Net.Flow.Misc;
 using Timer = System.Windows.Forms.Timer;

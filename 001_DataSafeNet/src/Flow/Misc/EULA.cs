@@ -144,7 +144,7 @@ namespace DataSafe.Net.Flow.Misc
             string sStylesFilePath = "styles.xml";
 
             // Only 120 DPI has its own style file. Every other DPI uses styles.xml.
-            if (Resources.CurrentDPI == Resources.DPIEnum.DPI120)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
             {
                 sStylesFilePath = "styles120.xml";
             }
