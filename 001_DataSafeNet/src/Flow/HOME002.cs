@@ -161,6 +161,8 @@ namespace DataSafe.Net.Flow
             // With the designer values: 553 - 0 - 3 - 0 - 0 = 550.
             dataSafeOptionsView.Width = paneMessage.Width - paneMessage.Padding.Left - paneMessage.Padding.Right -
                                         dataSafeOptionsView.Margin.Left - dataSafeOptionsView.Margin.Right;
+            // Under Mono an auto-sized grid with fill columns widens itself at every paint; its width stays the one set here.
+            dataSafeOptionsView.MaximumSize = new Size(dataSafeOptionsView.Width, 0);
             this.upgradeBox.Width = dataSafeOptionsView.Width;
             this.upgradeBox.Height = 50;
             paneChk.Width = dataSafeOptionsView.Width;
