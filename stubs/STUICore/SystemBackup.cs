@@ -1,14 +1,14 @@
-// Stand-in for STUICore.SystemBackup: the system backup's state (schedule, quota, repository location,
-// whether the recovery environment is usable). The schedule is kept in Root/ProgramData/Scheduler.txt
-// (lines Type=, Day=, Hour=, Priority=, Last=, Next=; dates "yyyy-MM-dd HH:mm:ss").
-using System;
-using System.Collections.Generic;
-using System.Globalization;
+// Stand-in for STUICore.SystemBackup: the system backup's state (repository location, schedule, quota,
+// options, newest image, whether the recovery environment is usable), read from and written to
+// Components\PSTImageExt\systemBackup.xml, Quotas.xml and the repository.
+using System.Linq;
 
 namespace STUICore
 {
     public class SystemBackup
     {
+        private SystemBackupConfig config;
+
         public SystemBackup()
         {
             RecoveryEnvironnementCorrect = RecoveryHelper.checkBaseWim();
@@ -16,38 +16,51 @@ namespace STUICore
 
         public bool RecoveryEnvironnementCorrect { get; set; }
         public DrvInfo CurrentRepoLocation { get; set; }
+        public string NewRepoLocation { get; set; }
+        public DrvInfo NewRepoLocationInfo { get; set; }
         public BackupSchedulerInfo SchedulerInfo { get; set; }
         public QuotaInfo Quotas { get; set; }
+        public STImage Image { get; set; }
+
+        public SystemBackupConfig Config
+        {
+            get { return config ?? (config = SystemBackupConfigManagement.LoadSystemBackupConfig()); }
+            set { config = value; }
+        }
 
         public void ReadScheduler()
         {
-            Dictionary<string, string> values = KeyValueFile.Read(Machine.ProgramData("Scheduler.txt"));
-            int type, priority;
-            SchedulerInfo = new BackupSchedulerInfo();
-            SchedulerInfo.Type = int.TryParse(KeyValueFile.Get(values, "Type"), out type) ? type : -1;
-            SchedulerInfo.Day = KeyValueFile.Get(values, "Day") ?? "1";
-            SchedulerInfo.Hour = KeyValueFile.Get(values, "Hour") ?? "1200";
-            SchedulerInfo.Priority = int.TryParse(KeyValueFile.Get(values, "Priority"), out priority) ? priority : 0;
-            SchedulerInfo.Last = ReadDate(KeyValueFile.Get(values, "Last"));
-            SchedulerInfo.Next = ReadDate(KeyValueFile.Get(values, "Next"));
+            SchedulerInfo = new SchedulerReader().read();
         }
 
-        /// <summary>The recovery points of the repository are read by the system backup pages themselves.</summary>
-        public void LoadImageInfos()
+        /// <summary>Writes the schedule; with registerTask the scheduler also plans the next run.</summary>
+        public void WriteScheduler(bool registerTask = false)
         {
+            new SchedulerWriter().write(SchedulerInfo ?? new BackupSchedulerInfo(), registerTask);
         }
 
-        /// <summary>The share of the repository drive allowed to backups: the configured maximum.</summary>
+        /// <summary>The share of the repository drive allowed to backups (QuotasHandler) and its slider bounds.</summary>
         public void LoadQuotas()
         {
             QuotaInfo allowed = QuotasHandler.AllowedSizeOnDisk ?? new QuotaInfo();
-            Quotas = new QuotaInfo { Step = allowed.Step, Minimum = allowed.Minimum, Maximum = allowed.Maximum, AvailableSize = allowed.Maximum };
+            Quotas = new QuotaInfo { Step = allowed.Step, Minimum = allowed.Minimum, Maximum = allowed.Maximum, AvailableSize = QuotasHandler.AllowedPercent() };
         }
 
-        private static DateTime ReadDate(string text)
+        /// <summary>The newest recovery point of the repository, and the chain of all of them.</summary>
+        public void LoadImageInfos()
         {
-            DateTime date;
-            return DateTime.TryParseExact(text, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+            string drive = RepoTools.CurrentDrive();
+            var points = RepoTools.ReadList(drive);
+            Image = points.Count == 0 ? null : new STImage
+            {
+                CreationDate = points.Last()[1],
+                Description = points.Last()[3],
+                IsAvailable = System.IO.Directory.Exists(drive),
+                Size = RepoTools.SizeOf(drive),
+                Type = "FSB",
+                Location = new LocationInfo { Path = RepoTools.RepoPath(drive), Type = "Local" },
+                Chain = points.Select(p => new Description { Id = p[0], CreationDate = p[1], Value = p[3] }).ToList()
+            };
         }
     }
 }
