@@ -18,11 +18,11 @@ namespace STUICore
             return File.Exists(ResultFile());
         }
 
-        /// <summary>The updater's answer; null while there is none.</summary>
+        /// <summary>The updater's answer; without one (the updater did not run or answer), a failed check.</summary>
         public static UpdateInfo getUpdateInfo()
         {
             if (!updateCheckingFileExists())
-                return null;
+                return new UpdateInfo { Code = UpdateCode.UPDATE_CHECKING_SERVER_ERROR };
             XmlDocument doc = new XmlDocument();
             doc.Load(ResultFile());
             return new UpdateInfo { Code = (UpdateCode)Enum.Parse(typeof(UpdateCode), doc.DocumentElement.GetAttribute("Code")) };

@@ -221,7 +221,7 @@ namespace DataSafe.Net.Flow
 
                 // When an update is available, the box stays open through the download wait. It is
                 // closed later in the download completion handler, or goes away with the app.
-                if(_ucb != null && updInfo.Code != UpdateCode.UpdateAvailable)
+                if(_ucb != null && updInfo.Code != UpdateCode.UPDATE_AVAILABLE)
                 {
                     _ucb.Hide();
                     _ucb.Dispose();
@@ -230,20 +230,20 @@ namespace DataSafe.Net.Flow
                 UILoger.Log("UpdateCode: " + updInfo.Code);
                 switch (updInfo.Code)
                 {
-                    case UpdateCode.UpToDate :   // No updates
+                    case UpdateCode.UPDATE_NOT_AVAILABLE :   // No updates
                         MessageBox.Show(m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_099"), 
                             m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_053"), 
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         break;
 
-                    case UpdateCode.UpdateAvailable:    // Update found,download, unzip & launch update 
+                    case UpdateCode.UPDATE_AVAILABLE:    // Update found,download, unzip & launch update 
                         BackgroundWorker bgw = new BackgroundWorker();
                         bgw.DoWork += BgwUpdateDownloadedDoWork;
                         bgw.RunWorkerCompleted += BgwUpdateDownloadedRunWorkerCompleted;
                         bgw.RunWorkerAsync();
                         break;
 
-                    case UpdateCode.ServerError:    // Failed to connect (or possible server error)
+                    case UpdateCode.UPDATE_CHECKING_SERVER_ERROR:    // Failed to connect (or possible server error)
                         MessageBox.Show(m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_102"),
                             m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_053"), 
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
