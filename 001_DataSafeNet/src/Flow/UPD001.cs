@@ -149,6 +149,8 @@ namespace DataSafe.Net.Flow
             // Blocks until the completion handler hides and disposes the box, or until the app
             // exits after an installed update.
             _ucb.ShowDialog(m_FlowManager.m_HostForm);
+            // Disposed once its loop has ended: under Mono, disposing it within the loop also ended the message box shown next.
+            _ucb.Dispose();
         }
 
         private void BtnCancelClick(object sender, EventArgs e)
@@ -224,7 +226,6 @@ namespace DataSafe.Net.Flow
                 if(_ucb != null && updInfo.Code != UpdateCode.UPDATE_AVAILABLE)
                 {
                     _ucb.Hide();
-                    _ucb.Dispose();
                 }
 
                 UILoger.Log("UpdateCode: " + updInfo.Code);
@@ -285,7 +286,6 @@ namespace DataSafe.Net.Flow
                 if(_ucb != null)
                 {
                     _ucb.Hide();
-                    _ucb.Dispose();
                 }
 
                 MessageBox.Show(m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_101"),

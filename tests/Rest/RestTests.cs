@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DataSafe.Net;
+using DataSafe.Net.Flow;
+using STUICore;
+using ValtaDor;
+using Xunit;
+
+namespace DataSafe.Tests
+{
+    /// <summary>Application and driver recovery, application drive and the misc pages, through the program's pages.</summary>
+    public class RestTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeTests-" + Guid.NewGuid().ToString("N"));
+
+        public RestTests()
+        {
+            Machine.Root = root;
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            string apdr = Machine.Folder("RP", "Apdr");
+            Directory.CreateDirectory(Path.Combine(apdr, "Sound"));
+            Directory.CreateDirectory(Path.Combine(apdr, "Tool"));
+            File.WriteAllText(Path.Combine(apdr, "Sound", "audio.sys"), "driver");
+            File.WriteAllText(Path.Combine(apdr, "Sound", "setup.sh"), "mkdir -p \"$1/Drivers\" && cp audio.sys \"$1/Drivers/\"\n");
+            File.WriteAllText(Path.Combine(apdr, "Tool", "setup.sh"), "exit 5\n");
+            File.WriteAllText(Path.Combine(apdr, "apdr.lst"),
+                "Driver\tUDT_Sound\tHD Audio\t6.1\tSound/setup.sh\t\nUtility\t\tTool\t1.0\tTool/setup.sh\t\n");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
+        public void DriverRecovery_ThroughThePages_InstallsTheDriverOnTheSystemDrive()
+        {
+            using (HostForm1 form = Start("APDR001"))
+            {
+                Click(Tile(Wait<APDR001>(form), "DRIVER_RECOVERY"));
+                Click(Tile(Wait<APDR002>(form), "SOUND_RECOVERY"));
+                Click(Tile(Wait<APDR003>(form), "RECOVERY_ITEM_0"));
+                APDR004 apdr004 = Wait<APDR004>(form);
+                Pump(() => Find<Button>(apdr004, "btnFinish").Visible);
+
+                Assert.True(File.Exists(Machine.Folder("Drives", "C", "Drivers", "audio.sys")));
+                Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(apdr004, "taskDisp").ProcessResult.Result);
+                Assert.Equal(LogInfo.Component.STADR, ActivityLogHandler.getLogs().Last().ComponentId);
+            }
+        }
+
+        [Fact]
+        public void FailingInstaller_EndsInErrorAndIsLoggedAsOne()
+        {
+            using (HostForm1 form = Start("APDR001"))
+            {
+                Click(Tile(Wait<APDR001>(form), "UTILITY_RECOVERY"));
+                Click(Tile(Wait<APDR003>(form), "RECOVERY_ITEM_0"));
+                APDR004 apdr004 = Wait<APDR004>(form);
+                Pump(() => Find<Button>(apdr004, "btnFinish").Visible);
+
+                Assert.Equal(SftProcessResult.ResultState.Error, Find<SftTasksDisplayer>(apdr004, "taskDisp").ProcessResult.Result);
+                Assert.Equal(LogInfo.LogType.ERROR, ActivityLogHandler.getLogs().Last().Type);
+            }
+        }
+
+        [Fact]
+        public void UpdateCheck_WithoutTheUpdater_EndsInTheServerErrorMessage()
+        {
+            using (HostForm1 form = Start("UPD001"))
+            {
+                form.Configuration.CheckUpdateHelpTimeout = 500;
+                List<string> shown = new List<string>();
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.Close();
+                    }
+                };
+                closer.Start();
+                Find<Button>(Wait<UPD001>(form), "btnCheckNow").PerformClick();
+                closer.Stop();
+
+                Assert.Equal(new[] { "IDS_DS_102" }, shown);
+            }
+        }
+
+        [Fact]
+        public void WelcomePage_TickedBox_IsNotShownAgain()
+        {
+            using (HostForm1 form = Start("HOME002"))
+            {
+                HOME002 home002 = Wait<HOME002>(form);
+                Find<CheckBox>(home002, "chkShowWelcome").Checked = true;
+                Find<Button>(home002, "btnLearnMoreHOME002").PerformClick();
+
+                Wait<HOME001>(form);
+                Assert.False(UserConfiguration.LoadUserConfiguration().ShowWelcome);
+            }
+        }
+
+        private static HostForm1 Start(string page)
+        {
+            StartInfo startInfo = new StartInfo { UserPath = "/home/anna", StartPage = page, IsShow = true };
+            HostForm1 form = StartHelper.start(ref startInfo, null);
+            form.Show();
+            return form;
+        }
+
+        private static DisplayerN Tile(Control page, string name)
+        {
+            return Find<DisplayerN>(page, name);
+        }
+
+        private static void Click(DisplayerN tile)
+        {
+            tile.ClickBoxFunction(tile, EventArgs.Empty);
+        }
+
+        private static T Wait<T>(HostForm1 form) where T : DynamicForm
+        {
+            Pump(() => form.pnlMain.Controls.Count > 0 && form.pnlMain.Controls[0] is T);
+            return (T)form.pnlMain.Controls[0];
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return Descendants(parent).OfType<T>().First(c => c.Name == name);
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        private static void Pump(Func<bool> until)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!until())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+    }
+}
