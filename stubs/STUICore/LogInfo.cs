@@ -27,6 +27,7 @@ namespace STUICore
             STADR,
             CMPT_FSBR,
             MANUAL_BURN,
+            MANUAL_BURN_NOPARAM,
             RMC,
             fullconsolidation
         }

@@ -76,7 +76,7 @@ namespace DataSafe.Net.Flow
 
             sftStateViewODDADM.SelectedTab = tbWait;
             flowWaiting.Visible = true;
-            picWaiting.Animation = AnimationBase.AnimationType.CIRCULAR;
+            picWaiting.Animation = AnimationBase.AnimationType.Circle;
 
             pictureBox1.Image = Resources.GetImage(ResourceIDs.BigPictSearchingDrive);
 
@@ -95,7 +95,7 @@ namespace DataSafe.Net.Flow
             pnlInvalidMedia.Visible = false;
 
             nbMediaNeeded = 0;
-            MediaType = ST_MEDIA_TYPE.UNDEFINED;
+            MediaType = ST_MEDIA_TYPE.ST_UNDEFINED;
 
             oddSelected = false;
             // The host stays marked busy until a drive list or the missing-drives tab is shown, or
@@ -428,36 +428,32 @@ namespace DataSafe.Net.Flow
             {
                 switch (mt)
                 {
-                    case ST_MEDIA_TYPE.DVD:
-                    case ST_MEDIA_TYPE.DVD_MINUS_RW:
-                    case ST_MEDIA_TYPE.DVD_MINUS_R:
-                    case ST_MEDIA_TYPE.DVD_PLUS_RW:
-                    case ST_MEDIA_TYPE.DVD_PLUS_R:
-                    case ST_MEDIA_TYPE.DVD_R:
-                        if (!lstAllowedMedia.Contains(ST_MEDIA_TYPE.DVD))
+                    case ST_MEDIA_TYPE.ST_MEDIA_DVD:
+                    case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_RW:
+                    case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_RW:
+                    case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_R:
+                        if (!lstAllowedMedia.Contains(ST_MEDIA_TYPE.ST_MEDIA_DVD))
                         {
-                            lstAllowedMedia.Add(ST_MEDIA_TYPE.DVD);
+                            lstAllowedMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_DVD);
                         }
                         break;
-                    case ST_MEDIA_TYPE.DVD_DL_MINUS_R:
-                    case ST_MEDIA_TYPE.DVD_DL:
-                    case ST_MEDIA_TYPE.DVD_DL_PLUS_R:
-                        if (!lstAllowedMedia.Contains(ST_MEDIA_TYPE.DVD_DL))
+                    case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDMDL:
+                    case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDPDL:
+                        if (!lstAllowedMedia.Contains(ST_MEDIA_TYPE.ST_DVD_R_DL))
                         {
-                            lstAllowedMedia.Add(ST_MEDIA_TYPE.DVD_DL);
+                            lstAllowedMedia.Add(ST_MEDIA_TYPE.ST_DVD_R_DL);
                         }
                         break;
-                    case ST_MEDIA_TYPE.CD:
-                    case ST_MEDIA_TYPE.CDRW:
-                    case ST_MEDIA_TYPE.CDR:
-                        if (!lstAllowedMedia.Contains(ST_MEDIA_TYPE.CD) )
+                    case ST_MEDIA_TYPE.ST_MEDIA_CD_STD:
+                    case ST_MEDIA_TYPE.ST_MEDIA_TYPE_CD_RW:
+                        if (!lstAllowedMedia.Contains(ST_MEDIA_TYPE.ST_MEDIA_CD_STD) )
                         {
-                            lstAllowedMedia.Add(ST_MEDIA_TYPE.CD);                            
+                            lstAllowedMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_CD_STD);                            
                         }
                         break;
                 }
             }
-            if (allowedMedia[allowedMedia.Count - 1] == ST_MEDIA_TYPE.BDROM)
+            if (allowedMedia[allowedMedia.Count - 1] == ST_MEDIA_TYPE.ST_MEDIA_BD_ROM)
             {
                 allowedMedia.RemoveAt(allowedMedia.Count - 1);
             }
@@ -649,7 +645,7 @@ namespace DataSafe.Net.Flow
 
             // Returns for non-blank discs unless the type is -15 or -14. Only a blank disc or
             // those two codes hide the invalid-media panel.
-            if (DiscType != ST_DISC_TYPE.BLANK && (int)MediaType != -15 && (int)MediaType != -14)
+            if (DiscType != ST_DISC_TYPE.ST_DISC_TYPE_BLANK && (int)MediaType != -15 && (int)MediaType != -14)
                 return;
             pnlInvalidMedia.Visible = false;
         }
@@ -671,17 +667,17 @@ namespace DataSafe.Net.Flow
             List<ST_MEDIA_TYPE> lstAllowedMedia = new List<ST_MEDIA_TYPE>();
 
             //Media disponibles
-            if ((val & (int)ST_MEDIA_TYPE.DVD_DL) == (int)ST_MEDIA_TYPE.DVD_DL)
+            if ((val & (int)ST_MEDIA_TYPE.ST_DVD_R_DL) == (int)ST_MEDIA_TYPE.ST_DVD_R_DL)
             {
-                lstAllowedMedia.Add(ST_MEDIA_TYPE.DVD_DL);
+                lstAllowedMedia.Add(ST_MEDIA_TYPE.ST_DVD_R_DL);
             }
-            if ((val & (int)ST_MEDIA_TYPE.DVD) == (int)ST_MEDIA_TYPE.DVD)
+            if ((val & (int)ST_MEDIA_TYPE.ST_MEDIA_DVD) == (int)ST_MEDIA_TYPE.ST_MEDIA_DVD)
             {
-                lstAllowedMedia.Add(ST_MEDIA_TYPE.DVD);
+                lstAllowedMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_DVD);
             }
-            if ((val & (int)ST_MEDIA_TYPE.CD) == (int)ST_MEDIA_TYPE.CD)
+            if ((val & (int)ST_MEDIA_TYPE.ST_MEDIA_CD_STD) == (int)ST_MEDIA_TYPE.ST_MEDIA_CD_STD)
             {
-                lstAllowedMedia.Add(ST_MEDIA_TYPE.CD);
+                lstAllowedMedia.Add(ST_MEDIA_TYPE.ST_MEDIA_CD_STD);
             }
 
             PleaseInsertMediaFunc(lstAllowedMedia);
@@ -703,7 +699,7 @@ namespace DataSafe.Net.Flow
             // slot 0, so the list may hold at most four entries or the indexer throws. With three
             // or fewer, the BDROM text stays in slot 3. Both callers produce at most three:
             // DVD_DL, DVD and CD.
-            string[] strTargetMedia = { "", "", "", m_LabelTool.getLabel("IDS_MISC_" + ST_MEDIA_TYPE.BDROM) };
+            string[] strTargetMedia = { "", "", "", m_LabelTool.getLabel("IDS_MISC_" + ST_MEDIA_TYPE.ST_MEDIA_BD_ROM) };
             string strSentence = m_LabelTool.getLabel("IDS_MISC_055");
 
             int i = 0;
@@ -742,25 +738,23 @@ namespace DataSafe.Net.Flow
             // for a blank disc.
             if (!isAllowedMedia)
             {
-                if ((int)media == -15 || (int)media == -14 || discType == ST_DISC_TYPE.INVALID)
+                if ((int)media == -15 || (int)media == -14 || discType == ST_DISC_TYPE.ST_DISC_TYPE_UNKNOWN)
                 {
                     lblMediaSelected.Text = m_LabelTool.getCommonLabel("IDS_DS_086");
                 }
                 else
                     switch (media)
                     {
-                        case ST_MEDIA_TYPE.CDR:
-                        case ST_MEDIA_TYPE.DVD_MINUS_R:
-                        case ST_MEDIA_TYPE.DVD_PLUS_R:
-                        case ST_MEDIA_TYPE.DVD_R:
-                        case ST_MEDIA_TYPE.BD_R:
+                        case ST_MEDIA_TYPE.ST_MEDIA_TYPE_CD_R:
+                        case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_MINUS_R:
+                        case ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_R:
                             lblMediaSelected.Text = strNoRewritableMedia;
                             break;
-                        case ST_MEDIA_TYPE.BDR:
+                        case ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDR_SL:
                             lblMediaSelected.Text = string.Format(m_LabelTool.getLabel("IDS_RMC_153"), m_LabelTool.getLabel("IDS_RMC_" + media));
                             break;
                         default:
-                            if (discType != ST_DISC_TYPE.BLANK)
+                            if (discType != ST_DISC_TYPE.ST_DISC_TYPE_BLANK)
                             {
                                 lblMediaSelected.Text =  strNotBlankMedia;
                             }
@@ -898,7 +892,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia);
+            UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia);
             m_FlowManager.m_HostForm.IsProcessRunning = false;
 
             // Disabled first so a second click cannot run the cancel path again.
@@ -910,7 +904,7 @@ namespace DataSafe.Net.Flow
                 // returns. Tray unlock, unregistering and GotoCancel are skipped in that state.
                 if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
                 {
-                    m_BRCCHandler.dwRetVal = (uint)0;
+                    m_BRCCHandler.dwRetVal = 0;
                     UILoger.Log("btnCancel_Click" );
                     return;
                 }
@@ -945,7 +939,7 @@ namespace DataSafe.Net.Flow
             pnlInvalidMedia.Visible = false;
             
             nbMediaNeeded = 0;
-            MediaType = ST_MEDIA_TYPE.UNDEFINED;
+            MediaType = ST_MEDIA_TYPE.ST_UNDEFINED;
             if (!(bool)m_ContentHandler.Find("ADR_TYPE_ISO"))
             {
                 initRMC();
@@ -1188,7 +1182,7 @@ namespace DataSafe.Net.Flow
 //            picWaiting
 //            
             this.picWaiting.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.CIRCULAR;
+            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.picWaiting.BackColor = System.Drawing.Color.Transparent;
             this.picWaiting.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>) (resources.GetObject("picWaiting.ListImages")));
             this.picWaiting.Location = new System.Drawing.Point(247, 36);

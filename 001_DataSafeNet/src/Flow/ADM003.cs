@@ -110,7 +110,7 @@ namespace DataSafe.Net.Flow
 
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.InProgress;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             }
         }
 
@@ -232,7 +232,7 @@ namespace DataSafe.Net.Flow
             validateTaskAndGoNext();
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.InProgress;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             }
             updateProgressBarValue(0);
         }
@@ -242,7 +242,7 @@ namespace DataSafe.Net.Flow
         ///</summary>
         private void CreateIsoErrorFunc()
         {
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_MISC_034"));
         }
 
@@ -262,7 +262,7 @@ namespace DataSafe.Net.Flow
         ///</summary>
         private void BurnErrorFunc()
         {
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_MISC_018"));
 
             // Only the ISO path ends the process here. On the disc path the buttons stay as they
@@ -292,7 +292,7 @@ namespace DataSafe.Net.Flow
 
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.Completed;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
         }
 
@@ -301,7 +301,7 @@ namespace DataSafe.Net.Flow
         ///</summary>
         private void VerificationErrorFunc()
         {
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_MISC_015"));
         }
 
@@ -310,7 +310,7 @@ namespace DataSafe.Net.Flow
         ///</summary>
         private void CancelMediaCreationFunc()
         {
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_MISC_037"));
             endProcess();
         }
@@ -328,7 +328,7 @@ namespace DataSafe.Net.Flow
         ///</summary>
         private void ErrorDiskFullFunc()
         {
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_MISC_034"));
         }
 
@@ -366,7 +366,7 @@ namespace DataSafe.Net.Flow
             // when it logs.
             m_LabelTool.loadFile("rmc.lgg");
 
-            displayMessage(SftProcessResult.ResultState.Succeeded,
+            displayMessage(SftProcessResult.ResultState.Success,
                 m_LabelTool.getLabel("IDS_RMC_095"));
 
             UILoger.Log("DELETE TEMP FILES");
@@ -432,7 +432,7 @@ namespace DataSafe.Net.Flow
         private void FailureGenericDeviceErrorFunc()
         {
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_RMC_136"));
             endProcess();
         }
@@ -443,7 +443,7 @@ namespace DataSafe.Net.Flow
         private void FailureInvalidEngineFunc()
         {
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_RMC_137"));
             endProcess();
         }
@@ -454,7 +454,7 @@ namespace DataSafe.Net.Flow
         private void FailureNoODDManagerFunc()
         {
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_RMC_138"));
             endProcess();
         }
@@ -465,7 +465,7 @@ namespace DataSafe.Net.Flow
         private void FailureNoODDDeviceFunc()
         {
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.Failed,
+            displayMessage(SftProcessResult.ResultState.Error,
                 m_LabelTool.getLabel("IDS_RMC_139"));
             endProcess();
         }
@@ -478,13 +478,13 @@ namespace DataSafe.Net.Flow
             // Null checks here cover the end of the list, where NextTask can return null.
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.Completed;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
 
             SftTask nextTask = taskDisp.NextTask();
 
             if (nextTask != null)
-                nextTask.State = SftTask.TaskState.InProgress;
+                nextTask.State = SftTask.TaskState.Progress;
 
             updateProgressBarValue(0);
         }
@@ -525,13 +525,13 @@ namespace DataSafe.Net.Flow
             log2Save.DateTime = fin;
 
             // Success status
-            if (state == SftProcessResult.ResultState.Succeeded)
+            if (state == SftProcessResult.ResultState.Success)
             {
                 this.logEndOkStatus();
 
                 // Updating dashboard last burn date
                 DashBoardInfoHandler.SaveDashBoardInfo(
-                    DashBoardType.DASH_HMI_BURN,
+                    DashBoardType.RMC,
                     fin);
 
                 // Increments the amount of archiving since last media purchase only if it's not
@@ -542,7 +542,7 @@ namespace DataSafe.Net.Flow
                     AdrArchiveCountManagement.IncrementAdrArchivingCount(fin);
                 }
 
-                taskDisp.CurrentTask.State = SftTask.TaskState.Completed;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
                 
                 string recoveryPartitionLetter = PathHelper.GetRecoveryPartitionLetterPath();
                 // The flag file name is appended to the partition path with no separator added.
@@ -558,7 +558,7 @@ namespace DataSafe.Net.Flow
             {
                 this.logEndErrorStatus();
 
-                taskDisp.CurrentTask.State = SftTask.TaskState.Failed;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Error;
             }
 
             // Setting back the mouse curosr to defailt view
@@ -597,7 +597,7 @@ namespace DataSafe.Net.Flow
         private void logEndOkStatus()
         {
             // Setting the type of log
-            log2Save.Type = LogInfo.LogType.INFORMATIVE;
+            log2Save.Type = LogInfo.LogType.INFO;
 
             // Setting the message in the log to the one used in parameters
             log2Save.Message = log2Save.ResultMessage;

@@ -1,4 +1,3 @@
-using SftBRCC.UIUtils;
 using ValtaDor;
 using STUICore;
 

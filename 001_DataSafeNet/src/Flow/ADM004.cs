@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using SftBRCC.TaskUtilities.Productivity;
-using SftBRCC.WindowBRCC.BaseForm;
 using STUICore;
-using SftBRCC.FlowControls;
 
 namespace DataSafe.Net.Flow
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValtaDor;
 
-using DataSafe.Net.BusinessClasses.Entities;
-using DataSafe.Net.Utilities;
 using DataSafe.Net.BusinessClasses.Misc;
 using STUICore;
 
@@ -87,7 +85,7 @@ namespace DataSafe.Net.Flow
             updateProgressBarValue(50);
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.URS_NA;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             }
         }
 
@@ -100,8 +98,8 @@ namespace DataSafe.Net.Flow
             rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             // Delegates are wired before registration so no callback arrives unassigned.
             InitRmcEvents();
-            m_BRCCHandler.Register(rmcH, (ushort)ECallFunction.DS_Burner);
-            m_BRCCHandler.Register(rmcH, (ushort)ECallFunction.DS_Ihm);
+            m_BRCCHandler.Register(rmcH, (ushort)22);
+            m_BRCCHandler.Register(rmcH, (ushort)0);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -115,7 +113,7 @@ namespace DataSafe.Net.Flow
                 // This does not end the process itself. It sets the return value the handler reads
                 // and waits for a callback. The wait cursor stays until displayMessage restores
                 // the default. Disabling the button prevents a second confirmation.
-                m_BRCCHandler.dwRetVal = 0u;
+                m_BRCCHandler.dwRetVal = 0;
                 Cursor = Cursors.WaitCursor;
                 btnCancel.Enabled = false;
             }
@@ -167,14 +165,14 @@ namespace DataSafe.Net.Flow
             validateTaskAndGoNext();
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.URS_NA;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             }
             updateProgressBarValue(0);
         }
 
         private void CreateIsoErrorFunc()
         {
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_MISC_034"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MISC_034"));
         }
 
         private void BurnIsoBeginFunc()
@@ -186,7 +184,7 @@ namespace DataSafe.Net.Flow
 
         private void BurnErrorFunc()
         {
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_MISC_018"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MISC_018"));
         }
 
         private void VerificationStartFunc()
@@ -202,18 +200,18 @@ namespace DataSafe.Net.Flow
             updateProgressBarValue(100);
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.URS_OK;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
         }
 
         private void VerificationErrorFunc()
         {
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_MISC_015"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MISC_015"));
         }
 
         private void CancelMediaCreationFunc()
         {
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_MISC_037"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MISC_037"));
             endProcess();
         }
 
@@ -225,7 +223,7 @@ namespace DataSafe.Net.Flow
 
         private void ErrorDiskFullFunc()
         {
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_MISC_034"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MISC_034"));
         }
 
         private void BeginMediaCreationFunc(int mediaIndex, int mediaNeeded)
@@ -248,7 +246,7 @@ namespace DataSafe.Net.Flow
             UILoger.Log("RealEndMediaCreationFunc");
             m_LabelTool.loadFile("rmc.lgg");
             // The result is shown and logged before endProcess clears state and deletes files.
-            displayMessage(SftProcessResult.ResultState.URS_OK, m_LabelTool.getLabel("IDS_RMC_095"));
+            displayMessage(SftProcessResult.ResultState.Success, m_LabelTool.getLabel("IDS_RMC_095"));
             UILoger.Log("DELETE TEMP FILES");
             endProcess();
         }
@@ -269,7 +267,7 @@ namespace DataSafe.Net.Flow
         {
             if (!isMsgBoxOpen && !reBurnOnFailed)
             {
-                m_BRCCHandler.dwRetVal = 0u;
+                m_BRCCHandler.dwRetVal = 0;
                 isMsgBoxOpen = true;
                 reBurnOnFailed = true;
                 DialogResult result = MessageBox.Show(m_LabelTool.getLabel("IDS_MISC_033"),
@@ -278,12 +276,12 @@ namespace DataSafe.Net.Flow
                 {
                     // Yes answers 3 and puts the handler back into WaitingForMedia. No answers 2,
                     // the same value ReUseIsoFunc returns.
-                    m_BRCCHandler.dwRetVal = 3u;
+                    m_BRCCHandler.dwRetVal = 3;
                     rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
                 }
                 else
                 {
-                    m_BRCCHandler.dwRetVal = 2u;
+                    m_BRCCHandler.dwRetVal = 2;
                 }
 
                 isMsgBoxOpen = false;
@@ -292,7 +290,7 @@ namespace DataSafe.Net.Flow
 
         private void ReUseIsoFunc()
         {
-            m_BRCCHandler.dwRetVal = 2u;
+            m_BRCCHandler.dwRetVal = 2;
         }
 
         private void FailureGenericDeviceErrorFunc()
@@ -300,28 +298,28 @@ namespace DataSafe.Net.Flow
             // Each device failure loads rmc.lgg for its message, logs an error and ends the
             // process.
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_RMC_136"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_136"));
             endProcess();
         }
 
         private void FailureInvalidEngineFunc()
         {
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_RMC_137"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_137"));
             endProcess();
         }
 
         private void FailureNoODDManagerFunc()
         {
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_RMC_138"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_138"));
             endProcess();
         }
 
         private void FailureNoODDDeviceFunc()
         {
             m_LabelTool.loadFile("rmc.lgg");
-            displayMessage(SftProcessResult.ResultState.URS_ERROR, m_LabelTool.getLabel("IDS_RMC_139"));
+            displayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_139"));
             endProcess();
         }
 
@@ -329,14 +327,14 @@ namespace DataSafe.Net.Flow
         {
             if (taskDisp.CurrentTask != null)
             {
-                taskDisp.CurrentTask.State = SftTask.TaskState.URS_OK;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             // NextTask may return null past the last task, so the state is set only when a task
             // exists.
             SftTask newTask = taskDisp.NextTask();
             if (newTask != null)
             {
-                newTask.State = SftTask.TaskState.URS_NA;
+                newTask.State = SftTask.TaskState.Progress;
             }
             updateProgressBarValue(0);
         }
@@ -346,24 +344,24 @@ namespace DataSafe.Net.Flow
             taskDisp.ProcessResult.Result = state;
             taskDisp.ProcessResult.ResultMessage = message;
             log2Save = new LogInfo();
-            log2Save.ComponentId = LogInfo.Component.ADM005;
+            log2Save.ComponentId = LogInfo.Component.MANUAL_BURN;
             // Unlike InitForm, this is a direct unboxing cast. burn_mediaNbr must hold a boxed int
             // and burn_mediaType a boxed ST_MEDIA_TYPE, otherwise it throws.
             log2Save.NbMedia = (int)m_ContentHandler.Find("burn_mediaNbr");
             log2Save.MediaType = (ST_MEDIA_TYPE)m_ContentHandler.Find("burn_mediaType");
             log2Save.ResultMessage = taskDisp.ProcessResult.ResultMessage;
-            if (state == SftProcessResult.ResultState.URS_OK)
+            if (state == SftProcessResult.ResultState.Success)
             {
                 logEndOkStatus();
-                DashBoardInfoHandler.SaveDashBoardInfo(DashBoardType.LAST_MEDIA_CREATING_SUCCESSFULL, DateTime.Now);
+                DashBoardInfoHandler.SaveDashBoardInfo(DashBoardType.RMC, DateTime.Now);
                 // Requires a current task. This branch and the error branch both dereference
                 // CurrentTask without a null check.
-                taskDisp.CurrentTask.State = SftTask.TaskState.URS_OK;
+                taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             else
             {
                 logEndErrorStatus();
-                taskDisp.CurrentTask.State = SftTask.TaskState.URS_FAILED;
+                taskDisp.CurrentTask.State = SftTask.TaskState.Error;
             }
             Cursor = Cursors.Default;
         }

@@ -1,4 +1,3 @@
-using DataSafe.Net.DataSafeItem;
 using ValtaDor;
 using System;
 using System.ComponentModel;
@@ -207,7 +206,7 @@ namespace DataSafe.Net.Flow
         }
         private void ReUseIsoFunc()
         {
-            this.m_BRCCHandler.dwRetVal = 3u;
+            this.m_BRCCHandler.dwRetVal = 3;
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
@@ -226,7 +225,7 @@ namespace DataSafe.Net.Flow
             // teardown happens in WaitForMediaCanceledFunc.
             if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
-                m_BRCCHandler.dwRetVal = 0u;
+                m_BRCCHandler.dwRetVal = 0;
                 btnCancel.Enabled = false;
                 STUICore.UILoger.Log("btnCancel_Click");
                 return;
@@ -260,7 +259,7 @@ namespace DataSafe.Net.Flow
         private void FFB008_Layout(object sender, LayoutEventArgs e)
         {
             // At 125% DPI the page scrolls only while the message panel is visible.
-            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_125)
+            if (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.DPI_120)
             {
                 this.AutoScroll = true;
                 if (!paneMsg.Visible)

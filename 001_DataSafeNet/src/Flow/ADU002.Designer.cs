@@ -343,7 +343,7 @@ namespace DataSafe.Net.Flow
             // 
             // waitAnim
             // 
-            this.waitAnim.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Clock;
+            this.waitAnim.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.waitAnim.BackColor = System.Drawing.Color.Transparent;
             this.waitAnim.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("waitAnim.ListImages")));
             this.waitAnim.Location = new System.Drawing.Point(333, 222);

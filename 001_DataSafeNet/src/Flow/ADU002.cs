@@ -39,7 +39,7 @@ namespace DataSafe.Net.Flow
 
             pic.Image = DataSafeResources.Resources.GetImage(DataSafeResources.ResourceIDs.ACR011_GENERIC);
             pictureBox1.Image = DataSafeResources.Resources.GetImage(DataSafeResources.ResourceIDs.ACR011_GENERIC);
-            waitAnim.Animation = AnimationBase.AnimationType.Clock;
+            waitAnim.Animation = AnimationBase.AnimationType.Circle;
             changeLabel();
 
             m_LabelTool.loadFile("RMC.lgg");

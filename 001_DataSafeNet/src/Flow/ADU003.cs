@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using ValtaDor;
 using DataSafeResources;
-using DataSafe.Net.BusinessClasses;
-using DataSafe.Net.BusinessClasses.Management;
 using STUICore;
 using DataSafe.Net.BusinessClasses.Misc;
 
@@ -100,7 +98,7 @@ namespace DataSafe.Net.Flow
 			btnCancel.Visible = true;
 			btnCancel.Enabled = true;
 			if (taskDisp.CurrentTask != null)
-				taskDisp.CurrentTask.State = SftTask.TaskState.Running;
+				taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
 
 			//Launch create WinPE process
 			grcHandler = new STUICore.GRCHandler(m_BRCCHandler);
@@ -120,7 +118,7 @@ namespace DataSafe.Net.Flow
 			{
 				// Recorded only when a device was chosen. EndProcess later calls SetFlagOk on the
 				// same record.
-				RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.AppDrivUsb);
+				RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.MANUAL_BURN);
 
 				int.TryParse(m_ContentHandler.Find("ADU_SELECTED_DEVICE_PATH").ToString(), out usbDiskNumber);
 				STUICore.UILoger.Log("ADU_SELECTED_DEVICE_PATH " + usbDiskNumber);
@@ -193,7 +191,7 @@ namespace DataSafe.Net.Flow
             DateTime doNow = DateTime.Now;
             taskDisp.ProcessResult.Result = state;
             taskDisp.ProcessResult.ResultMessage = message;
-            if (state == SftProcessResult.ResultState.OK)
+            if (state == SftProcessResult.ResultState.Success)
             {
                 LogEndOkStatus(doNow);
                 DashBoardInfoHandler.SaveDashBoardInfo(DashBoardType.TypeAppDrivUsb, doNow);
@@ -213,7 +211,7 @@ namespace DataSafe.Net.Flow
                 RMCSetInfoHandler.SaveAppDriveInfo(rmcSetInfoPath, rmcInformation);
 
                 if (taskDisp.CurrentTask != null)
-                    taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                    taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             else
             {
@@ -240,9 +238,9 @@ namespace DataSafe.Net.Flow
         private void LogEndOkStatus(DateTime dt)
         {
             LogInfo log = new LogInfo();
-            log.ComponentId = LogInfo.Component.AppDrive;
-            log.RmcLocation = LogInfo.RMCLocation.InApp;
-            log.Type = LogInfo.LogType.Ok;
+            log.ComponentId = LogInfo.Component.MANUAL_BURN;
+            log.RmcLocation = LogInfo.RMCLocation.USB;
+            log.Type = LogInfo.LogType.INFO;
             log.Message = m_LabelTool.getLabel("IDS_RMC_100");
             log.ResultMessage = m_LabelTool.getLabel("IDS_RMC_100");
             log.DateTime = dt;
@@ -252,9 +250,9 @@ namespace DataSafe.Net.Flow
         private void LogEndErrorStatus(DateTime dt)
         {
             LogInfo log = new LogInfo();
-            log.ComponentId = LogInfo.Component.AppDrive;
-            log.RmcLocation = LogInfo.RMCLocation.InApp;
-            log.Type = LogInfo.LogType.Error;
+            log.ComponentId = LogInfo.Component.MANUAL_BURN;
+            log.RmcLocation = LogInfo.RMCLocation.USB;
+            log.Type = LogInfo.LogType.ERROR;
             log.Message = m_LabelTool.getCommonLabel("IDS_DS_084") ;
             log.ResultMessage = taskDisp.ProcessResult.ResultMessage ;
             log.DateTime = dt;
@@ -293,10 +291,10 @@ namespace DataSafe.Net.Flow
 		{
 			// Going to next step
 			if (taskDisp.CurrentTask != null)
-				taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+				taskDisp.CurrentTask.State = SftTask.TaskState.End;
 			SftTask task = taskDisp.NextTask();
 			if (task != null)
-				task.State = SftTask.TaskState.Running;
+				task.State = SftTask.TaskState.Progress;
 			CopyFilesProgress(0);
 		}
 
@@ -311,10 +309,10 @@ namespace DataSafe.Net.Flow
 			CopyFilesProgress(100);
 			// Going to the final step
 			if (taskDisp.CurrentTask != null)
-				taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+				taskDisp.CurrentTask.State = SftTask.TaskState.End;
 
 			string message = string.Format("{0}\r\n{1}", m_LabelTool.getLabel("IDS_RMC_100"), m_LabelTool.getLabel("IDS_RMC_101"));
-			DisplayMessage(SftProcessResult.ResultState.OK, message);
+			DisplayMessage(SftProcessResult.ResultState.Success, message);
 			// Set before EndProcess shows the Finish button, so a click on Finish always sees the
 			// final value.
 			_copyDone = true;
