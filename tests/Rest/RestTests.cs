@@ -70,6 +70,58 @@ namespace DataSafe.Tests
         }
 
         [Fact]
+        public void ApplicationDriveDisc_ThroughThePages_IsBurnedWithTheProgram()
+        {
+            PrepareApplicationDrive();
+            Directory.CreateDirectory(Machine.Folder("Burners", "Writer", "tray"));
+            using (HostForm1 form = Start("RMC013"))
+            {
+                RMC013 rmc013 = Wait<RMC013>(form);
+                Find<RadioButton>(rmc013, "radAPPDrivMedia").PerformClick();
+                Find<Button>(rmc013, "btnNext").PerformClick();
+                ADM001 adm001 = Wait<ADM001>(form);
+                Find<CheckBox>(adm001, "chkAgreement").Checked = true;
+                Find<Button>(adm001, "btnNext").PerformClick();
+                ADM002 adm002 = Wait<ADM002>(form);
+                Pump(() => Find<Button>(adm002, "btnNext").Enabled);
+                Find<Button>(adm002, "btnNext").PerformClick();
+                ADM003 adm003 = Wait<ADM003>(form);
+                Pump(() => Find<Button>(adm003, "btnFinish").Visible);
+
+                Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(adm003, "taskDisp").ProcessResult.Result);
+                string disc = Machine.Folder("Burners", "Writer", "discs", "1", Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')));
+                Assert.True(File.Exists(Path.Combine(disc, "DataSafe.exe")));
+                Find<Button>(adm003, "btnFinish").PerformClick();
+                Wait<ADRSpaceReclaim>(form);
+            }
+        }
+
+        [Fact]
+        public void ApplicationDriveUsb_ThroughThePages_WritesTheKey()
+        {
+            PrepareApplicationDrive();
+            Directory.CreateDirectory(Machine.Folder("Usb", "Stick"));
+            File.WriteAllText(Machine.Folder("Usb", "Stick.size"), "4000000000");
+            using (HostForm1 form = Start("RMC013"))
+            {
+                RMC013 rmc013 = Wait<RMC013>(form);
+                Find<RadioButton>(rmc013, "radAPPDrivUSB").PerformClick();
+                Find<Button>(rmc013, "btnNext").PerformClick();
+                Find<Button>(Wait<ADU001>(form), "btnNext").PerformClick();
+                ADU002 adu002 = Wait<ADU002>(form);
+                Pump(() => Descendants(adu002).OfType<SftUsbDrive>().Any());
+                SftUsbDrive key = Descendants(adu002).OfType<SftUsbDrive>().Single();
+                key.ClickBoxFunction(key, EventArgs.Empty);
+                Find<Button>(adu002, "btnNext").PerformClick();
+                ADU003 adu003 = Wait<ADU003>(form);
+                Pump(() => Find<Button>(adu003, "btnFinish").Visible);
+
+                Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(adu003, "taskDisp").ProcessResult.Result);
+                Assert.True(File.Exists(Machine.Folder("Usb", "Stick", "images.lst")));
+            }
+        }
+
+        [Fact]
         public void UpdateCheck_WithoutTheUpdater_EndsInTheServerErrorMessage()
         {
             using (HostForm1 form = Start("UPD001"))
@@ -105,6 +157,13 @@ namespace DataSafe.Tests
                 Wait<HOME001>(form);
                 Assert.False(UserConfiguration.LoadUserConfiguration().ShowWelcome);
             }
+        }
+
+        /// <summary>An archive waiting to be burned and the recovery tool on the recovery partition: RMC013 offers the application drive.</summary>
+        private static void PrepareApplicationDrive()
+        {
+            Directory.CreateDirectory(Machine.Folder("RP", "AdrArchives", "apps"));
+            Directory.CreateDirectory(Machine.Folder("RP", "GRC"));
         }
 
         private static HostForm1 Start(string page)
