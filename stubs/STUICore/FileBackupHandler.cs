@@ -43,7 +43,7 @@ namespace STUICore
         {
             new Thread(() =>
             {
-                List<string> files = DriveFiles(null);
+                List<string> files = DriveFiles(BackupsMade());
                 foreach (FileBackupCategory category in FileBackupCategory.all)
                 {
                     long nbFiles = 0, size = 0;
@@ -132,15 +132,18 @@ namespace STUICore
             DateTime now = DateTime.Now;
             string folder = Path.Combine(destination, archive.Name + now.ToString("_yyyyMMdd_HHmmss"));
 
+            // Neither the destination nor the backups made are backed up again.
+            List<string> skip = BackupsMade();
+            skip.Add(destination);
             List<FileBackupCategory> categories = profile.BackupFileInformations.Categories();
             List<string> files = new List<string>();
-            foreach (string file in DriveFiles(destination))
+            foreach (string file in DriveFiles(skip))
                 foreach (FileBackupCategory category in categories)
                     if (Array.IndexOf(category.Extensions, Path.GetExtension(file).ToLowerInvariant()) >= 0)
                         files.Add(file);
             foreach (string chosen in profile.BackupFileInformations.Files4Backup ?? new List<string>())
                 if (Directory.Exists(chosen))
-                    Walk(Path.GetFullPath(chosen), destination, files);
+                    Walk(Path.GetFullPath(chosen), skip, files);
                 else if (File.Exists(chosen))
                     files.Add(Path.GetFullPath(chosen));
 
@@ -170,8 +173,17 @@ namespace STUICore
             return done.Count;
         }
 
-        /// <summary>The files of all drives, but those of the "System Recovery" folders and of the skipped folder.</summary>
-        private static List<string> DriveFiles(string skip)
+        /// <summary>The folders of the file backups made.</summary>
+        private static List<string> BackupsMade()
+        {
+            List<string> folders = new List<string>();
+            foreach (BackupInfo made in BackupListHandler.GetBackupInfoList(BackupListHandler.ListPath()))
+                folders.Add(made.Folder);
+            return folders;
+        }
+
+        /// <summary>The files of all drives, but those of the "System Recovery" folders and of the skipped folders.</summary>
+        private static List<string> DriveFiles(List<string> skip)
         {
             List<string> files = new List<string>();
             foreach (DrvInfo drive in Machine.Drives())
@@ -179,11 +191,11 @@ namespace STUICore
             return files;
         }
 
-        private static void Walk(string dir, string skip, List<string> files)
+        private static void Walk(string dir, List<string> skip, List<string> files)
         {
             files.AddRange(Directory.GetFiles(dir));
             foreach (string sub in Directory.GetDirectories(dir))
-                if (Path.GetFileName(sub) != "System Recovery" && sub != skip)
+                if (Path.GetFileName(sub) != "System Recovery" && !skip.Contains(sub))
                     Walk(sub, skip, files);
         }
 

@@ -221,16 +221,11 @@ namespace DataSafe.Tests
         {
             Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
             File.WriteAllText(Machine.Folder("Burners", "DVD", "tray.media"), "ST_MEDIA_TYPE_DVD_R 2000");
-            FileBackupProfile profile = new FileBackupProfile { Name = "Photos" };
-            profile.ArchiveInformations.Name = "Photos";
-            profile.ArchiveInformations.Is4Burn = true;
-            profile.ArchiveInformations.DestinationFolder = ArchiveInformations.FOLDER_PATH_4_BURN;
-            profile.BackupFileInformations.IsPictures = true;
-            FileBackupProfileManagement.saveProfile(profile);
-            Upgrade();
-
-            Click("pctCollapseExpand_FF_DISP");
-            Click("btnBackupNow_FF_DISP");
+            CreateProfileUpToFFB002();
+            Find<TextBox>("txtName").Text = "Photos";
+            Find<RadioButton>("rbl_DVD").Checked = true;
+            Click("btnNext");
+            Click("btnFinish");
             WaitFor(() => Page is FFB005 && Find<Button>("btnNext").Enabled);
             Click("btnNext");
             WaitFor(() => Page is FFB006 && Find<Button>("btnFinish").Visible);
@@ -241,6 +236,7 @@ namespace DataSafe.Tests
             Assert.Equal(3000, discs.Sum(d => Directory.GetFiles(d, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length)));
             Assert.Equal(LogInfo.LogType.INFO, ActivityLogHandler.getLogs().Last().Type);
             Assert.False(Directory.Exists(ArchiveInformations.FOLDER_PATH_4_BURN));
+            Assert.Empty(messages);
         }
     }
 }

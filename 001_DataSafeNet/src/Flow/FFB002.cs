@@ -476,6 +476,7 @@ namespace DataSafe.Net.Flow
 		private void GetDeviceCountFunction(int nbDevicesFound)
 		{
 			rbl_DVD.Enabled = (nbDevicesFound > 0);
+			rmcH.Unregister();
 		}
 
 		private void txtPassword_TextChanged(object sender, EventArgs e)
