@@ -1,8 +1,9 @@
-// Stand-in for STUICore.FsbType: how a system backup was started.
+// Stand-in for STUICore.FsbType: how a system backup was started (by the user: FSB_TYPE_UNKNOWN, or by the schedule).
 namespace STUICore
 {
     public enum FsbType
     {
-        FSB_TYPE_UNKNOWN
+        FSB_TYPE_UNKNOWN,
+        SCHEDULE
     }
 }
