@@ -84,6 +84,14 @@ namespace DataSafe.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types into a box of the current page, which the user first clicks into.</summary>
+        private void Type(string box, string text)
+        {
+            Find<TextBox>(box).Focus();
+            Application.DoEvents();
+            Find<TextBox>(box).Text = text;
+        }
+
         /// <summary>Opens the chooser's drive "/" down to a folder and ticks it, as the user would.</summary>
         private static void Tick(TreeView tree, string folder)
         {
@@ -135,9 +143,9 @@ namespace DataSafe.Tests
             // Not purchased: the home page shows the upgrade tile in place of the file backup.
             Assert.IsType<DisplayerN>(Find<Control>("FF_DISP"));
             CreateProfileUpToFFB002(Machine.Folder("Drives", "E", "Chosen"));
-            Find<TextBox>("txtName").Text = "Holidays";
-            Find<TextBox>("txtPassword").Text = "secret1";
-            Find<TextBox>("txtConfirmPassword").Text = "secret1";
+            Type("txtName", "Holidays");
+            Type("txtPassword", "secret1");
+            Type("txtConfirmPassword", "secret1");
             Click("btnNext");
             Assert.IsType<FFB003>(Page);
             Click("btnFinish");
@@ -178,7 +186,7 @@ namespace DataSafe.Tests
                 CreateProfileUpToFFB002();
                 Assert.False(Find<Button>("btnNext").Enabled);
 
-                Find<TextBox>("txtName").Text = "MyCon1";
+                Type("txtName", "MyCon1");
                 Click("btnNext");
                 WaitFor(() => messages.Count == 1);
                 Assert.Contains("IDS_BKP_247", messages[0]);
@@ -194,9 +202,9 @@ namespace DataSafe.Tests
         public void SavedProfile_HoldsOnlyThePasswordsHash_WhichAnUnchangedBoxKeeps()
         {
             CreateProfileUpToFFB002();
-            Find<TextBox>("txtName").Text = "Papers";
-            Find<TextBox>("txtPassword").Text = "secret1";
-            Find<TextBox>("txtConfirmPassword").Text = "secret1";
+            Type("txtName", "Papers");
+            Type("txtPassword", "secret1");
+            Type("txtConfirmPassword", "secret1");
             Click("btnNext");
             Find<CheckBox>("chkBackupNow").Checked = false;
             Click("btnFinish");
@@ -211,6 +219,8 @@ namespace DataSafe.Tests
             Click("pctCollapseExpand_FF_DISP");
             Click("btnEdit_FF_DISP");
             Click("btnNext");
+            Find<TextBox>("txtName").Focus();
+            Application.DoEvents();
             Assert.Equal(Convert.ToBase64String(hash).Substring(0, 5), Find<TextBox>("txtPassword").Text);
             Click("btnNext");
             Assert.Equal(Convert.ToBase64String(hash), ((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).ArchiveInformations.HashedPassword);
@@ -222,7 +232,7 @@ namespace DataSafe.Tests
             Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
             File.WriteAllText(Machine.Folder("Burners", "DVD", "tray.media"), "ST_MEDIA_TYPE_DVD_R 2000");
             CreateProfileUpToFFB002();
-            Find<TextBox>("txtName").Text = "Photos";
+            Type("txtName", "Photos");
             Find<RadioButton>("rbl_DVD").Checked = true;
             Click("btnNext");
             Click("btnFinish");
