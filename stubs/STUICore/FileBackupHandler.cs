@@ -59,7 +59,10 @@ namespace STUICore
             }) { IsBackground = true }.Start();
         }
 
-        /// <summary>The password's one-way hash (PBKDF2, random salt): Base64 of the 16-byte salt and the 32-byte key.</summary>
+        /// <summary>
+        /// The password's one-way hash (PBKDF2, random salt): the 16-byte salt and the 32-byte key in hex,
+        /// letters and digits as the password boxes take (FFB002 shows its first 5 characters).
+        /// </summary>
         public void GetEncryptedPassword(string password)
         {
             byte[] salt = new byte[16];
@@ -70,7 +73,7 @@ namespace STUICore
                 Array.Copy(pbkdf2.GetBytes(32), 0, hash, 16, 32);
             Array.Copy(salt, hash, 16);
             if (GetPasswordEncryptedFunc != null)
-                GetPasswordEncryptedFunc(Convert.ToBase64String(hash));
+                GetPasswordEncryptedFunc(BitConverter.ToString(hash).Replace("-", ""));
         }
 
         /// <summary>Makes a saved profile the one the next file backup runs; answers whether the profile exists.</summary>

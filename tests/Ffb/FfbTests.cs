@@ -211,7 +211,8 @@ namespace DataSafe.Tests
 
             string file = FileBackupProfileManagement.getProfileFullPath(new FileBackupProfile { Name = "Papers" });
             Assert.DoesNotContain("secret1", File.ReadAllText(file));
-            byte[] hash = Convert.FromBase64String(FileBackupProfileManagement.LoadProfiles().Single().ArchiveInformations.OldPassword);
+            string saved = FileBackupProfileManagement.LoadProfiles().Single().ArchiveInformations.OldPassword;
+            byte[] hash = Enumerable.Range(0, saved.Length / 2).Select(i => Convert.ToByte(saved.Substring(2 * i, 2), 16)).ToArray();
             using (System.Security.Cryptography.Rfc2898DeriveBytes pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes("secret1", hash.Take(16).ToArray(), 10000))
                 Assert.Equal(hash.Skip(16), pbkdf2.GetBytes(32));
 
@@ -221,9 +222,9 @@ namespace DataSafe.Tests
             Click("btnNext");
             Find<TextBox>("txtName").Focus();
             Application.DoEvents();
-            Assert.Equal(Convert.ToBase64String(hash).Substring(0, 5), Find<TextBox>("txtPassword").Text);
+            Assert.Equal(saved.Substring(0, 5), Find<TextBox>("txtPassword").Text);
             Click("btnNext");
-            Assert.Equal(Convert.ToBase64String(hash), ((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).ArchiveInformations.HashedPassword);
+            Assert.Equal(saved, ((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).ArchiveInformations.HashedPassword);
         }
 
         [Fact]
