@@ -43,7 +43,7 @@ namespace STUICore
         {
             new Thread(() =>
             {
-                List<string> files = DriveFiles(null);
+                List<string> files = DriveFiles(BackupsMade());
                 foreach (FileBackupCategory category in FileBackupCategory.all)
                 {
                     long nbFiles = 0, size = 0;
@@ -59,7 +59,10 @@ namespace STUICore
             }) { IsBackground = true }.Start();
         }
 
-        /// <summary>The password's one-way hash (PBKDF2, random salt): Base64 of the 16-byte salt and the 32-byte key.</summary>
+        /// <summary>
+        /// The password's one-way hash (PBKDF2, random salt): the 16-byte salt and the 32-byte key in hex,
+        /// letters and digits as the password boxes take (FFB002 shows its first 5 characters).
+        /// </summary>
         public void GetEncryptedPassword(string password)
         {
             byte[] salt = new byte[16];
@@ -70,7 +73,7 @@ namespace STUICore
                 Array.Copy(pbkdf2.GetBytes(32), 0, hash, 16, 32);
             Array.Copy(salt, hash, 16);
             if (GetPasswordEncryptedFunc != null)
-                GetPasswordEncryptedFunc(Convert.ToBase64String(hash));
+                GetPasswordEncryptedFunc(BitConverter.ToString(hash).Replace("-", ""));
         }
 
         /// <summary>Makes a saved profile the one the next file backup runs; answers whether the profile exists.</summary>
@@ -132,15 +135,18 @@ namespace STUICore
             DateTime now = DateTime.Now;
             string folder = Path.Combine(destination, archive.Name + now.ToString("_yyyyMMdd_HHmmss"));
 
+            // Neither the destination nor the backups made are backed up again.
+            List<string> skip = BackupsMade();
+            skip.Add(destination);
             List<FileBackupCategory> categories = profile.BackupFileInformations.Categories();
             List<string> files = new List<string>();
-            foreach (string file in DriveFiles(destination))
+            foreach (string file in DriveFiles(skip))
                 foreach (FileBackupCategory category in categories)
                     if (Array.IndexOf(category.Extensions, Path.GetExtension(file).ToLowerInvariant()) >= 0)
                         files.Add(file);
             foreach (string chosen in profile.BackupFileInformations.Files4Backup ?? new List<string>())
                 if (Directory.Exists(chosen))
-                    Walk(Path.GetFullPath(chosen), destination, files);
+                    Walk(Path.GetFullPath(chosen), skip, files);
                 else if (File.Exists(chosen))
                     files.Add(Path.GetFullPath(chosen));
 
@@ -170,8 +176,17 @@ namespace STUICore
             return done.Count;
         }
 
-        /// <summary>The files of all drives, but those of the "System Recovery" folders and of the skipped folder.</summary>
-        private static List<string> DriveFiles(string skip)
+        /// <summary>The folders of the file backups made.</summary>
+        private static List<string> BackupsMade()
+        {
+            List<string> folders = new List<string>();
+            foreach (BackupInfo made in BackupListHandler.GetBackupInfoList(BackupListHandler.ListPath()))
+                folders.Add(made.Folder);
+            return folders;
+        }
+
+        /// <summary>The files of all drives, but those of the "System Recovery" folders and of the skipped folders.</summary>
+        private static List<string> DriveFiles(List<string> skip)
         {
             List<string> files = new List<string>();
             foreach (DrvInfo drive in Machine.Drives())
@@ -179,11 +194,11 @@ namespace STUICore
             return files;
         }
 
-        private static void Walk(string dir, string skip, List<string> files)
+        private static void Walk(string dir, List<string> skip, List<string> files)
         {
             files.AddRange(Directory.GetFiles(dir));
             foreach (string sub in Directory.GetDirectories(dir))
-                if (Path.GetFileName(sub) != "System Recovery" && sub != skip)
+                if (Path.GetFileName(sub) != "System Recovery" && !skip.Contains(sub))
                     Walk(sub, skip, files);
         }
 
