@@ -16,6 +16,11 @@ namespace STUICore
                 File.Copy(bootMgr, Path.Combine(rp, "bootmgr"), true);
         }
 
+        /// <summary>Removes the Windows compatibility mode set on the program; there is none here.</summary>
+        public static void DeleteCompatibilityMode()
+        {
+        }
+
         /// <summary>The burning engine of the backup service (its stand-in) is always there.</summary>
         public static bool IsBurningEngineReady()
         {

@@ -84,6 +84,14 @@ namespace DataSafe.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types into a box of the current page, which the user first clicks into.</summary>
+        private void Type(string box, string text)
+        {
+            Find<TextBox>(box).Focus();
+            Application.DoEvents();
+            Find<TextBox>(box).Text = text;
+        }
+
         /// <summary>Opens the chooser's drive "/" down to a folder and ticks it, as the user would.</summary>
         private static void Tick(TreeView tree, string folder)
         {
@@ -135,9 +143,9 @@ namespace DataSafe.Tests
             // Not purchased: the home page shows the upgrade tile in place of the file backup.
             Assert.IsType<DisplayerN>(Find<Control>("FF_DISP"));
             CreateProfileUpToFFB002(Machine.Folder("Drives", "E", "Chosen"));
-            Find<TextBox>("txtName").Text = "Holidays";
-            Find<TextBox>("txtPassword").Text = "secret1";
-            Find<TextBox>("txtConfirmPassword").Text = "secret1";
+            Type("txtName", "Holidays");
+            Type("txtPassword", "secret1");
+            Type("txtConfirmPassword", "secret1");
             Click("btnNext");
             Assert.IsType<FFB003>(Page);
             Click("btnFinish");
@@ -178,7 +186,7 @@ namespace DataSafe.Tests
                 CreateProfileUpToFFB002();
                 Assert.False(Find<Button>("btnNext").Enabled);
 
-                Find<TextBox>("txtName").Text = "MyCon1";
+                Type("txtName", "MyCon1");
                 Click("btnNext");
                 WaitFor(() => messages.Count == 1);
                 Assert.Contains("IDS_BKP_247", messages[0]);
@@ -194,16 +202,17 @@ namespace DataSafe.Tests
         public void SavedProfile_HoldsOnlyThePasswordsHash_WhichAnUnchangedBoxKeeps()
         {
             CreateProfileUpToFFB002();
-            Find<TextBox>("txtName").Text = "Papers";
-            Find<TextBox>("txtPassword").Text = "secret1";
-            Find<TextBox>("txtConfirmPassword").Text = "secret1";
+            Type("txtName", "Papers");
+            Type("txtPassword", "secret1");
+            Type("txtConfirmPassword", "secret1");
             Click("btnNext");
             Find<CheckBox>("chkBackupNow").Checked = false;
             Click("btnFinish");
 
             string file = FileBackupProfileManagement.getProfileFullPath(new FileBackupProfile { Name = "Papers" });
             Assert.DoesNotContain("secret1", File.ReadAllText(file));
-            byte[] hash = Convert.FromBase64String(FileBackupProfileManagement.LoadProfiles().Single().ArchiveInformations.OldPassword);
+            string saved = FileBackupProfileManagement.LoadProfiles().Single().ArchiveInformations.OldPassword;
+            byte[] hash = Enumerable.Range(0, saved.Length / 2).Select(i => Convert.ToByte(saved.Substring(2 * i, 2), 16)).ToArray();
             using (System.Security.Cryptography.Rfc2898DeriveBytes pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes("secret1", hash.Take(16).ToArray(), 10000))
                 Assert.Equal(hash.Skip(16), pbkdf2.GetBytes(32));
 
@@ -211,9 +220,11 @@ namespace DataSafe.Tests
             Click("pctCollapseExpand_FF_DISP");
             Click("btnEdit_FF_DISP");
             Click("btnNext");
-            Assert.Equal(Convert.ToBase64String(hash).Substring(0, 5), Find<TextBox>("txtPassword").Text);
+            Find<TextBox>("txtName").Focus();
+            Application.DoEvents();
+            Assert.Equal(saved.Substring(0, 5), Find<TextBox>("txtPassword").Text);
             Click("btnNext");
-            Assert.Equal(Convert.ToBase64String(hash), ((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).ArchiveInformations.HashedPassword);
+            Assert.Equal(saved, ((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).ArchiveInformations.HashedPassword);
         }
 
         [Fact]
@@ -221,16 +232,11 @@ namespace DataSafe.Tests
         {
             Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
             File.WriteAllText(Machine.Folder("Burners", "DVD", "tray.media"), "ST_MEDIA_TYPE_DVD_R 2000");
-            FileBackupProfile profile = new FileBackupProfile { Name = "Photos" };
-            profile.ArchiveInformations.Name = "Photos";
-            profile.ArchiveInformations.Is4Burn = true;
-            profile.ArchiveInformations.DestinationFolder = ArchiveInformations.FOLDER_PATH_4_BURN;
-            profile.BackupFileInformations.IsPictures = true;
-            FileBackupProfileManagement.saveProfile(profile);
-            Upgrade();
-
-            Click("pctCollapseExpand_FF_DISP");
-            Click("btnBackupNow_FF_DISP");
+            CreateProfileUpToFFB002();
+            Type("txtName", "Photos");
+            Find<RadioButton>("rbl_DVD").Checked = true;
+            Click("btnNext");
+            Click("btnFinish");
             WaitFor(() => Page is FFB005 && Find<Button>("btnNext").Enabled);
             Click("btnNext");
             WaitFor(() => Page is FFB006 && Find<Button>("btnFinish").Visible);
@@ -241,6 +247,7 @@ namespace DataSafe.Tests
             Assert.Equal(3000, discs.Sum(d => Directory.GetFiles(d, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length)));
             Assert.Equal(LogInfo.LogType.INFO, ActivityLogHandler.getLogs().Last().Type);
             Assert.False(Directory.Exists(ArchiveInformations.FOLDER_PATH_4_BURN));
+            Assert.Empty(messages);
         }
     }
 }

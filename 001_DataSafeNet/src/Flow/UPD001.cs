@@ -6,7 +6,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using STUICore;
-using STUICore.DsUpd;
 using ValtaDor;
 using DataSafe.Net.Flow.Misc;
 using Timer = System.Windows.Forms.Timer;
@@ -150,6 +149,8 @@ namespace DataSafe.Net.Flow
             // Blocks until the completion handler hides and disposes the box, or until the app
             // exits after an installed update.
             _ucb.ShowDialog(m_FlowManager.m_HostForm);
+            // Disposed once its loop has ended: under Mono, disposing it within the loop also ended the message box shown next.
+            _ucb.Dispose();
         }
 
         private void BtnCancelClick(object sender, EventArgs e)
@@ -222,29 +223,28 @@ namespace DataSafe.Net.Flow
 
                 // When an update is available, the box stays open through the download wait. It is
                 // closed later in the download completion handler, or goes away with the app.
-                if(_ucb != null && updInfo.Code != UpdateCode.UpdateAvailable)
+                if(_ucb != null && updInfo.Code != UpdateCode.UPDATE_AVAILABLE)
                 {
                     _ucb.Hide();
-                    _ucb.Dispose();
                 }
 
                 UILoger.Log("UpdateCode: " + updInfo.Code);
                 switch (updInfo.Code)
                 {
-                    case UpdateCode.UpToDate :   // No updates
+                    case UpdateCode.UPDATE_NOT_AVAILABLE :   // No updates
                         MessageBox.Show(m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_099"), 
                             m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_053"), 
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         break;
 
-                    case UpdateCode.UpdateAvailable:    // Update found,download, unzip & launch update 
+                    case UpdateCode.UPDATE_AVAILABLE:    // Update found,download, unzip & launch update 
                         BackgroundWorker bgw = new BackgroundWorker();
                         bgw.DoWork += BgwUpdateDownloadedDoWork;
                         bgw.RunWorkerCompleted += BgwUpdateDownloadedRunWorkerCompleted;
                         bgw.RunWorkerAsync();
                         break;
 
-                    case UpdateCode.ServerError:    // Failed to connect (or possible server error)
+                    case UpdateCode.UPDATE_CHECKING_SERVER_ERROR:    // Failed to connect (or possible server error)
                         MessageBox.Show(m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_102"),
                             m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_053"), 
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -286,7 +286,6 @@ namespace DataSafe.Net.Flow
                 if(_ucb != null)
                 {
                     _ucb.Hide();
-                    _ucb.Dispose();
                 }
 
                 MessageBox.Show(m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_101"),
