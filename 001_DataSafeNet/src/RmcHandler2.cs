@@ -893,7 +893,9 @@ namespace DataSafe.Net
                             id = 0;
 
                         UILoger.Log("RMC_DEVICE " + id);
-                        m_ContentHandler.Push("RMC_DEVICE", id);
+                        // Handlers made without a content handler (FFB005, ADM002) only log it.
+                        if (m_ContentHandler != null)
+                            m_ContentHandler.Push("RMC_DEVICE", id);
                         if (MediaDetectedFunc != null)
                             MediaDetectedFunc(mt, dt, _allowedMedia);
                         if (DetectedMediaFunc != null)

@@ -1,6 +1,7 @@
 using System;
 using DataSafeResources;
 using SftBRCC;
+using STUICore;
 
 namespace ValtaDor
 {
@@ -53,10 +54,19 @@ namespace ValtaDor
         }
 
         /// <summary>
-        /// The tile only shows information: a click does not expand it.
+        /// A click does not expand the tile: it asks the page that shows it (HOME001) to start the
+        /// recovery media creation, through its CreateRMC2.
         /// </summary>
         protected override bool ProcessClick()
         {
+            try
+            {
+                ((dynamic)ParentFormControl).CreateRMC2();
+            }
+            catch (Exception ex)
+            {
+                UILoger.Log("RmcDisplayer.ProcessClick error: " + ex.Message);
+            }
             return true;
         }
     }
