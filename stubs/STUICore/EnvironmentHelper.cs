@@ -1,6 +1,7 @@
 // Stand-in for STUICore.EnvironmentHelper: facts about the Windows installation, answered from this machine.
 using System;
 using System.IO;
+using System.Linq;
 
 namespace STUICore
 {
@@ -13,6 +14,23 @@ namespace STUICore
             string rp = Machine.Folder("RP");
             if (File.Exists(bootMgr) && Directory.Exists(rp))
                 File.Copy(bootMgr, Path.Combine(rp, "bootmgr"), true);
+        }
+
+        /// <summary>Removes the Windows compatibility mode set on the program; there is none here.</summary>
+        public static void DeleteCompatibilityMode()
+        {
+        }
+
+        /// <summary>The burning engine of the backup service (its stand-in) is always there.</summary>
+        public static bool IsBurningEngineReady()
+        {
+            return true;
+        }
+
+        /// <summary>No web update restarts this machine.</summary>
+        public static bool IsRebootingFormWebUpdate()
+        {
+            return false;
         }
 
         public static bool IsWinXP()
@@ -29,6 +47,24 @@ namespace STUICore
         public static string GetDataSafeOnlineApplicationPath()
         {
             return string.Empty;
+        }
+
+        /// <summary>Name of the operating system (shown in the activity log).</summary>
+        public static string GetOSName()
+        {
+            return Environment.OSVersion.VersionString;
+        }
+
+        /// <summary>Number of real disks that hold the stand-in drives.</summary>
+        public static int GetNbInternalDisks()
+        {
+            return Machine.Drives().Select(d => new DriveInfo(d.DriveLetter).Name).Distinct().Count();
+        }
+
+        /// <summary>Whether the user's culture shows the time on 24 hours.</summary>
+        public static bool Is24Hours()
+        {
+            return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.Contains("H");
         }
 
         public static string GetSoftwareInstallerVersion()

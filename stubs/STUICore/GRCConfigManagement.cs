@@ -1,26 +1,18 @@
-// Stand-in for STUICore.GRCConfigManagement: the application and driver recovery set of the recovery
-// partition, one entry per file or folder of Root/RP/Apdr (none on the default machine).
-using System.IO;
-
+// Stand-in for STUICore.GRCConfigManagement: what the recovery partition offers to recover (AppDrvHandler's list).
 namespace STUICore
 {
     public class GRCConfigManagement
     {
-        /// <summary>The recovery partition holds an application and driver recovery set.</summary>
-        public static bool IsAppRestoreAvailable
-        {
-            get { return Directory.Exists(Folder); }
-        }
-
-        /// <summary>Applications and drivers that can be recovered.</summary>
+        /// <summary>Number of applications, utilities and drivers saved on the recovery partition.</summary>
         public static int GetApdrNumber()
         {
-            return IsAppRestoreAvailable ? Directory.GetFileSystemEntries(Folder).Length : 0;
+            return AppDrvHandler.Items("Application").Count + AppDrvHandler.Items("Utility").Count + AppDrvHandler.Items("Driver").Count;
         }
 
-        private static string Folder
+        /// <summary>Applications can be reinstalled from the recovery partition.</summary>
+        public static bool IsAppRestoreAvailable
         {
-            get { return PathHelper.GetRecoveryPartitionLetterPath() + "Apdr"; }
+            get { return AppDrvHandler.Items("Application").Count > 0; }
         }
     }
 }

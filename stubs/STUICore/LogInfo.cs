@@ -27,6 +27,8 @@ namespace STUICore
             STADR,
             CMPT_FSBR,
             MANUAL_BURN,
+            MANUAL_BURN_NOPARAM,
+            RMC,
             fullconsolidation
         }
 

@@ -108,11 +108,13 @@ namespace DataSafe.Tests
             Assert.IsType<REST004>(Page);
 
             bool asked = false;
-            WhenDialog(dialog => asked = true);
-            DataGridView points = Find<DataGridView>("reposLst");
-            points.CurrentCell = points.Rows[0].Cells[0];
-            Click("btnNext");
-            Until(() => Page is REST005);
+            using (WhenDialog(dialog => { asked = true; dialog.DialogResult = DialogResult.Yes; }))
+            {
+                DataGridView points = Find<DataGridView>("reposLst");
+                points.CurrentCell = points.Rows[0].Cells[0];
+                Click("btnNext");
+                Until(() => Page is REST005);
+            }
             Assert.False(asked);
         }
 
@@ -175,10 +177,10 @@ namespace DataSafe.Tests
             mainForm = StartHelper.start(ref startInfo, null);
             mainForm.UpgradedComponents.RecoveryComponent = true;
             mainForm.Show();
-            //TMP Click("btnRestore");
-            //TMP Until(() => Page is REST002);
-            //TMP ((ValtaDor.DisplayerN)Find<Control>(tile)).ClickBoxFunction(null, EventArgs.Empty);
-            Page.m_ContentHandler.Push("restoreInfos", new RestoreInfos { RestoreChoice = tile == "RESTORE_FILE" ? RestoreInfos.RestoreChoiceOption.FILE_FOLDER : RestoreInfos.RestoreChoiceOption.RESTORE_SYSTEM_IMAGE }); Page.m_FlowManager.GotoNext("REST004"); //TMP
+            Until(() => Page.m_FlowManager.menu.AllApiReleased);
+            Click("btnRestore");
+            Until(() => Page is REST002);
+            ((ValtaDor.DisplayerN)Find<Control>(tile)).ClickBoxFunction(null, EventArgs.Empty);
         }
 
         /// <summary>On REST004 (points newest first, then the factory image for a system restore), takes the second point.</summary>
@@ -220,7 +222,7 @@ namespace DataSafe.Tests
         }
 
         /// <summary>Answers the next dialogs the program opens, one after the other (a timer runs in the dialogs' loops).</summary>
-        private static void WhenDialog(params Action<Form>[] answers)
+        private static IDisposable WhenDialog(params Action<Form>[] answers)
         {
             int next = 0;
             Form answered = null;
@@ -240,6 +242,7 @@ namespace DataSafe.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         private DynamicForm Page

@@ -1,15 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DataSafe.Net.BRCCWrapper;
-using DataSafe.Net.Resources;
 
 namespace DataSafe.Net.Flow
 {
     public partial class BURN001 : DynamicForm
     {
 
-        RmcHandler rmcH;
+        RmcHandler2 rmcH;
         STUICore.LocalBackupHandler lbh;
         string targetLocation;
 
@@ -46,7 +44,15 @@ namespace DataSafe.Net.Flow
             {
                 string xmlFilePath = m_ContentHandler.Find("xmlFilePathForBurn").ToString();
                 STUICore.UILoger.Log("avant init rmc");
-                rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+                rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
+                rmcH.BeginMediaCreationFunc = beginMediaCreation;
+                rmcH.DetectedMediaFunc = delegate(STUICore.ST_MEDIA_TYPE mediaType, STUICore.ST_DISC_TYPE discType) { DetectedMediaFunc(mediaType); };
+                rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+                rmcH.ReceivedMediaInfoFunc = ReceivedMediaInfoFunc;
+                rmcH.WaitForMediaCanceledFunc = WaitForMediaCanceledFunc;
+                rmcH.NotifyStartSplitFunc = NotifyStartSplitFunc;
+                rmcH.NotifySplitFailedFunc = NotifySplitFailed;
+                rmcH.Register();
                 STUICore.UILoger.Log("apres init rmc");
                 rmcH.burnFromXMLEx(xmlFilePath);
             }
@@ -137,7 +143,7 @@ namespace DataSafe.Net.Flow
         {
             // While waiting for media, Cancel does not leave the page: it sets dwRetVal to 0 and
             // disables itself so it cannot be pressed twice.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 m_BRCCHandler.dwRetVal = 0;
                 btnCancel.Enabled = false;

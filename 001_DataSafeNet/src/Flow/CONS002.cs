@@ -1,10 +1,7 @@
 namespace DataSafe.Net.Flow
 {
-    using AxWMPLib;
-    using DataSafe;
     using DataSafe.Net;
-    using SyrevanBRCC;
-    using SyrevanBRCC.Registration;
+    using SftBRCC;
     using ValtaDor;
     using ValtaDor.Animation;
     using STUICore;
@@ -29,7 +26,7 @@ namespace DataSafe.Net.Flow
         private ValtaDor.Animation.AnimationBase animationBase1;
         private string fileName;
         private System.ComponentModel.IContainer components;
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private string strPageDesc = "";
         private string strMediaInserted = "";
         private string strMediaType = "";
@@ -41,19 +38,19 @@ namespace DataSafe.Net.Flow
         private STUICore.LocalBackupHandler lbh;
         private string targetLocation;
         private STUICore.DrvInfo _targetInfo;
-        private ValtaDor.syrevanButton btnCancel;
-        private ValtaDor.syrevanButton btnBack;
+        private ValtaDor.sftButton btnCancel;
+        private ValtaDor.sftButton btnBack;
         private FlowLayoutPanel flowLayoutPanel1;
-        private ValtaDor.syrevanLabel lblTitle;
-        private ValtaDor.syrevanButton btnNext;
-        private ValtaDor.syrevanLabel lblWait;
+        private ValtaDor.sftLabel lblTitle;
+        private ValtaDor.sftButton btnNext;
+        private ValtaDor.sftLabel lblWait;
         private Panel panelWaiting;
         private FlowLayoutPanel flowMediaInserted;
-        private ValtaDor.syrevanLabel lblMediaSelected;
-        private ValtaDor.syrevanButtonBar flowLayoutPanel4;
+        private ValtaDor.sftLabel lblMediaSelected;
+        private ValtaDor.sftButtonBar flowLayoutPanel4;
         private Panel pnlInvalidMedia;
         private Label label1;
-        private ValtaDor.syrevanLabel lblFilesSize;
+        private ValtaDor.sftLabel lblFilesSize;
         private TableLayoutPanel tlpGeneral;
 
         public CONS002()
@@ -74,11 +71,11 @@ namespace DataSafe.Net.Flow
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.btnCancel.Enabled = false;
-            UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
             // While waiting for media, this sets dwRetVal and stays on the page. Unregistering,
             // unlocking the tray and navigating happen only in the else branch.
-            if (this.rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (this.rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 this.m_BRCCHandler.dwRetVal = 0;
                 UILoger.Log("btnCancel_Click");
@@ -151,7 +148,7 @@ namespace DataSafe.Net.Flow
             this.btnBack.Enabled = false;
             this.pnlInvalidMedia.Visible = false;
             this.nbMediaNeeded = 0;
-            this.animationBase1.Animation = AnimationBase.AnimationType.Hourglass;
+            this.animationBase1.Animation = AnimationBase.AnimationType.Circle;
             this.m_FlowManager.m_HostForm.IsProcessRunning = true;
             StPowerManagementHandler powerManagement = this.m_ContentHandler.PowerManagement;
             // The handler is chained onto the existing delegate. CheckACPowerChanged then runs
@@ -245,25 +242,25 @@ namespace DataSafe.Net.Flow
                 this.fileName = Path.Combine(installationPath, "sftcons.xml");
                 UILoger.Log("TargetLoc " + drive);
                 this.m_ContentHandler.Push("conso_targetLocation", drive);
-                this.rmcH = new RmcHandler(this.m_BRCCHandler, this.m_ContentHandler);
-                this.rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(this.PleaseInsertMediaFunc);
-                this.rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(this.ReceivedMediaInfoFunc);
-                rmcH.MediaDetectedFunc = new RmcHandler.MediaDetectedFunction(MediaDetectedFunc);
-                rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);                
-                this.rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(this.WaitForMediaCanceledFunc);
-                this.rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(this.GetDeviceCountFunc);
-                this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler.NotifyBurnInitStartedFunction(this.notifyBurnInitStartedFunc);
-                this.rmcH.NotifyStartSplitFunc = new RmcHandler.NotifyStartSplitFunction(this.NotifyStartSplitFunc);
-                this.rmcH.NotifySplitFailedFunc = new RmcHandler.NotifySplitFailedFunction(this.NotifySplitFailed);
-                this.rmcH.NotifyEndSplitFunc = new RmcHandler.NotifyEndSplitFunction(this.notifySplitEnd);
-                this.rmcH.NotifySplitAbortedFunc = new RmcHandler.NotifySplitAbortedFunction(this.WaitForMediaCanceledFunc);
-                this.rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(this.ReUseIsoFunc);
-                this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
-                this.rmcH.FailureInvalidEngineFunc = new RmcHandler.FailureInvalidEngine(this.FailureInvalidEngineFunc);
-                this.rmcH.FailureNoODDDeviceFunc = new RmcHandler.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
-                this.rmcH.FailureNoODDManagerFunc = new RmcHandler.FailureNoODDManager(this.FailureNoODDManagerFunc);
-                this.rmcH.ErrorDiskFullFunc = new RmcHandler.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
-                this.rmcH.NotifyRpTooBigFunc = new RmcHandler.NotifyRpTooBigFunction(this.ErrorDiskFullFunc);
+                this.rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
+                this.rmcH.PleaseInsertMediaFunc = delegate { this.PleaseInsertMediaFunc(); };
+                this.rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(this.ReceivedMediaInfoFunc);
+                rmcH.MediaDetectedFunc = new RmcHandler2.MediaDetectedFunction(MediaDetectedFunc);
+                rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);                
+                this.rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(this.WaitForMediaCanceledFunc);
+                this.rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(this.GetDeviceCountFunc);
+                this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler2.NotifyBurnInitStartedFunction(this.notifyBurnInitStartedFunc);
+                this.rmcH.NotifyStartSplitFunc = new RmcHandler2.NotifyStartSplitFunction(this.NotifyStartSplitFunc);
+                this.rmcH.NotifySplitFailedFunc = new RmcHandler2.NotifySplitFailedFunction(this.NotifySplitFailed);
+                this.rmcH.NotifyEndSplitFunc = new RmcHandler2.NotifyEndSplitFunction(this.notifySplitEnd);
+                this.rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(this.WaitForMediaCanceledFunc);
+                this.rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(this.ReUseIsoFunc);
+                this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler2.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
+                this.rmcH.FailureInvalidEngineFunc = new RmcHandler2.FailureInvalidEngine(this.FailureInvalidEngineFunc);
+                this.rmcH.FailureNoODDDeviceFunc = new RmcHandler2.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
+                this.rmcH.FailureNoODDManagerFunc = new RmcHandler2.FailureNoODDManager(this.FailureNoODDManagerFunc);
+                this.rmcH.ErrorDiskFullFunc = new RmcHandler2.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
+                this.rmcH.NotifyRpTooBigFunc = new RmcHandler2.NotifyRpTooBigFunction(this.ErrorDiskFullFunc);
                 this.btnCancel.Enabled = true;
                 // Holds -1 until MediaDetectedFunc or DetectedMediaFunc stores the detected type,
                 // which btnNext_Click then pushes as burn_mediaType.
@@ -300,18 +297,18 @@ namespace DataSafe.Net.Flow
         private void InitializeComponent()
         {
             ComponentResourceManager manager = new ComponentResourceManager(typeof(CONS002));
-            this.btnCancel = new ValtaDor.syrevanButton();
-            this.btnBack = new ValtaDor.syrevanButton();
+            this.btnCancel = new ValtaDor.sftButton();
+            this.btnBack = new ValtaDor.sftButton();
             this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.lblTitle = new ValtaDor.syrevanLabel();
-            this.btnNext = new ValtaDor.syrevanButton();
+            this.lblTitle = new ValtaDor.sftLabel();
+            this.btnNext = new ValtaDor.sftButton();
             this.panelWaiting = new Panel();
             this.animationBase1 = new ValtaDor.Animation.AnimationBase();
-            this.lblWait = new ValtaDor.syrevanLabel();
+            this.lblWait = new ValtaDor.sftLabel();
             this.flowMediaInserted = new FlowLayoutPanel();
-            this.lblMediaSelected = new ValtaDor.syrevanLabel();
-            this.lblFilesSize = new ValtaDor.syrevanLabel();
-            this.flowLayoutPanel4 = new ValtaDor.syrevanButtonBar();
+            this.lblMediaSelected = new ValtaDor.sftLabel();
+            this.lblFilesSize = new ValtaDor.sftLabel();
+            this.flowLayoutPanel4 = new ValtaDor.sftButtonBar();
             this.pnlInvalidMedia = new Panel();
             this.label1 = new Label();
             this.acPowerMessage = new ValtaDor.ACPowerMessage();
@@ -385,7 +382,7 @@ namespace DataSafe.Net.Flow
             this.panelWaiting.Size = new Size(554, 0x75);
             this.panelWaiting.TabIndex = 1;
             this.animationBase1.Anchor = AnchorStyles.Top;
-            this.animationBase1.Animation = AnimationBase.AnimationType.Hourglass;
+            this.animationBase1.Animation = AnimationBase.AnimationType.Circle;
             this.animationBase1.BackColor = Color.Transparent;
             this.animationBase1.ListImages = (List<Image>) manager.GetObject("animationBase1.ListImages");
             this.animationBase1.Location = new Point(0x101, 0x36);

@@ -9,7 +9,7 @@ namespace DataSafe.Net.Flow
     [System.ComponentModel.ToolboxItem(false)]
     public partial class CONS010 : DynamicForm
     {
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
         private STUICore.ST_MEDIA_TYPE MediaType;
         private int nbMediaNeeded;
         private String fileName;
@@ -75,7 +75,7 @@ namespace DataSafe.Net.Flow
                 UILoger.Log("this.targetLocation " + targetLocation);
 
                 string TargetLoc = "local";
-                if (repoLocationInfo.Type == DriveTypeEnum.Removable) 
+                if (repoLocationInfo.Type == DriveTypeEnum.DRIVE_REMOVABLE) 
                 {
                     // DriveLetter is joined with no separator, so it must end in one, as in "E:\"
                     // giving "E:\System Recovery\" plus the computer name. Any non-removable drive
@@ -93,15 +93,15 @@ namespace DataSafe.Net.Flow
                 this.m_ContentHandler.Push("conso_targetLocation", TargetLoc);
                 // Both location registrations are dropped before the burn list is built, so lbh
                 // gets no more callbacks on this page.
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.RMC_CALLBACK_GETFSBLOCATION);
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.REGISTERCD_HANDLE);
+                m_BRCCHandler.Unregister((object)lbh, 26);
+                m_BRCCHandler.Unregister((object)lbh, 0);
                 initBurnFromXML();
             }
             else
             {
                 UILoger.Log("PAS de location");
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.RMC_CALLBACK_GETFSBLOCATION);
-                m_BRCCHandler.Unregister((object)lbh, rmcCallBackNotify.REGISTERCD_HANDLE);
+                m_BRCCHandler.Unregister((object)lbh, 26);
+                m_BRCCHandler.Unregister((object)lbh, 0);
                 this.m_ContentHandler.Message.SetMessage("consolidation.lgg", "IDS_CONS_052");
                 m_FlowManager.GotoNext("BACK016");
             }
@@ -116,29 +116,29 @@ namespace DataSafe.Net.Flow
             string installPath = PathHelper.GetInstallationPath();
             fileName = System.IO.Path.Combine(installPath, "sftcons.xml");
 
-            rmcH = new RmcHandler(this.m_BRCCHandler, this.m_ContentHandler);
-            rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(PleaseInsertMediaFunc);
-            rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
-            rmcH.MediaDetectedFunc = new RmcHandler.MediaDetectedFunction(MediaDetectedFunc);
-            rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);
-            rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
-            rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(GetDeviceCountFunc);
-            rmcH.NotifyBurnInitStartedFunc = new RmcHandler.NotifyBurnInitStartedFunction(notifyBurnInitStartedFunc);
-            rmcH.NotifyStartSplitFunc = new RmcHandler.NotifyStartSplitFunction(NotifyStartSplitFunc);
-            rmcH.NotifySplitFailedFunc = new RmcHandler.NotifySplitFailedFunction(NotifySplitFailed);
-            rmcH.NotifyEndSplitFunc = new RmcHandler.NotifyEndSplitFunction(notifySplitEnd);
-            rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(ReUseIsoFunc);
-            rmcH.ErrorDiskFullFunc = new RmcHandler.ErrorDiskFullFunction(ErrorDiskFullFunc);
+            rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+            rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
+            rmcH.MediaDetectedFunc = new RmcHandler2.MediaDetectedFunction(MediaDetectedFunc);
+            rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);
+            rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
+            rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(GetDeviceCountFunc);
+            rmcH.NotifyBurnInitStartedFunc = new RmcHandler2.NotifyBurnInitStartedFunction(notifyBurnInitStartedFunc);
+            rmcH.NotifyStartSplitFunc = new RmcHandler2.NotifyStartSplitFunction(NotifyStartSplitFunc);
+            rmcH.NotifySplitFailedFunc = new RmcHandler2.NotifySplitFailedFunction(NotifySplitFailed);
+            rmcH.NotifyEndSplitFunc = new RmcHandler2.NotifyEndSplitFunction(notifySplitEnd);
+            rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
+            rmcH.ErrorDiskFullFunc = new RmcHandler2.ErrorDiskFullFunction(ErrorDiskFullFunc);
             // A restore point that is too big is handled the same way as a full disk.
-            rmcH.NotifyRpTooBigFunc = new RmcHandler.NotifyRpTooBigFunction(ErrorDiskFullFunc);
+            rmcH.NotifyRpTooBigFunc = new RmcHandler2.NotifyRpTooBigFunction(ErrorDiskFullFunc);
             // An aborted split is handled like a cancelled media wait, which resets the flow.
-            rmcH.NotifySplitAbortedFunc = new RmcHandler.NotifySplitAbortedFunction(WaitForMediaCanceledFunc); 
+            rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(WaitForMediaCanceledFunc); 
             
-            m_BRCCHandler.Register((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
-           m_BRCCHandler.Register((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
+            m_BRCCHandler.Register((object)rmcH, 22);
+           m_BRCCHandler.Register((object)rmcH, 0);
 
             btnCancel.Enabled = true;
-            MediaType = ST_MEDIA_TYPE.MEDIA_NONE;
+            MediaType = ST_MEDIA_TYPE.ST_MEDIA_NONE;
             UILoger.Log("avant createXML4Burn");
 
             lblFilesSize.Text = "";
@@ -236,8 +236,8 @@ namespace DataSafe.Net.Flow
         private void notifyBurnInitStartedFunc()
         {
             this.m_ContentHandler.Push("conso_vista", true);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister((object)rmcH, 22);
 
             // Both burn registrations are dropped before leaving, so this page gets no later
             // notifications.
@@ -262,20 +262,20 @@ namespace DataSafe.Net.Flow
                 // The checks run in order: USB, dummy or no disc first, then write-once disc
                 // types, then FireWire, then any non-blank disc, then a generic message naming the
                 // media.
-                if (media == ST_MEDIA_TYPE.MEDIA_USB || media == ST_MEDIA_TYPE.MEDIA_DUMMY || discType == ST_DISC_TYPE.NO_DISC)
+                if (media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_FlashMemory || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_UNKNOWN || discType == ST_DISC_TYPE.ST_DISC_TYPE_UNKNOWN)
                 {
                     lblMediaSelected.Text = m_LabelTool.getCommonLabel("IDS_DS_086");
                 }
-                else if (media == ST_MEDIA_TYPE.MEDIA_CD || media == ST_MEDIA_TYPE.MEDIA_DVD_M || media == ST_MEDIA_TYPE.MEDIA_DVD_M_DL
-                    || media == ST_MEDIA_TYPE.MEDIA_DVD_P || media == ST_MEDIA_TYPE.MEDIA_DVD_P_DL)
+                else if (media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_CD_R || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_MINUS_R || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDMDL
+                    || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVD_PLUS_R || media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_DVDPDL)
                 {
                     lblMediaSelected.Text = strNoRewritableMedia;
                 }
-                else if (media == ST_MEDIA_TYPE.MEDIA_FIREWIRE)
+                else if (media == ST_MEDIA_TYPE.ST_MEDIA_TYPE_FlashMemory)
                 {
                     lblMediaSelected.Text = String.Format(m_LabelTool.getLabel("IDS_RMC_153"), m_LabelTool.getLabel("IDS_RMC_" + media));
                 }
-                else if (discType != ST_DISC_TYPE.BLANK)
+                else if (discType != ST_DISC_TYPE.ST_DISC_TYPE_BLANK)
                 {
                     lblMediaSelected.Text = strNotBlankMedia;
                 }
@@ -297,8 +297,8 @@ namespace DataSafe.Net.Flow
             this.MediaType = MediaType;
             switch (MediaType)
             {
-                case ST_MEDIA_TYPE.MEDIA_BD_L:
-                case ST_MEDIA_TYPE.MEDIA_BD_XL:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDR_SL:
+                case ST_MEDIA_TYPE.ST_MEDIA_TYPE_BDRE:
                     {
                         pnlInvalidMedia.Visible = false;
                         break;
@@ -367,7 +367,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void NotifySplitFailed()
         {
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
             MessageBox.Show("Split Failed");
             Application.Exit();
         }
@@ -470,12 +470,12 @@ namespace DataSafe.Net.Flow
 
         private void btnCancel_Click(object sender, System.EventArgs e)
         {
-            UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
             // While waiting for media, Cancel only sets the return value and disables itself. It
             // returns without unregistering or leaving the page, but IsProcessRunning is already
             // cleared.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
                 m_BRCCHandler.dwRetVal = 0;
                 this.btnCancel.Enabled = false;
@@ -484,8 +484,8 @@ namespace DataSafe.Net.Flow
             }
 
             rmcH.UnlockTray();
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister((object)rmcH, 22);
             this.GotoCancel();
         }
 
@@ -493,8 +493,8 @@ namespace DataSafe.Net.Flow
         {
             // Unregistering before GotoBack keeps burn callbacks from reaching this page after it
             // is left.
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_NOTIFY);
-            m_BRCCHandler.Unregister((object)rmcH, rmcCallBackNotify.RMC_CALLBACK_INITBURNXML);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister((object)rmcH, 22);
             rmcH.UnlockTray();
             this.m_FlowManager.GotoBack();
         }

@@ -8,7 +8,6 @@ using DataSafeResources;
 using STUICore;
 using ValtaDor;
 using System.Drawing;
-using DataSafeHelp;
 
 namespace DataSafe.Net.Flow
 {
@@ -16,7 +15,7 @@ namespace DataSafe.Net.Flow
 	public class FFB002 : DynamicForm
 	{
 		private FileBackupProfile fbp;
-		private RmcHandler rmcH = null;
+		private RmcHandler2 rmcH = null;
 		private bool pwdChanged;
 
 		private sftButtonBar paneBtn;
@@ -131,7 +130,7 @@ namespace DataSafe.Net.Flow
 
 			checkMandoryFields();
 
-			rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
+			rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
 			m_BRCCHandler.Register(rmcH, 22);
 			m_BRCCHandler.Register(rmcH, 0);//<-- For RemoteManagement purposes
 			// The DVD option stays disabled until the device count callback reports at least one
@@ -171,7 +170,7 @@ namespace DataSafe.Net.Flow
 
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
-			sftFolderBrowserDialog fbd = new sftFolderBrowserDialog(this.FindForm(), lblTitle.Text);
+			syrevanFolderBrowserDialog fbd = new syrevanFolderBrowserDialog(this.FindForm(), lblTitle.Text);
 			if (fbd.ShowDialog() == DialogResult.OK)
 			{
 				if (!string.IsNullOrEmpty(fbd.SelectedPath))
@@ -470,13 +469,14 @@ namespace DataSafe.Net.Flow
 		private void CheckForDevices()
 		{
 			rbl_DVD.Enabled = false;
-			rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(GetDeviceCountFunction);
-			rmcH.GetDevicesCount();
+			rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(GetDeviceCountFunction);
+			rmcH.GetDevicesInfos();
 		}
 
 		private void GetDeviceCountFunction(int nbDevicesFound)
 		{
 			rbl_DVD.Enabled = (nbDevicesFound > 0);
+			rmcH.Unregister();
 		}
 
 		private void txtPassword_TextChanged(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DataSafe.Net.FlowEngine;
 using DataSafe.Net.BusinessClasses.Misc;
 using STUICore;
 using ValtaDor;
@@ -13,7 +12,7 @@ namespace DataSafe.Net.Flow
     {
         #region Members Declaration
 
-        private RmcHandler rmcH;
+        private RmcHandler2 rmcH;
 
         /// <summary>
         /// Total discs for this backup, read from burn_mediaNbr.
@@ -76,7 +75,7 @@ namespace DataSafe.Net.Flow
             else
             {
                 log2Save = new LogInfo();
-                log2Save.ComponentId = LogInfo.Component.Backup;
+                log2Save.ComponentId = LogInfo.Component.FFB_BACKUP;
             }
 
             resetControl();
@@ -120,12 +119,12 @@ namespace DataSafe.Net.Flow
             this.updateProgressBarValue(50);
 
             if (this.taskDisp.CurrentTask != null)
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.Running;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
         }
 
         #endregion
 
-        #region RmcHandler
+        #region RmcHandler2
 
         private void hookUpBurning()
         {
@@ -133,11 +132,11 @@ namespace DataSafe.Net.Flow
 
             // IsProcessRunning stays true until endProcess clears it.
             this.m_FlowManager.m_HostForm.IsProcessRunning = true;
-            this.rmcH = new RmcHandler(this.m_BRCCHandler, this.m_ContentHandler);
+            this.rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
             this.InitRmcEvents();
             // Registers for notification events and for abort.
-            this.m_BRCCHandler.Register(this.rmcH, (ushort)BRCC_CODES.BRCC_NOTIFICATION_EVENTS);
-            this.m_BRCCHandler.Register(this.rmcH, (ushort)BRCC_CODES.BRCC_ABORT);
+            this.m_BRCCHandler.Register(this.rmcH, (ushort)22);
+            this.m_BRCCHandler.Register(this.rmcH, (ushort)0);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -155,7 +154,7 @@ namespace DataSafe.Net.Flow
             {
                 // The reply is reset to CONTINUE before the abort request. The wait cursor stays
                 // until displayMessage restores the default.
-                this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_CONTINUE;
+                this.m_BRCCHandler.dwRetVal = 0;
                 this.rmcH.AbortCurrent();
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 // Stops a second abort while the first is pending.
@@ -167,35 +166,35 @@ namespace DataSafe.Net.Flow
         {
             // CancelMediaCreationFunc also handles NotifyBurnInitStarted and WaitForMediaCanceled.
             // All three report an error and end the process.
-            this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler.NotifyBurnInitStartedFunction(this.CancelMediaCreationFunc);
+            this.rmcH.NotifyBurnInitStartedFunc = new RmcHandler2.NotifyBurnInitStartedFunction(this.CancelMediaCreationFunc);
 
-            this.rmcH.CreateIsoBeginFunc = new RmcHandler.CreateIsoBeginFunction(this.CreateIsoBeginFunc);
-            this.rmcH.CreateIsoProgressFunc = new RmcHandler.CreateIsoProgressFunction(this.updateProgressBarValue);
-            this.rmcH.CreateIsoErrorFunc = new RmcHandler.CreateIsoErrorFunction(this.CreateIsoErrorFunc);
+            this.rmcH.CreateIsoBeginFunc = new RmcHandler2.CreateIsoBeginFunction(this.CreateIsoBeginFunc);
+            this.rmcH.CreateIsoProgressFunc = new RmcHandler2.CreateIsoProgressFunction(this.updateProgressBarValue);
+            this.rmcH.CreateIsoErrorFunc = new RmcHandler2.CreateIsoErrorFunction(this.CreateIsoErrorFunc);
 
-            this.rmcH.BurnIsoBeginFunc = new RmcHandler.BurnIsoBeginFunction(this.BurnIsoBeginFunc);
-            this.rmcH.BurnIsoProgressFunc = new RmcHandler.BurnIsoProgressFunction(this.updateProgressBarValue);
-            this.rmcH.BurnErrorFunc = new RmcHandler.BurnErrorFunction(this.BurnErrorFunc);
-            this.rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(this.PleaseInsertMediaFunc);
-            this.rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(this.CancelMediaCreationFunc);
-            this.rmcH.BeginMediaCreationFunc = new RmcHandler.BeginMediaCreationFunction(this.BeginMediaCreationFunc);
-            this.rmcH.EndMediaCreationFunc = new RmcHandler.EndMediaCreationFunction(this.EndMediaCreationFunc);
-            this.rmcH.CancelMediaCreationFunc = new RmcHandler.CancelMediaCreationFunction(this.CancelMediaCreationFunc);
-            this.rmcH.ErrorDiskFullFunc = new RmcHandler.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
+            this.rmcH.BurnIsoBeginFunc = new RmcHandler2.BurnIsoBeginFunction(this.BurnIsoBeginFunc);
+            this.rmcH.BurnIsoProgressFunc = new RmcHandler2.BurnIsoProgressFunction(this.updateProgressBarValue);
+            this.rmcH.BurnErrorFunc = new RmcHandler2.BurnErrorFunction(this.BurnErrorFunc);
+            this.rmcH.PleaseInsertMediaFunc = delegate { this.PleaseInsertMediaFunc(); };
+            this.rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(this.CancelMediaCreationFunc);
+            this.rmcH.BeginMediaCreationFunc = new RmcHandler2.BeginMediaCreationFunction(this.BeginMediaCreationFunc);
+            this.rmcH.EndMediaCreationFunc = new RmcHandler2.EndMediaCreationFunction(this.EndMediaCreationFunc);
+            this.rmcH.CancelMediaCreationFunc = new RmcHandler2.CancelMediaCreationFunction(this.CancelMediaCreationFunc);
+            this.rmcH.ErrorDiskFullFunc = new RmcHandler2.ErrorDiskFullFunction(this.ErrorDiskFullFunc);
 
-            this.rmcH.VerificationStartFunc = new RmcHandler.VerificationStartFunction(this.VerificationStartFunc);
-            this.rmcH.VerificationProgressFunc = new RmcHandler.VerificationProgressFunction(this.updateProgressBarValue);
-            this.rmcH.VerificationEndFunc = new RmcHandler.VerificationEndFunction(this.VerificationEndFunc);
-            this.rmcH.VerificationErrorFunc = new RmcHandler.VerificationErrorFunction(this.VerificationErrorFunc);
+            this.rmcH.VerificationStartFunc = new RmcHandler2.VerificationStartFunction(this.VerificationStartFunc);
+            this.rmcH.VerificationProgressFunc = new RmcHandler2.VerificationProgressFunction(this.updateProgressBarValue);
+            this.rmcH.VerificationEndFunc = new RmcHandler2.VerificationEndFunction(this.VerificationEndFunc);
+            this.rmcH.VerificationErrorFunc = new RmcHandler2.VerificationErrorFunction(this.VerificationErrorFunc);
 
-            this.rmcH.QueryRetryOnBurningErrorFunc = new RmcHandler.QueryRetryOnBurningErrorFunction(this.QueryRetryOnBurningErrorFunc);
-            this.rmcH.NotifyBurnTrayReloadFunc = new RmcHandler.NotifyBurnTrayReloadFunction(this.NotifyBurnTrayReloadFunc);
-            this.rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(this.ReUseIsoFunc);
+            this.rmcH.QueryRetryOnBurningErrorFunc = new RmcHandler2.QueryRetryOnBurningErrorFunction(this.QueryRetryOnBurningErrorFunc);
+            this.rmcH.NotifyBurnTrayReloadFunc = new RmcHandler2.NotifyBurnTrayReloadFunction(this.NotifyBurnTrayReloadFunc);
+            this.rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(this.ReUseIsoFunc);
 
-            this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
-            this.rmcH.FailureInvalidEngineFunc = new RmcHandler.FailureInvalidEngine(this.FailureInvalidEngineFunc);
-            this.rmcH.FailureNoODDDeviceFunc = new RmcHandler.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
-            this.rmcH.FailureNoODDManagerFunc = new RmcHandler.FailureNoODDManager(this.FailureNoODDManagerFunc);
+            this.rmcH.FailureGenericDeviceErrorFunc = new RmcHandler2.FailureGenericDeviceError(this.FailureGenericDeviceErrorFunc);
+            this.rmcH.FailureInvalidEngineFunc = new RmcHandler2.FailureInvalidEngine(this.FailureInvalidEngineFunc);
+            this.rmcH.FailureNoODDDeviceFunc = new RmcHandler2.FailureNoODDDevice(this.FailureNoODDDeviceFunc);
+            this.rmcH.FailureNoODDManagerFunc = new RmcHandler2.FailureNoODDManager(this.FailureNoODDManagerFunc);
         }
 
         private void updateProgressBarValue(int value)
@@ -209,7 +208,7 @@ namespace DataSafe.Net.Flow
             updateProgressBarValue(100);
             validateTaskAndGoNext();
             if (this.taskDisp.CurrentTask != null)
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.Running;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
             updateProgressBarValue(0);
         }
 
@@ -260,7 +259,7 @@ namespace DataSafe.Net.Flow
             if (this.taskDisp.CurrentTask != null)
             {
                 this.taskDisp.CurrentTask.Description = this.m_LabelTool.getLabel("IDS_MISC_048");
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
         }
 
@@ -316,7 +315,7 @@ namespace DataSafe.Net.Flow
             this.m_LabelTool.loadFile("backup.lgg");
 
             this.displayMessage(
-                ValtaDor.SftProcessResult.ResultState.Ok,
+                ValtaDor.SftProcessResult.ResultState.Success,
                 this.m_LabelTool.getLabel("IDS_BKP_130"));
 
             UILoger.Log("DELETE TEMP FILES");
@@ -339,7 +338,7 @@ namespace DataSafe.Net.Flow
             {
                 // The reply is CONTINUE while the box is open. Yes replaces it with RETRY and No
                 // with ABORT_SETUP.
-                this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_CONTINUE;
+                this.m_BRCCHandler.dwRetVal = 0;
 
                 this.isMsgBoxOpen = true;
                 this.reBurnOnFailed = true;
@@ -353,15 +352,15 @@ namespace DataSafe.Net.Flow
 
                 if (rslt == System.Windows.Forms.DialogResult.Yes)
                 {
-                    this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_RETRY;
+                    this.m_BRCCHandler.dwRetVal = 3;
                     // On retry the handler is set to wait for media before the flow moves to
                     // FFB008.
-                    rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+                    rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
                     this.Goto("FFB008");
                 }
                 else
                 {
-                    this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_ABORT_SETUP;
+                    this.m_BRCCHandler.dwRetVal = 2;
                 }
 
                 this.isMsgBoxOpen = false;
@@ -373,7 +372,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void ReUseIsoFunc()
         {
-            this.m_BRCCHandler.dwRetVal = (uint)BRCC_RETVALS.BRCC_ABORT_SETUP;
+            this.m_BRCCHandler.dwRetVal = 2;
         }
 
         private void FailureGenericDeviceErrorFunc()
@@ -425,10 +424,10 @@ namespace DataSafe.Net.Flow
         private void validateTaskAndGoNext()
         {
             if (this.taskDisp.CurrentTask != null)
-                this.taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             SftTask newTask = this.taskDisp.NextTask();
             if (newTask != null)
-                newTask.State = SftTask.TaskState.Running;
+                newTask.State = SftTask.TaskState.Progress;
             updateProgressBarValue(0);
         }
 
@@ -442,11 +441,11 @@ namespace DataSafe.Net.Flow
             // ST_MEDIA_TYPE.
             log2Save.NbMedia = (int)m_ContentHandler.Find("burn_mediaNbr");
             log2Save.MediaType = (ST_MEDIA_TYPE)this.m_ContentHandler.Find("burn_mediaType");
-            if (state == ValtaDor.SftProcessResult.ResultState.Ok)
+            if (state == ValtaDor.SftProcessResult.ResultState.Success)
             {
                 logEndOkStatus();
                 if (this.taskDisp.CurrentTask != null)
-                    this.taskDisp.CurrentTask.State = SftTask.TaskState.OK;
+                    this.taskDisp.CurrentTask.State = SftTask.TaskState.End;
             }
             else
             {
@@ -489,7 +488,7 @@ namespace DataSafe.Net.Flow
             this.m_LabelTool.loadFile("backup.lgg");
 
             log2Save.DateTime = DateTime.Now;
-            log2Save.Type = LogInfo.LogType.Success;
+            log2Save.Type = LogInfo.LogType.INFO;
             // The label is a format string filled with the number of files backed up.
             log2Save.Message = string.Format(this.m_LabelTool.getLabel("IDS_BKP_230"), this.log2Save.NbFilesBackupedUp);
 
@@ -511,7 +510,7 @@ namespace DataSafe.Net.Flow
         {
             this.m_LabelTool.loadFile("backup.lgg");
 
-            log2Save.Type = LogInfo.LogType.Error;
+            log2Save.Type = LogInfo.LogType.ERROR;
             log2Save.Message = this.m_LabelTool.getCommonLabel("IDS_DS_084");
             log2Save.ResultMessage = this.taskDisp.ProcessResult.ResultMessage;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Management;
 
 using STUICore;
-using STIFLOW;
-using STUILib;
 using DataSafeResources;
 
 namespace DataSafe.Net.Flow
@@ -89,7 +87,7 @@ namespace DataSafe.Net.Flow
         #region Var
 
         string targetLocation;
-        RmcHandler rmcH;
+        RmcHandler2 rmcH;
         private STUICore.ST_MEDIA_TYPE MediaType;
         int nbMediaNeeded = 0;
 
@@ -128,7 +126,7 @@ namespace DataSafe.Net.Flow
         {
             changeLabel();
            
-            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Color;
+            picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
 
             //Navigator
             NavBarContainer container = new NavBarContainer(m_FlowManager);
@@ -161,21 +159,21 @@ namespace DataSafe.Net.Flow
         /// </summary>
         void initRMC()
         {
-            rmcH = new RmcHandler(m_BRCCHandler, m_ContentHandler);
-            rmcH.PleaseInsertMediaFunc = new RmcHandler.PleaseInsertMediaFunction(PleaseInsertMediaFunc);
-            rmcH.ReceivedMediaInfoFunc = new RmcHandler.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
-            rmcH.DetectedMediaFunc = new RmcHandler.DetectedMediaFunction(DetectedMediaFunc);
+            rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
+            rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
+            rmcH.ReceivedMediaInfoFunc = new RmcHandler2.ReceivedMediaInfoFunction(ReceivedMediaInfoFunc);
+            rmcH.DetectedMediaFunc = new RmcHandler2.DetectedMediaFunction(DetectedMediaFunc);
 
-            rmcH.WaitForMediaCanceledFunc = new RmcHandler.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
+            rmcH.WaitForMediaCanceledFunc = new RmcHandler2.WaitForMediaCanceledFunction(WaitForMediaCanceledFunc);
 
-            rmcH.GetDeviceCountFunc = new RmcHandler.GetDeviceCountFunction(GetDeviceCountFunc);
-            rmcH.BeginMediaCreationFunc = new RmcHandler.BeginMediaCreationFunction(beginMediaCreation);
+            rmcH.GetDeviceCountFunc = new RmcHandler2.GetDeviceCountFunction(GetDeviceCountFunc);
+            rmcH.BeginMediaCreationFunc = new RmcHandler2.BeginMediaCreationFunction(beginMediaCreation);
 
-            rmcH.ReUseIsoFunc = new RmcHandler.ReUseIsoFunction(ReUseIsoFunc);
+            rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
 
             // Register events to the BRCommunicationCenter
-            m_BRCCHandler.Register(rmcH, (ushort)BRCCCalls.EBRCCTranslateBox);
-            m_BRCCHandler.Register(rmcH, (ushort)BRCCCalls.EBRCCConfirmResult);
+            m_BRCCHandler.Register(rmcH, (ushort)22);
+            m_BRCCHandler.Register(rmcH, (ushort)0);
         }
 
         void beginMediaCreation(int mediaIndex, int NbMediaNeeded)
@@ -186,8 +184,8 @@ namespace DataSafe.Net.Flow
 
             // Both registrations are dropped before leaving, so this step's handler gets no
             // further calls once FFB006 is shown.
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCConfirmResult);
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCTranslateBox);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
 
             GotoNext("FFB006");
         }
@@ -206,7 +204,7 @@ namespace DataSafe.Net.Flow
         public void PleaseInsertMediaFunc()
         {
             // btnCancel reads this status to choose its path.
-            rmcH.CurrentStatus = RmcHandler.RmcCurrentStatus.WaitingForMedia;
+            rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
             btnCancel.Enabled = true;
             flowWaiting.Visible = true;
         }
@@ -253,14 +251,14 @@ namespace DataSafe.Net.Flow
         private void ReUseIsoFunc()
         {
             //Burn from iso
-            m_BRCCHandler.dwRetVal = unchecked((uint)BRCCRetVal.EBRCCUseRemainFile);
+            m_BRCCHandler.dwRetVal = 3;
         }
      
         #endregion
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            UILoger.Log("btnCancel_Click " + RmcHandler.RmcCurrentStatus.WaitingForMedia.ToString());
+            UILoger.Log("btnCancel_Click " + RmcHandler2.RmcCurrentStatus.WaitingForMedia.ToString());
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             String defPath = PathHelper.GetInstallationPath();
             // The path is relative to the installation folder.
@@ -272,9 +270,9 @@ namespace DataSafe.Net.Flow
             // While the step is still waiting for a disc, cancelling only answers the pending call
             // with EBRCCFalse and disables the button. The tray, the registrations and the flow
             // are left alone here, and WaitForMediaCanceledFunc resets the flow instead.
-            if (rmcH.CurrentStatus == RmcHandler.RmcCurrentStatus.WaitingForMedia)
+            if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
-                m_BRCCHandler.dwRetVal = unchecked((uint)BRCCRetVal.EBRCCFalse);
+                m_BRCCHandler.dwRetVal = 0;
                 btnCancel.Enabled = false;
                 UILoger.Log("btnCancel_Click");
                 return;
@@ -282,8 +280,8 @@ namespace DataSafe.Net.Flow
             
             rmcH.UnlockTray();
             // Unregistering before GotoCancel stops callbacks into a step that has been left.
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCConfirmResult);
-            m_BRCCHandler.Unregister(rmcH, (ushort)BRCCCalls.EBRCCTranslateBox);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
             FileBackupHandler fileIDHandler = new FileBackupHandler(m_BRCCHandler);
             fileIDHandler.DeleteBackupFiles();
             m_ContentHandler.Pop("burn_mediaIdx");
@@ -311,7 +309,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void FFB008_Layout(object sender, LayoutEventArgs e)
         {
-            if (Resources.CurrentDPI == Resources.DPIEnum.Large)
+            if (Resources.CurrentDPI == Resources.DPIEnum.DPI_120)
             {
                 this.AutoScroll = true;
                 if (!paneMsg.Visible)
@@ -466,7 +464,7 @@ namespace DataSafe.Net.Flow
             // 
             // picWaiting
             // 
-            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Color;
+            this.picWaiting.Animation = ValtaDor.Animation.AnimationBase.AnimationType.Circle;
             this.picWaiting.BackColor = System.Drawing.Color.Transparent;
             this.picWaiting.ListImages = ((System.Collections.Generic.List<System.Drawing.Image>)(resources.GetObject("picWaiting.ListImages")));
             this.picWaiting.Location = new System.Drawing.Point(313, 44);

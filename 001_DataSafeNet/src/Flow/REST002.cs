@@ -173,7 +173,7 @@ void changeLabel() {
         
         // Arabic cultures: the short date is split on the separator and its three parts are
         // reversed, so a/b/c becomes c/b/a. At least three parts are required.
-        if (info.Name.Substring(0, 2).ToLower() == "ar") 
+        if (info.TwoLetterISOLanguageName == "ar") 
         {
             string[] tab = str_day.Split(info.DateTimeFormat.DateSeparator.ToCharArray());
             str_day = tab[2] + info.DateTimeFormat.DateSeparator + tab[1] + info.DateTimeFormat.DateSeparator + tab[0];        
@@ -302,7 +302,7 @@ void changeLabel() {
           string str_date_value = time.ToString("d", info.DateTimeFormat);
           
           // Same reversal as in the subtitle above.
-          if (info.Name.Substring(0, 2).ToLower() == "ar") {
+          if (info.TwoLetterISOLanguageName == "ar") {
               string[] tab = str_date_value.Split(info.DateTimeFormat.DateSeparator.ToCharArray());
               str_date_value = tab[2] + info.DateTimeFormat.DateSeparator + tab[1] + info.DateTimeFormat.DateSeparator + tab[0];
           }          

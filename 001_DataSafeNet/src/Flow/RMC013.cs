@@ -139,7 +139,8 @@ namespace DataSafe.Net.Flow
             rmcLastSetMessage = m_LabelTool.getLabel("IDS_BKP_292");
             // Only the text before the first "\r\n" of IDS_BKP_292 is kept. The label must contain
             // that break, because IndexOf returns -1 otherwise and Substring then throws.
-            rmcLastSetMessage = rmcLastSetMessage.Substring(0, rmcLastSetMessage.IndexOf("\r\n"));
+            if (rmcLastSetMessage.IndexOf("\r\n") >= 0)
+                rmcLastSetMessage = rmcLastSetMessage.Substring(0, rmcLastSetMessage.IndexOf("\r\n"));
             rmcLastSetMessage = (rmcLastSetMessage + " " + m_LabelTool.getLabel("IDS_BKP_339"));
 
             // Page
@@ -468,7 +469,7 @@ namespace DataSafe.Net.Flow
             this.roundPaneRMC.Controls.Add(this.tblPaneRMC);
             this.roundPaneRMC.CornerColor = System.Drawing.Color.White;
             this.roundPaneRMC.FocusedFunc = null;
-            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.SingleLine;
+            this.roundPaneRMC.FocusType = ValtaDor.roundContainer.FocusTypeEnum.DotedLine;
             this.roundPaneRMC.IsFocused = false;
             this.roundPaneRMC.LineFocusColor = System.Drawing.Color.Empty;
             this.roundPaneRMC.Location = new System.Drawing.Point(4, 67);
@@ -576,7 +577,7 @@ namespace DataSafe.Net.Flow
             this.roundPaneAPPDriv.Controls.Add(this.tblPaneAPPDriv);
             this.roundPaneAPPDriv.CornerColor = System.Drawing.Color.White;
             this.roundPaneAPPDriv.FocusedFunc = null;
-            this.roundPaneAPPDriv.FocusType = ValtaDor.roundContainer.FocusTypeEnum.SingleLine;
+            this.roundPaneAPPDriv.FocusType = ValtaDor.roundContainer.FocusTypeEnum.DotedLine;
             this.roundPaneAPPDriv.IsFocused = false;
             this.roundPaneAPPDriv.LineFocusColor = System.Drawing.Color.Empty;
             this.roundPaneAPPDriv.Location = new System.Drawing.Point(4, 377);

@@ -6,13 +6,11 @@ using STUICore;
 using STUICore.AppDrv;
 using System.ServiceProcess;
 using ValtaDor;
-using BurnServices.DStore;
 using Windows7.DesktopIntegration;
-using WindowsSecurityUtilities;
 
 namespace DataSafe.Net.Flow
 {
-    public class RMC014 : DataSafe.Net.Flow.DynamicForm
+    public class RMC014 : DynamicForm
     {
         private RestoreInfos restInfos;
         private RecoveryPartition recoveryPartition = null;
@@ -63,7 +61,7 @@ namespace DataSafe.Net.Flow
             this.InitializeComponent();
         }
 
-        public RMC014(DataSafe.Net.Flow.FlowManager flowManager)
+        public RMC014(FlowManager flowManager)
         {
             m_FlowManager = flowManager;
             this.InitializeComponent();
@@ -118,6 +116,8 @@ namespace DataSafe.Net.Flow
             
             //Disable SDC if no SDC is found
             roundPaneOSMedia.Visible = m_FlowManager.m_HostForm.Configuration.OSMedia && OsMediaManagement.OsMediaAvailable(m_FlowManager.m_HostForm.Configuration.KeepOSMedia);
+            // With the OS media pane shown, paneMain grows over the button bar, which stays in front.
+            paneBtn.BringToFront();
 
 
             // The navigation bar holds a single entry, titled like this page, that points to
