@@ -80,6 +80,29 @@ namespace DataSafe.Tests
         }
 
         [Fact]
+        public void ChainOfAnotherComputer_IsFoundOnItsDriveAndBrowsed()
+        {
+            string repo = Machine.Folder("Drives", "D", "System Recovery", Helper.getComputerName());
+            foreach (string file in Directory.GetFiles(repo, "*", SearchOption.AllDirectories))
+            {
+                string copy = Machine.Folder("Drives", "E", "System Recovery", "OLDPC", file.Substring(repo.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            OpenRestoreMenu("RESTORE_FILE");
+            Click("btnBrowse");
+            Until(() => Page is REST020 && Find<Button>("btnRefresh").Enabled);
+            Assert.Equal(new[] { Machine.Folder("Drives", "E") + "/" }, Find<Control>("flowDrives").Controls.Cast<ValtaDor.SftHardDrive>().Select(d => d.DriveLetter));
+            Click("btnNext");
+
+            Until(() => Page is REST021 && Find<DataGridView>("reposLst").Rows.Count == 2);
+            Assert.Equal("OLDPC", Find<DataGridView>("reposLst").Rows[0].Cells["clnOs"].Value);
+            Click("btnNext");
+            Until(() => Page is REST009 && Find<TreeView>("TV_REST009").Nodes.Count == 1);
+            Assert.StartsWith(Machine.Folder("Drives", "E", "System Recovery", "OLDPC"), Page.m_ContentHandler.Find("selected_repoPath").ToString());
+        }
+
+        [Fact]
         public void SystemRestore_WritesTheOlderPointBackOntoTheSystemDrive()
         {
             string later = Machine.Folder("Drives", "C", "later.txt");

@@ -182,7 +182,7 @@ namespace DataSafe.Net.Flow
                         // the last backslash to "D:\System Recovery" and compared with
                         // FullPathRepoLocation. With two or more matches, the drive is always
                         // listed.
-                        if ((systemRecoveryFiles.Length != 1) || (systemRecoveryFiles[0].Substring(0, systemRecoveryFiles[0].LastIndexOf("\\")) != _drvInfo.FullPathRepoLocation))
+                        if ((systemRecoveryFiles.Length != 1) || (systemRecoveryFiles[0].Substring(0, systemRecoveryFiles[0].LastIndexOf(Path.DirectorySeparatorChar)) != _drvInfo.FullPathRepoLocation))
                         {
                             // Integer division by 1,048,576. For example, 500,107,862,016 bytes
                             // gives 476,940.

@@ -302,7 +302,7 @@ namespace DataSafe.Net.Flow
 			this.clnOs.MinimumWidth = 75;
 			this.clnOs.Name = "clnOs";
 			this.clnOs.ReadOnly = true;
-			this.clnOs.Width = 70;
+			this.clnOs.Width = 75;
 			this.clnOs.Resizable = System.Windows.Forms.DataGridViewTriState.True;
 			// 
 			// REST021

@@ -191,10 +191,10 @@ namespace DataSafe.Net.Flow
 								UILoger.Log(currentRepoFile);
 								List<BRCCEvent> repos = repoTools.GetListOfRepos(m_LabelTool, currentRepoFile);
 
-								UILoger.Log(string.Format("test: {0}-{1}", repoLocationInfo.FullPathRepoLocation, currentRepoFile.Substring(0, currentRepoFile.LastIndexOf("\\"))));
+								UILoger.Log(string.Format("test: {0}-{1}", repoLocationInfo.FullPathRepoLocation, currentRepoFile.Substring(0, currentRepoFile.LastIndexOf(Path.DirectorySeparatorChar))));
 
 								// ESMP-3437: RRSTEXT-1552 - Local backups on the device where BMR is being launched are displayed in the repository list on the the screen REST021
-								if (repoLocationInfo.FullPathRepoLocation != currentRepoFile.Substring(0, currentRepoFile.LastIndexOf("\\")))
+								if (repoLocationInfo.FullPathRepoLocation != currentRepoFile.Substring(0, currentRepoFile.LastIndexOf(Path.DirectorySeparatorChar)))
 								{
                                     foreach (BRCCEvent be in repos)
                                     {
@@ -208,16 +208,16 @@ namespace DataSafe.Net.Flow
                                         // file must sit at least one folder below "System
                                         // Recovery", or the length goes negative.
                                         int start = currentRepoFile.LastIndexOf(pattern) + pattern.Length + 1;
-                                        rp.OsName = currentRepoFile.Substring(start, currentRepoFile.LastIndexOf("\\") - start);
+                                        rp.OsName = currentRepoFile.Substring(start, currentRepoFile.LastIndexOf(Path.DirectorySeparatorChar) - start);
 
                                         // Keeps only the last segment of the stored path, leading
                                         // backslash included, so "C:\old\RP01" gives "\RP01".
-                                        string identifier = rp.Path.Substring(rp.Path.LastIndexOf("\\"));
+                                        string identifier = rp.Path.Substring(rp.Path.LastIndexOf(Path.DirectorySeparatorChar));
 
                                         // Rebuilds the path under the folder holding this
                                         // Images.lst, so "D:\System Recovery\Win7" plus "\RP01"
                                         // gives "D:\System Recovery\Win7\RP01".
-                                        rp.Path = currentRepoFile.Substring(0, currentRepoFile.LastIndexOf("\\")) + identifier;
+                                        rp.Path = currentRepoFile.Substring(0, currentRepoFile.LastIndexOf(Path.DirectorySeparatorChar)) + identifier;
 
                                         lstRepos.Add(rp);
                                     }
@@ -273,7 +273,7 @@ namespace DataSafe.Net.Flow
 
                     // ESMP-3106: Replace drive letter in repo.Path with correct letter when restore is launched after search in all devices
                     // Replace repo.Path info with choosen drive letter
-                    repo.Path = restoreInfos_Browsepath.FullPathRepoLocation.Substring(0, 1) + repo.Path.Substring(1);
+                    repo.Path = restoreInfos_Browsepath.DriveLetter.Substring(0, 1) + repo.Path.Substring(1);
                     m_ContentHandler.Push("REST_SELECTED_REPO", repo);
 
                     rsth.CheckRepoNonChained(repo);
