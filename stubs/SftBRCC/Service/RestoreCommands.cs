@@ -24,12 +24,14 @@ namespace SftBRCC
             system.Create();
             foreach (FileSystemInfo entry in system.GetFileSystemInfos())
             {
-                if (entry.Name == "System Recovery")
-                    continue;
-                if (entry is DirectoryInfo)
+                if (entry is DirectoryInfo && entry.Name != "System Recovery")
+                {
                     ((DirectoryInfo)entry).Delete(true);
-                else
+                }
+                else if (entry is FileInfo)
+                {
                     entry.Delete();
+                }
             }
             // The factory image (id 0) holds no files of drive C on the stand-in machine: it leaves C empty.
             string source = RestoreHandler.Native(point.Path).TrimEnd('/');
