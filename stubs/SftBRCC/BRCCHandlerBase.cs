@@ -18,7 +18,7 @@ namespace SftBRCC
         private readonly Dictionary<ushort, List<object>> listeners = new Dictionary<ushort, List<object>>();
         private readonly SynchronizationContext context;
         private readonly int contextThread;
-        private volatile int retVal;
+        private volatile uint retVal;
 
         public BRCCHandlerBase()
         {
@@ -27,7 +27,7 @@ namespace SftBRCC
         }
 
         /// <summary>The user's reply to a question the service asked (0 pending/no/cancel, 2 no/abort, 3 yes/retry).</summary>
-        public int dwRetVal
+        public uint dwRetVal
         {
             get { return retVal; }
             set { retVal = value; }

@@ -113,7 +113,7 @@ namespace DataSafe.Net.Flow
                 // This does not end the process itself. It sets the return value the handler reads
                 // and waits for a callback. The wait cursor stays until displayMessage restores
                 // the default. Disabling the button prevents a second confirmation.
-                m_BRCCHandler.dwRetVal = 0;
+                m_BRCCHandler.dwRetVal = 0u;
                 Cursor = Cursors.WaitCursor;
                 btnCancel.Enabled = false;
             }
@@ -267,7 +267,7 @@ namespace DataSafe.Net.Flow
         {
             if (!isMsgBoxOpen && !reBurnOnFailed)
             {
-                m_BRCCHandler.dwRetVal = 0;
+                m_BRCCHandler.dwRetVal = 0u;
                 isMsgBoxOpen = true;
                 reBurnOnFailed = true;
                 DialogResult result = MessageBox.Show(m_LabelTool.getLabel("IDS_MISC_033"),
@@ -276,12 +276,12 @@ namespace DataSafe.Net.Flow
                 {
                     // Yes answers 3 and puts the handler back into WaitingForMedia. No answers 2,
                     // the same value ReUseIsoFunc returns.
-                    m_BRCCHandler.dwRetVal = 3;
+                    m_BRCCHandler.dwRetVal = 3u;
                     rmcH.CurrentStatus = RmcHandler2.RmcCurrentStatus.WaitingForMedia;
                 }
                 else
                 {
-                    m_BRCCHandler.dwRetVal = 2;
+                    m_BRCCHandler.dwRetVal = 2u;
                 }
 
                 isMsgBoxOpen = false;
@@ -290,7 +290,7 @@ namespace DataSafe.Net.Flow
 
         private void ReUseIsoFunc()
         {
-            m_BRCCHandler.dwRetVal = 2;
+            m_BRCCHandler.dwRetVal = 2u;
         }
 
         private void FailureGenericDeviceErrorFunc()

@@ -206,7 +206,7 @@ namespace DataSafe.Net.Flow
         }
         private void ReUseIsoFunc()
         {
-            this.m_BRCCHandler.dwRetVal = 3;
+            this.m_BRCCHandler.dwRetVal = 3u;
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
@@ -225,7 +225,7 @@ namespace DataSafe.Net.Flow
             // teardown happens in WaitForMediaCanceledFunc.
             if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
             {
-                m_BRCCHandler.dwRetVal = 0;
+                m_BRCCHandler.dwRetVal = 0u;
                 btnCancel.Enabled = false;
                 STUICore.UILoger.Log("btnCancel_Click");
                 return;

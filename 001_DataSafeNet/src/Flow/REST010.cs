@@ -143,7 +143,7 @@ namespace DataSafe.Net.Flow
             AskBox.ShowDialog();
             // For an enum, GetHashCode gives the numeric value of the member, so dwRetVal receives
             // the number of the option picked in the dialog.
-            m_BRCCHandler.dwRetVal = Convert.ToInt32(AskBox.Choice.GetHashCode());
+            m_BRCCHandler.dwRetVal = Convert.ToUInt32(AskBox.Choice.GetHashCode());
             UILoger.Log("OVERWRITE_QUERY_ANSWER (" + filePath + "): " + AskBox.Choice.GetHashCode());
         }
 
