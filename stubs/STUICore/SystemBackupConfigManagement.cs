@@ -10,6 +10,9 @@ namespace STUICore
     {
         internal const string FileName = @"Components\PSTImageExt\systemBackup.xml";
 
+        // The service's worker threads write the file while the pages read it.
+        private static readonly object gate = new object();
+
         public static void SaveSystemBackupConfig(SystemBackupConfig config)
         {
             SaveSystemBackupConfig(config, null);
@@ -36,14 +39,20 @@ namespace STUICore
         internal static XDocument Load(string path)
         {
             string file = PathOf(path);
-            return File.Exists(file) ? XDocument.Load(file) : new XDocument(new XElement("SystemBackup"));
+            lock (gate)
+            {
+                return File.Exists(file) ? XDocument.Load(file) : new XDocument(new XElement("SystemBackup"));
+            }
         }
 
         internal static void Save(XDocument doc, string path)
         {
             string file = PathOf(path);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            doc.Save(file);
+            lock (gate)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                doc.Save(file);
+            }
         }
 
         internal static XElement Section(XDocument doc, string name)
