@@ -9,6 +9,7 @@ using SftBRCC;
 using STUICore;
 using ValtaDor;
 using Xunit;
+using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests
 {
@@ -158,33 +159,6 @@ namespace DataSafe.Tests
         private static DynamicForm Page(HostForm1 form)
         {
             return (DynamicForm)form.pnlMain.Controls[0];
-        }
-
-        private static T Wait<T>(HostForm1 form) where T : DynamicForm
-        {
-            Pump(() => form.pnlMain.Controls[0] is T);
-            return (T)form.pnlMain.Controls[0];
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return Descendants(parent).OfType<T>().First(c => c.Name == name || c.Name.StartsWith(name + "_"));
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
-        private static void Pump(Func<bool> until)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!until())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using DataSafe.Net.Flow;
 using STUICore;
 using ValtaDor;
 using Xunit;
+using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests
 {
@@ -114,14 +115,6 @@ namespace DataSafe.Tests
             }
         }
 
-        private void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!condition() && DateTime.Now < end)
-                Application.DoEvents();
-            Assert.True(condition());
-        }
-
         /// <summary>From the home page's file backup tile to FFB002, with the pictures category (and a chosen folder).</summary>
         private void CreateProfileUpToFFB002(string chosenFolder = null)
         {
@@ -149,7 +142,7 @@ namespace DataSafe.Tests
             Click("btnNext");
             Assert.IsType<FFB003>(Page);
             Click("btnFinish");
-            WaitFor(() => Page is FFB007);
+            Pump(() => Page is FFB007);
 
             string backup = Directory.GetDirectories(Path.Combine(Machine.Folder("User"), "My Backup Files")).Single();
             Assert.StartsWith("Holidays_", Path.GetFileName(backup));
@@ -170,7 +163,7 @@ namespace DataSafe.Tests
             Click("pctCollapseExpand_FF_DISP");
             Click("btnCreateProfile_FF_DISP");
             FileCategory pictures = Find<FileCategory>("CAT_PIC");
-            WaitFor(() => pictures.FilesNbr == 1);
+            Pump(() => pictures.FilesNbr == 1);
             Assert.Equal(3000, pictures.FilesSpace);
             // notes.txt, and letter.txt of the default machine's drive C
             Assert.Equal(2, Find<FileCategory>("CAT_DOC").FilesNbr);
@@ -188,7 +181,7 @@ namespace DataSafe.Tests
 
                 Type("txtName", "MyCon1");
                 Click("btnNext");
-                WaitFor(() => messages.Count == 1);
+                Pump(() => messages.Count == 1);
                 Assert.Contains("IDS_BKP_247", messages[0]);
                 Assert.IsType<FFB002>(Page);
             }
@@ -237,9 +230,9 @@ namespace DataSafe.Tests
             Find<RadioButton>("rbl_DVD").Checked = true;
             Click("btnNext");
             Click("btnFinish");
-            WaitFor(() => Page is FFB005 && Find<Button>("btnNext").Enabled);
+            Pump(() => Page is FFB005 && Find<Button>("btnNext").Enabled);
             Click("btnNext");
-            WaitFor(() => Page is FFB006 && Find<Button>("btnFinish").Visible);
+            Pump(() => Page is FFB006 && Find<Button>("btnFinish").Visible);
 
             // beach.jpg (3000 bytes) does not fit on one 2000-byte disc.
             string[] discs = Directory.GetDirectories(Machine.Folder("Burners", "DVD", "discs")).OrderBy(d => d).ToArray();

@@ -9,6 +9,7 @@ using DataSafe.Net.Flow;
 using SftBRCC;
 using STUICore;
 using Xunit;
+using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests.Manage
 {
@@ -83,17 +84,6 @@ namespace DataSafe.Tests.Manage
         {
             Pump(() => Page.Name == page && Find<Button>(button).Enabled && Find<Button>(button).Visible);
             Find<Button>(button).PerformClick();
-        }
-
-        private static void Pump(Func<bool> until)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!until())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         [Fact]

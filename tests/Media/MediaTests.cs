@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DataSafe.Net;
 using STUICore;
 using Xunit;
+using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests.Media
 {
@@ -66,18 +67,6 @@ namespace DataSafe.Tests.Media
             return (T)Page.Controls.Find(name, true)[0];
         }
 
-        private static void Until(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-                if (watch.ElapsedMilliseconds > 30000)
-                    throw new TimeoutException();
-            }
-        }
-
         private void Choose(string page, string radio)
         {
             Page.m_FlowManager.GotoNext(page);
@@ -87,13 +76,13 @@ namespace DataSafe.Tests.Media
 
         private void Next()
         {
-            Until(() => Control<Button>("btnNext").Enabled);
+            Pump(() => Control<Button>("btnNext").Enabled);
             Control<Button>("btnNext").PerformClick();
         }
 
         private void UntilFinished()
         {
-            Until(() => Control<Button>("btnFinish").Visible);
+            Pump(() => Control<Button>("btnFinish").Visible);
         }
 
         /// <summary>What media hold, their split pieces (name.001, .002 ...) joined again.</summary>
@@ -146,7 +135,7 @@ namespace DataSafe.Tests.Media
         {
             Choose("RMC013", "radRMCMedia");
 
-            Until(() => Control<Button>("btnCheckDevices").Visible);
+            Pump(() => Control<Button>("btnCheckDevices").Visible);
             Assert.Equal("IDS_RMC_075", Control<Label>("lblMessage").Text);
             Assert.False(Control<Button>("btnNext").Enabled);
         }
@@ -172,7 +161,7 @@ namespace DataSafe.Tests.Media
 
             Choose("RMC013", "radRMCUsb");
             Next();
-            Until(() => !mainForm.IsProcessRunning);
+            Pump(() => !mainForm.IsProcessRunning);
 
             Assert.False(Page.Controls.Find("flowDrives", true)[0].Controls.OfType<ValtaDor.SftUsbDrive>().Single().Enabled);
             Assert.False(Control<Button>("btnNext").Enabled);
@@ -214,7 +203,7 @@ namespace DataSafe.Tests.Media
             mainForm.m_ContentHandler.Push("RMC_DEVICE", 0);
 
             rmcH.CreateFactoryImage(0);
-            Until(() => ended);
+            Pump(() => ended);
 
             Assert.True(Directory.Exists(Path.Combine(burner, "rejected", "1")));
             Assert.Equal(RecoverySet(), Content(Path.Combine(burner, "discs", "1")));
@@ -239,9 +228,9 @@ namespace DataSafe.Tests.Media
 
             Assert.True(rmcH.createXML4Burn(folder, list));
             rmcH.getMediaCountFromXml(list);
-            Until(() => discs > 0);
+            Pump(() => discs > 0);
             rmcH.burnFromXMLEx(list);
-            Until(() => ended);
+            Pump(() => ended);
 
             Assert.Equal(5, discs);
             string[] burned = Enumerable.Range(1, 5).Select(i => Path.Combine(burner, "discs", i.ToString())).ToArray();

@@ -10,6 +10,7 @@ using DataSafe.Net.Flow;
 using STUICore;
 using ValtaDor;
 using Xunit;
+using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests
 {
@@ -182,33 +183,6 @@ namespace DataSafe.Tests
         private static void Click(DisplayerN tile)
         {
             tile.ClickBoxFunction(tile, EventArgs.Empty);
-        }
-
-        private static T Wait<T>(HostForm1 form) where T : DynamicForm
-        {
-            Pump(() => form.pnlMain.Controls.Count > 0 && form.pnlMain.Controls[0] is T);
-            return (T)form.pnlMain.Controls[0];
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return Descendants(parent).OfType<T>().First(c => c.Name == name);
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
-        private static void Pump(Func<bool> until)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!until())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
     }
 }

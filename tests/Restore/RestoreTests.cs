@@ -10,6 +10,7 @@ using DataSafe.Net.Flow;
 using SftBRCC;
 using STUICore;
 using Xunit;
+using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests
 {
@@ -47,7 +48,7 @@ namespace DataSafe.Tests
             OpenRestoreMenu("RESTORE_FILE");
             ChooseOlderPoint(2);
 
-            Until(() => Page is REST009 && Find<TreeView>("TV_REST009").Nodes.Count == 1);
+            Pump(() => Page is REST009 && Find<TreeView>("TV_REST009").Nodes.Count == 1);
             TreeNode documents = Node(Find<TreeView>("TV_REST009").Nodes, "C:", "Users", "Public", "Documents");
             Node(documents.Nodes, "letter.txt").Checked = true;
             Node(documents.Nodes, "budget.csv").Checked = true;
@@ -62,11 +63,11 @@ namespace DataSafe.Tests
         public void Search_ListsTheBackupsHoldingTheFileAndRestoresIt()
         {
             OpenRestoreMenu("RESTORE_FILE");
-            Until(() => Page is REST004 && Find<Button>("btnSearch").Enabled);
+            Pump(() => Page is REST004 && Find<Button>("btnSearch").Enabled);
             Find<TextBox>("txtSearch").Text = "letter";
             Click("btnSearch");
 
-            Until(() => Page is REST017 && Find<Button>("btnSearch").Enabled);
+            Pump(() => Page is REST017 && Find<Button>("btnSearch").Enabled);
             DataGridView found = Find<DataGridView>("lstFiles");
             Assert.Equal(2, found.Rows.Count);
             Assert.All(found.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(@"C:\Users\Public\Documents\letter.txt", r.Cells["clnName"].Value));
@@ -91,14 +92,14 @@ namespace DataSafe.Tests
             }
             OpenRestoreMenu("RESTORE_FILE");
             Click("btnBrowse");
-            Until(() => Page is REST020 && Find<Button>("btnRefresh").Enabled);
+            Pump(() => Page is REST020 && Find<Button>("btnRefresh").Enabled);
             Assert.Equal(new[] { Machine.Folder("Drives", "E") + "/" }, Find<Control>("flowDrives").Controls.Cast<ValtaDor.SftHardDrive>().Select(d => d.DriveLetter));
             Click("btnNext");
 
-            Until(() => Page is REST021 && Find<DataGridView>("reposLst").Rows.Count == 2);
+            Pump(() => Page is REST021 && Find<DataGridView>("reposLst").Rows.Count == 2);
             Assert.Equal("OLDPC", Find<DataGridView>("reposLst").Rows[0].Cells["clnOs"].Value);
             Click("btnNext");
-            Until(() => Page is REST009 && Find<TreeView>("TV_REST009").Nodes.Count == 1);
+            Pump(() => Page is REST009 && Find<TreeView>("TV_REST009").Nodes.Count == 1);
             Assert.StartsWith(Machine.Folder("Drives", "E", "System Recovery", "OLDPC"), Page.m_ContentHandler.Find("selected_repoPath").ToString());
         }
 
@@ -112,10 +113,10 @@ namespace DataSafe.Tests
             WhenDialog(notTheMostRecent => { asked = true; notTheMostRecent.DialogResult = DialogResult.Yes; });
             ChooseOlderPoint(3);
 
-            Until(() => Page is REST005);
+            Pump(() => Page is REST005);
             Click("btnFinish");
 
-            Until(() => !File.Exists(later));
+            Pump(() => !File.Exists(later));
             Assert.True(asked);
             Assert.Equal("old letter", File.ReadAllText(letter));
             Assert.Equal("old budget", File.ReadAllText(budget));
@@ -127,7 +128,7 @@ namespace DataSafe.Tests
             OpenRestoreMenu("RESTORE_SYSTEM");
             WhenDialog(notTheMostRecent => notTheMostRecent.DialogResult = DialogResult.No);
             ChooseOlderPoint(3);
-            Until(() => Find<Button>("btnNext").Enabled);
+            Pump(() => Find<Button>("btnNext").Enabled);
             Assert.IsType<REST004>(Page);
 
             bool asked = false;
@@ -136,7 +137,7 @@ namespace DataSafe.Tests
                 DataGridView points = Find<DataGridView>("reposLst");
                 points.CurrentCell = points.Rows[0].Cells[0];
                 Click("btnNext");
-                Until(() => Page is REST005);
+                Pump(() => Page is REST005);
             }
             Assert.False(asked);
         }
@@ -180,7 +181,7 @@ namespace DataSafe.Tests
             Assert.Equal("IDS_FR_103", Find<ValtaDor.SftTasksDisplayer>("taskDisp").ProcessResult.ResultMessage);
             Assert.False(File.Exists(Machine.Folder("Drives", "E", "Users", "Public", "Documents", "letter.txt")));
             Click("btnLogs");
-            Until(() => Page is REST019);
+            Pump(() => Page is REST019);
             Assert.Equal(new object[] { @"C:\Users\Public\Documents\letter.txt" }, Find<ListBox>("lstFiles").Items.Cast<object>());
         }
 
@@ -190,7 +191,7 @@ namespace DataSafe.Tests
             LocalBackupHandler handler = new LocalBackupHandler(new BRCCHandlerBase());
             handler.BackupDoneFunc = () => done = true;
             handler.CreateRecoveryPoint();
-            Until(() => done);
+            Pump(() => done);
         }
 
         /// <summary>Starts the program (recovery component bought), opens the restore menu and clicks a tile.</summary>
@@ -200,16 +201,16 @@ namespace DataSafe.Tests
             mainForm = StartHelper.start(ref startInfo, null);
             mainForm.UpgradedComponents.RecoveryComponent = true;
             mainForm.Show();
-            Until(() => Page.m_FlowManager.menu.AllApiReleased);
+            Pump(() => Page.m_FlowManager.menu.AllApiReleased);
             Click("btnRestore");
-            Until(() => Page is REST002);
+            Pump(() => Page is REST002);
             ((ValtaDor.DisplayerN)Find<Control>(tile)).ClickBoxFunction(null, EventArgs.Empty);
         }
 
         /// <summary>On REST004 (points newest first, then the factory image for a system restore), takes the second point.</summary>
         private void ChooseOlderPoint(int listed)
         {
-            Until(() => Page is REST004 && Find<DataGridView>("reposLst").Rows.Count == listed);
+            Pump(() => Page is REST004 && Find<DataGridView>("reposLst").Rows.Count == listed);
             DataGridView points = Find<DataGridView>("reposLst");
             points.CurrentCell = points.Rows[1].Cells[0];
             Click("btnNext");
@@ -229,11 +230,11 @@ namespace DataSafe.Tests
         /// <summary>On REST008, restores to a folder ("" = where the files were), and waits for REST010 to end.</summary>
         private string RestoreInto(string folder)
         {
-            Until(() => Page is REST008);
+            Pump(() => Page is REST008);
             Find<RadioButton>(folder == "" ? "radOriginal" : "radFolder").Checked = true;
             Find<TextBox>("txtFolder").Text = folder;
             Click("btnNext");
-            Until(() => Page is REST010 && Find<Button>("btnFinish").Visible);
+            Pump(() => Page is REST010 && Find<Button>("btnFinish").Visible);
             return folder;
         }
 
@@ -285,7 +286,7 @@ namespace DataSafe.Tests
 
         private void Click(string button)
         {
-            Until(() => Find<Button>(button).Enabled);
+            Pump(() => Find<Button>(button).Enabled);
             Find<Button>(button).PerformClick();
         }
 
@@ -293,18 +294,6 @@ namespace DataSafe.Tests
         {
             TreeNode node = nodes.Cast<TreeNode>().First(n => n.Text == path[0]);
             return path.Length == 1 ? node : Node(node.Nodes, path.Skip(1).ToArray());
-        }
-
-        /// <summary>Runs the program's messages until the condition holds (30 s at most).</summary>
-        private static void Until(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 30000, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
     }
 }

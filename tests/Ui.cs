@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DataSafe.Net;
+using Xunit;
+
+namespace DataSafe.Tests
+{
+    /// <summary>Driving the program's window from a test: pump its messages, find its controls and pages.</summary>
+    internal static class Ui
+    {
+        /// <summary>Runs the window's messages until the condition holds (fails after 30 s).</summary>
+        public static void Pump(Func<bool> until)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!until())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        /// <summary>The control of that name, or renamed from it with a suffix (renameControlHelper).</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return Descendants(parent).OfType<T>().First(c => c.Name == name || c.Name.StartsWith(name + "_"));
+        }
+
+        /// <summary>Waits until the window shows a page of that type.</summary>
+        public static T Wait<T>(HostForm1 form) where T : DynamicForm
+        {
+            Pump(() => form.pnlMain.Controls.Count > 0 && form.pnlMain.Controls[0] is T);
+            return (T)form.pnlMain.Controls[0];
+        }
+    }
+}
