@@ -17,10 +17,10 @@ namespace STUICore
         /// <summary>Dates on which recovery points were deleted from the disk.</summary>
         public List<DateTime> FullDeletionDate { get; private set; }
 
-        /// <summary>Items archived more than once.</summary>
+        /// <summary>Applications, utilities and drivers archived more than once: no application drive carries them again.</summary>
         public List<DescItem> GetOverArchiveLimitItems()
         {
-            return DescItems.FindAll(i => i.ArchivingEvents.Count > 1);
+            return DescItems.FindAll(i => (i.Type == "APP" || i.Type == "UTIL" || i.Type == "DRV") && i.ArchivingEvents.Count > 1);
         }
     }
 }

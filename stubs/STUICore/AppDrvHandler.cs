@@ -1,7 +1,6 @@
 // Stand-in for STUICore.AppDrvHandler: the applications, utilities and drivers saved on the recovery partition.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using SftBRCC;
@@ -9,17 +8,13 @@ using SftBRCC;
 namespace STUICore
 {
     /// <summary>
-    /// The items are listed in Root/RP/Apdr/apdr.lst, one a line, tab-separated: kind (Application, Utility
-    /// or Driver), driver category (a DriverType name, drivers only), description, version, installer (relative
-    /// to Root/RP/Apdr) and icon (in the installer's folder). Installing an item runs its installer with /bin/sh in the
-    /// installer's folder, the system drive as argument; exit code 0 is a success.
+    /// The items are the folders of the item store Root/RP/Apdr: Applications/&lt;item&gt;/, Utilities/&lt;item&gt;/ and
+    /// Drivers/&lt;DriverType name&gt;/&lt;item&gt;/ (the folder's name is the item's description). Installing an item copies
+    /// its files onto the system drive (Root/Drives/C), keeping their paths below the item's folder.
     /// </summary>
     public class AppDrvHandler
     {
         public delegate void InstallationDoneFunction(InstallationStatus status);
-
-        /// <summary>How long an installer may run before it counts as giving no answer.</summary>
-        public static TimeSpan InstallTimeout = TimeSpan.FromMinutes(30);
 
         private readonly SynchronizationContext context = SynchronizationContext.Current;
 
@@ -38,17 +33,17 @@ namespace STUICore
 
         public int GetApplicationsCount()
         {
-            return Items("Application").Count;
+            return Items("Applications").Count;
         }
 
         public int GetUtilitiesCount()
         {
-            return Items("Utility").Count;
+            return Items("Utilities").Count;
         }
 
         public int GetDriversCount()
         {
-            return Items("Driver").Count;
+            return Items("Drivers").Count;
         }
 
         /// <summary>Number of drivers of every category.</summary>
@@ -56,9 +51,7 @@ namespace STUICore
         {
             Dictionary<DriverType, int> numbers = new Dictionary<DriverType, int>();
             foreach (DriverType type in Enum.GetValues(typeof(DriverType)))
-                numbers[type] = 0;
-            foreach (string[] item in Items("Driver"))
-                numbers[(DriverType)Enum.Parse(typeof(DriverType), item[1])]++;
+                numbers[type] = StandInMedia.SortedFolders(Path.Combine(Store, "Drivers", type.ToString())).Count;
             return numbers;
         }
 
@@ -66,32 +59,32 @@ namespace STUICore
         public List<RecoveryItem> GetRecoveryItems(AppDrvState state)
         {
             string kind = Kind(state.RecoveryType);
-            List<string[]> items = Items(kind);
+            List<string> items = Items(kind);
             List<RecoveryItem> result = new List<RecoveryItem>();
             for (int i = 0; i < items.Count; i++)
             {
-                string[] f = items[i];
-                if (kind == "Driver" && state.RecoveryType == RecoveryType.SingleMove && f[1] != state.DriverType.ToString())
+                if (state.RecoveryType == RecoveryType.SingleMove && Path.GetFileName(Path.GetDirectoryName(items[i])) != state.DriverType.ToString())
                     continue;
-                DescItem desc = new DescItem { Desc = f[2], Type = kind, TypeForDisplay = kind, Version = f[3], Path = Installer(f), IconLocation = f[5] };
-                result.Add(new RecoveryItem { Index = i, Description = f[2], DescItem = desc });
+                string name = Path.GetFileName(items[i]);
+                DescItem desc = new DescItem { Desc = name, Type = kind, TypeForDisplay = kind, Path = items[i] + "\\" };
+                result.Add(new RecoveryItem { Index = i, Description = name, DescItem = desc });
             }
             return result;
         }
 
         public void InstallApplication(int index)
         {
-            Install(Items("Application"), index);
+            Install(Items("Applications"), index);
         }
 
         public void InstallUtility(int index)
         {
-            Install(Items("Utility"), index);
+            Install(Items("Utilities"), index);
         }
 
         public void InstallDriver(int index)
         {
-            Install(Items("Driver"), index);
+            Install(Items("Drivers"), index);
         }
 
         /// <summary>Keeps the item being installed (Root/ProgramData/AppDrvRecoveryItem.txt), for a restart during the installation.</summary>
@@ -106,32 +99,24 @@ namespace STUICore
             File.Delete(Machine.ProgramData("AppDrvRecoveryItem.txt"));
         }
 
-        private void Install(List<string[]> items, int index)
+        /// <summary>Copies the item's files onto the system drive on a worker thread; a missing item or a failed copy is an error.</summary>
+        private void Install(List<string> items, int index)
         {
-            string installer = index >= 0 && index < items.Count ? Installer(items[index]) : null;
-            new Thread(() => Done(Run(installer))) { IsBackground = true, Name = "APDR install" }.Start();
-        }
-
-        private static InstallationStatus Run(string installer)
-        {
-            try
+            string item = index >= 0 && index < items.Count ? items[index] : null;
+            new Thread(() =>
             {
-                installer = installer.Replace('\\', '/');
-                ProcessStartInfo psi = new ProcessStartInfo("/bin/sh", "\"" + installer + "\" \"" + Machine.Folder("Drives", "C") + "\"");
-                psi.WorkingDirectory = Path.GetDirectoryName(installer);
-                psi.UseShellExecute = false;
-                using (Process p = Process.Start(psi))
+                InstallationStatus status = InstallationStatus.Error;
+                try
                 {
-                    if (!p.WaitForExit((int)InstallTimeout.TotalMilliseconds))
-                        return InstallationStatus.Unknown;
-                    return p.ExitCode == 0 ? InstallationStatus.Success : InstallationStatus.Error;
+                    if (item != null && StandInMedia.Write(StandInMedia.Pieces(StandInMedia.FolderFiles(item, "")), Machine.Folder("Drives", "C"), p => { }, () => false))
+                        status = InstallationStatus.Success;
                 }
-            }
-            catch (Exception e)
-            {
-                UILoger.Log("APDR: installer " + installer + " failed: " + e.Message);
-                return InstallationStatus.Error;
-            }
+                catch (Exception e)
+                {
+                    UILoger.Log("APDR: installing " + item + " failed: " + e.Message);
+                }
+                Done(status);
+            }) { IsBackground = true, Name = "APDR install" }.Start();
         }
 
         private void Done(InstallationStatus status)
@@ -150,34 +135,24 @@ namespace STUICore
         private static string Kind(RecoveryType type)
         {
             if (type == RecoveryType.Application || type == RecoveryType.AppAdr)
-                return "Application";
-            return type == RecoveryType.Utility ? "Utility" : "Driver";
+                return "Applications";
+            return type == RecoveryType.Utility ? "Utilities" : "Drivers";
         }
 
-        /// <summary>Absolute path of the installer; the last separator is a backslash, as the item's folder is found by it.</summary>
-        private static string Installer(string[] item)
+        /// <summary>The item store on the recovery partition.</summary>
+        internal static string Store
         {
-            string path = Path.Combine(Folder(), item[4].Replace('\\', '/'));
-            return Path.GetDirectoryName(path) + "\\" + Path.GetFileName(path);
+            get { return Machine.Folder("RP", "Apdr"); }
         }
 
-        private static string Folder()
+        /// <summary>The item folders of one kind (Applications, Utilities, Drivers), in order: drivers by category, then by name.</summary>
+        internal static List<string> Items(string kind)
         {
-            return Machine.Folder("RP", "Apdr");
-        }
-
-        /// <summary>The lines of apdr.lst of one kind, in their order.</summary>
-        internal static List<string[]> Items(string kind)
-        {
-            List<string[]> items = new List<string[]>();
-            string list = Path.Combine(Folder(), "apdr.lst");
-            if (File.Exists(list))
-                foreach (string line in File.ReadAllLines(list))
-                {
-                    string[] f = line.Split('\t');
-                    if (f.Length >= 6 && f[0] == kind)
-                        items.Add(f);
-                }
+            if (kind != "Drivers")
+                return StandInMedia.SortedFolders(Path.Combine(Store, kind));
+            List<string> items = new List<string>();
+            foreach (DriverType type in Enum.GetValues(typeof(DriverType)))
+                items.AddRange(StandInMedia.SortedFolders(Path.Combine(Store, kind, type.ToString())));
             return items;
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for STUICore.GRCConfigManagement: what the recovery partition offers to recover (AppDrvHandler's list).
+// Stand-in for STUICore.GRCConfigManagement: what the recovery partition offers to recover (the item store, AppDrvHandler).
 namespace STUICore
 {
     public class GRCConfigManagement
@@ -6,13 +6,13 @@ namespace STUICore
         /// <summary>Number of applications, utilities and drivers saved on the recovery partition.</summary>
         public static int GetApdrNumber()
         {
-            return AppDrvHandler.Items("Application").Count + AppDrvHandler.Items("Utility").Count + AppDrvHandler.Items("Driver").Count;
+            return AppDrvHandler.Items("Applications").Count + AppDrvHandler.Items("Utilities").Count + AppDrvHandler.Items("Drivers").Count;
         }
 
         /// <summary>Applications can be reinstalled from the recovery partition.</summary>
         public static bool IsAppRestoreAvailable
         {
-            get { return AppDrvHandler.Items("Application").Count > 0; }
+            get { return AppDrvHandler.Items("Applications").Count > 0; }
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for STUICore.GRCHandler, recovery media on USB keys: the keys are Root/Usb/<name>/ (capacity in
-// <name>.size); making one wipes the key's folder and copies the recovery set into it. Each step reports
+// <name>.size); making one wipes the key's folder and copies the recovery set (or the application drive) into it. Each step reports
 // through its done callback, on the thread that created the handler.
 using System;
 using System.Collections.Generic;
@@ -76,9 +76,18 @@ namespace STUICore
             Report(GetFileSizeDoneFunc, (filesSize + (1 << 20) - 1) >> 20);
         }
 
+        /// <summary>
+        /// Collects the application drive (AdrArchiveCountManagement.AppDriveFiles) into the program's folder
+        /// AppDrive/, which the disc's burn list names, and reports its size in MB (rounded up).
+        /// </summary>
         public void getFilesSizeAppDriv(int disk, string recoveryPartition)
         {
-            getFilesSize(disk, recoveryPartition);
+            List<KeyValuePair<string, string>> files = AdrArchiveCountManagement.AppDriveFiles();
+            string image = PathHelper.GetInstallationPath() + "AppDrive";
+            StandInMedia.Empty(image);
+            StandInMedia.Write(StandInMedia.Pieces(files), image, p => { }, () => false);
+            filesSize = StandInMedia.Size(files);
+            Report(GetFileSizeDoneFunc, (filesSize + (1 << 20) - 1) >> 20);
         }
 
         /// <summary>A key must hold the recovery set measured by getFilesSize.</summary>
@@ -102,13 +111,13 @@ namespace STUICore
 
         public void CreateBootableUSB(int disk, string recoveryPartition)
         {
-            new Thread(() => MakeKey(disk)) { IsBackground = true, Name = "GRC USB" }.Start();
+            new Thread(() => MakeKey(disk, StandInMedia.RecoveryFiles())) { IsBackground = true, Name = "GRC USB" }.Start();
         }
 
-        /// <summary>An application-drive key carries the same recovery set.</summary>
+        /// <summary>An application-drive key carries the items of the application drive.</summary>
         public void CreateBootableUSBAppDriv(int disk, string target)
         {
-            CreateBootableUSB(disk, target);
+            new Thread(() => MakeKey(disk, AdrArchiveCountManagement.AppDriveFiles())) { IsBackground = true, Name = "GRC USB" }.Start();
         }
 
         public void CancelProcess()
@@ -122,7 +131,7 @@ namespace STUICore
             unregistered = true;
         }
 
-        private void MakeKey(int disk)
+        private void MakeKey(int disk, List<KeyValuePair<string, string>> files)
         {
             List<string> keys = StandInMedia.UsbKeys();
             if (disk < 0 || disk >= keys.Count)
@@ -131,7 +140,6 @@ namespace STUICore
                 return;
             }
             string key = keys[disk];
-            List<KeyValuePair<string, string>> files = StandInMedia.RecoveryFiles();
             List<MediaPiece> pieces = StandInMedia.Pieces(files);
             if (Machine.TotalSpace(key) < StandInMedia.Size(files))
             {

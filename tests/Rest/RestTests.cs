@@ -23,14 +23,9 @@ namespace DataSafe.Tests
         {
             Machine.Root = root;
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            string apdr = Machine.Folder("RP", "Apdr");
-            Directory.CreateDirectory(Path.Combine(apdr, "Sound"));
-            Directory.CreateDirectory(Path.Combine(apdr, "Tool"));
-            File.WriteAllText(Path.Combine(apdr, "Sound", "audio.sys"), "driver");
-            File.WriteAllText(Path.Combine(apdr, "Sound", "setup.sh"), "mkdir -p \"$1/Drivers\" && cp audio.sys \"$1/Drivers/\"\n");
-            File.WriteAllText(Path.Combine(apdr, "Tool", "setup.sh"), "exit 5\n");
-            File.WriteAllText(Path.Combine(apdr, "apdr.lst"),
-                "Driver\tUDT_Sound\tHD Audio\t6.1\tSound/setup.sh\t\nUtility\t\tTool\t1.0\tTool/setup.sh\t\n");
+            Item("Drivers/UDT_Input/Keyboard", "kbd.sys", 60);
+            Item("Drivers/UDT_Sound/HD Audio", "audio.sys", 30);
+            Item("Applications/Office", "Program Files/Office/office.exe", 80);
         }
 
         public void Dispose()
@@ -39,42 +34,41 @@ namespace DataSafe.Tests
         }
 
         [Fact]
-        public void DriverRecovery_ThroughThePages_InstallsTheDriverOnTheSystemDrive()
+        public void ApplicationRecovery_ThroughThePages_CopiesTheApplicationOntoTheSystemDrive()
         {
             using (HostForm1 form = Start("APDR001"))
             {
-                Click(Tile(Wait<APDR001>(form), "DRIVER_RECOVERY"));
-                Click(Tile(Wait<APDR002>(form), "SOUND_RECOVERY"));
+                Click(Tile(Wait<APDR001>(form), "APPLICATION_RECOVERY"));
                 Click(Tile(Wait<APDR003>(form), "RECOVERY_ITEM_0"));
                 APDR004 apdr004 = Wait<APDR004>(form);
                 Pump(() => Find<Button>(apdr004, "btnFinish").Visible);
 
-                Assert.True(File.Exists(Machine.Folder("Drives", "C", "Drivers", "audio.sys")));
+                Assert.Equal(80, new FileInfo(Machine.Folder("Drives", "C", "Program Files", "Office", "office.exe")).Length);
                 Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(apdr004, "taskDisp").ProcessResult.Result);
                 Assert.Equal(LogInfo.Component.STADR, ActivityLogHandler.getLogs().Last().ComponentId);
             }
         }
 
         [Fact]
-        public void FailingInstaller_EndsInErrorAndIsLoggedAsOne()
+        public void RecoveryKinds_AreTheStoreFoldersThatHoldItems_DriversByCategory()
         {
             using (HostForm1 form = Start("APDR001"))
             {
-                Click(Tile(Wait<APDR001>(form), "UTILITY_RECOVERY"));
-                Click(Tile(Wait<APDR003>(form), "RECOVERY_ITEM_0"));
-                APDR004 apdr004 = Wait<APDR004>(form);
-                Pump(() => Find<Button>(apdr004, "btnFinish").Visible);
-
-                Assert.Equal(SftProcessResult.ResultState.Error, Find<SftTasksDisplayer>(apdr004, "taskDisp").ProcessResult.Result);
-                Assert.Equal(LogInfo.LogType.ERROR, ActivityLogHandler.getLogs().Last().Type);
+                APDR001 apdr001 = Wait<APDR001>(form);
+                Assert.Equal(new[] { "DRIVER_RECOVERY", "APPLICATION_RECOVERY" }, Descendants(apdr001).OfType<DisplayerN>().Select(d => d.Name));
+                Click(Tile(apdr001, "DRIVER_RECOVERY"));
+                Assert.Equal(new[] { "INPUT_RECOVERY", "SOUND_RECOVERY" }, Descendants(Wait<APDR002>(form)).OfType<DisplayerN>().Select(d => d.Name));
+                Click(Tile(Wait<APDR002>(form), "SOUND_RECOVERY"));
+                Assert.Equal(new[] { "HD Audio" }, Descendants(Wait<APDR003>(form)).OfType<DisplayerN>().Select(d => d.Title));
             }
         }
 
         [Fact]
-        public void ApplicationDriveDisc_ThroughThePages_IsBurnedWithTheProgram()
+        public void ApplicationDriveDisc_LargerThanADisc_IsBurnedOnTwoDiscs()
         {
-            PrepareApplicationDrive();
+            Directory.CreateDirectory(Machine.Folder("RP", "GRC"));
             Directory.CreateDirectory(Machine.Folder("Burners", "Writer", "tray"));
+            File.WriteAllText(Machine.Folder("Burners", "Writer", "tray.media"), "ST_MEDIA_TYPE_DVD_R 100");
             using (HostForm1 form = Start("RMC013"))
             {
                 RMC013 rmc013 = Wait<RMC013>(form);
@@ -90,17 +84,17 @@ namespace DataSafe.Tests
                 Pump(() => Find<Button>(adm003, "btnFinish").Visible);
 
                 Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(adm003, "taskDisp").ProcessResult.Result);
-                string disc = Machine.Folder("Burners", "Writer", "discs", "1", Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')));
-                Assert.True(File.Exists(Path.Combine(disc, "DataSafe.exe")));
+                Assert.True(File.Exists(Machine.Folder("Burners", "Writer", "discs", "1", "AppDrive", "Applications", "Office", "Program Files", "Office", "office.exe")));
+                Assert.True(File.Exists(Machine.Folder("Burners", "Writer", "discs", "2", "AppDrive", "Drivers", "UDT_Sound", "HD Audio", "audio.sys")));
                 Find<Button>(adm003, "btnFinish").PerformClick();
                 Wait<ADRSpaceReclaim>(form);
             }
         }
 
         [Fact]
-        public void ApplicationDriveUsb_ThroughThePages_WritesTheKey()
+        public void ApplicationDriveUsb_ThroughThePages_CopiesTheItemsOntoTheKey()
         {
-            PrepareApplicationDrive();
+            Directory.CreateDirectory(Machine.Folder("RP", "GRC"));
             Directory.CreateDirectory(Machine.Folder("Usb", "Stick"));
             File.WriteAllText(Machine.Folder("Usb", "Stick.size"), "4000000000");
             using (HostForm1 form = Start("RMC013"))
@@ -118,7 +112,42 @@ namespace DataSafe.Tests
                 Pump(() => Find<Button>(adu003, "btnFinish").Visible);
 
                 Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(adu003, "taskDisp").ProcessResult.Result);
-                Assert.True(File.Exists(Machine.Folder("Usb", "Stick", "images.lst")));
+                Assert.True(File.Exists(Machine.Folder("Usb", "Stick", "Drivers", "UDT_Input", "Keyboard", "kbd.sys")));
+                Assert.True(File.Exists(Machine.Folder("Usb", "Stick", "Applications", "Office", "Program Files", "Office", "office.exe")));
+            }
+        }
+
+        [Fact]
+        public void UsbKeySmallerThanTheApplicationDrive_CannotBeChosen()
+        {
+            Directory.CreateDirectory(Machine.Folder("Usb", "Stick"));
+            File.WriteAllText(Machine.Folder("Usb", "Stick.size"), "100");
+            using (HostForm1 form = Start("ADU002"))
+            {
+                ADU002 adu002 = Wait<ADU002>(form);
+                Pump(() => Descendants(adu002).OfType<SftUsbDrive>().Any());
+
+                Assert.False(Descendants(adu002).OfType<SftUsbDrive>().Single().Enabled);
+            }
+        }
+
+        [Fact]
+        public void ItemsArchivedTwice_AreListedOverTheArchiveLimit()
+        {
+            AdrArchiveCountManagement.IncrementAdrArchivingCount(new DateTime(2026, 1, 1));
+            AdrArchiveCountManagement.IncrementAdrArchivingCount(new DateTime(2026, 2, 1));
+            Item("Utilities/Tool", "tool.exe", 5);
+            // ADM004 reads the first two letters of the culture's name: not the invariant culture's.
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            using (HostForm1 form = Start("ADM001"))
+            {
+                LinkLabel link = Find<LinkLabel>(Wait<ADM001>(form), "lnkExcludedApp");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                ADM004 adm004 = Wait<ADM004>(form);
+
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal(new[] { "HD Audio", "Keyboard", "Office" }, Find<DataGridView>(adm004, "reposLst").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["clnDesc"].Value).OrderBy(v => v, StringComparer.Ordinal));
             }
         }
 
@@ -160,11 +189,12 @@ namespace DataSafe.Tests
             }
         }
 
-        /// <summary>An archive waiting to be burned and the recovery tool on the recovery partition: RMC013 offers the application drive.</summary>
-        private static void PrepareApplicationDrive()
+        /// <summary>An item of the store Root/RP/Apdr with one file of the given size.</summary>
+        private static void Item(string item, string file, int size)
         {
-            Directory.CreateDirectory(Machine.Folder("RP", "AdrArchives", "apps"));
-            Directory.CreateDirectory(Machine.Folder("RP", "GRC"));
+            string path = Path.Combine(Machine.Folder("RP", "Apdr"), item, file);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, new byte[size]);
         }
 
         private static HostForm1 Start(string page)
