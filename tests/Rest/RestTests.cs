@@ -50,6 +50,22 @@ namespace DataSafe.Tests
         }
 
         [Fact]
+        public void InstallThatCannotWriteTheSystemDrive_EndsInErrorAndIsLoggedAsOne()
+        {
+            File.WriteAllText(Machine.Folder("Drives", "C", "Program Files"), "a file where the item needs a folder");
+            using (HostForm1 form = Start("APDR001"))
+            {
+                Click(Tile(Wait<APDR001>(form), "APPLICATION_RECOVERY"));
+                Click(Tile(Wait<APDR003>(form), "RECOVERY_ITEM_0"));
+                APDR004 apdr004 = Wait<APDR004>(form);
+                Pump(() => Find<Button>(apdr004, "btnFinish").Visible);
+
+                Assert.Equal(SftProcessResult.ResultState.Error, Find<SftTasksDisplayer>(apdr004, "taskDisp").ProcessResult.Result);
+                Assert.Equal(LogInfo.LogType.ERROR, ActivityLogHandler.getLogs().Last().Type);
+            }
+        }
+
+        [Fact]
         public void RecoveryKinds_AreTheStoreFoldersThatHoldItems_DriversByCategory()
         {
             using (HostForm1 form = Start("APDR001"))
