@@ -148,6 +148,25 @@ namespace DataSafe.Tests
         }
 
         [Fact]
+        public void ApplicationDriveImage_WithoutTheRecoveryTool_IsRefusedByADiscTooSmallForIt()
+        {
+            Directory.CreateDirectory(Machine.Folder("Burners", "Writer", "tray"));
+            File.WriteAllText(Machine.Folder("Burners", "Writer", "tray.media"), "ST_MEDIA_TYPE_DVD_R 100");
+            using (HostForm1 form = Start("RMC013"))
+            {
+                RMC013 rmc013 = Wait<RMC013>(form);
+                Find<RadioButton>(rmc013, "radAPPDrivMedia").PerformClick();
+                Find<Button>(rmc013, "btnNext").PerformClick();
+                ADM002 adm002 = Wait<ADM002>(form);
+                Pump(() => Find<Label>(adm002, "lblMediaSelected").Visible);
+
+                Assert.False(Find<Button>(adm002, "btnNext").Enabled);
+                Assert.Empty(Directory.GetFileSystemEntries(Machine.Folder("Burners", "Writer", "tray")));
+                Find<Button>(adm002, "btnCancel").PerformClick();
+            }
+        }
+
+        [Fact]
         public void ItemsArchivedTwice_AreListedOverTheArchiveLimit()
         {
             AdrArchiveCountManagement.IncrementAdrArchivingCount(new DateTime(2026, 1, 1));

@@ -1,4 +1,4 @@
-// Stand-in for STUICore.AppDrv.AdrIsoHandler: burns the application-drive ISO (Root/RP/AppDrive.iso) on a disc of a stand-in burner.
+// Stand-in for STUICore.AppDrv.AdrIsoHandler: builds the application-drive image from the item store and burns it on one disc of a stand-in burner.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,9 +8,9 @@ using System.Windows.Forms;
 namespace STUICore.AppDrv
 {
     /// <summary>
-    /// Works on the burners of the recovery-media stand-in (StandInBurner): the image file is written as
-    /// it is on the blank disc in the tray, checked, and the disc is taken out. Callbacks run on the
-    /// thread of MainControl.
+    /// Works on the burners of the recovery-media stand-in (StandInBurner): the image (the application drive's
+    /// items, AdrArchiveCountManagement.AppDriveFiles) is built in the burner's image/ folder, written on the blank
+    /// disc in the tray, checked, and the disc is taken out. Callbacks run on the thread of MainControl.
     /// </summary>
     public class AdrIsoHandler
     {
@@ -40,15 +40,15 @@ namespace STUICore.AppDrv
         public Action EndMediaCreationFunc { get; set; }
         public Action CancelMediaCreationFunc { get; set; }
 
-        /// <summary>The application-drive ISO is kept on the recovery partition as AppDrive.iso.</summary>
+        /// <summary>Without the recovery tool (Root/RP/GRC/) the application drive is an image on a disc: there are items to put on it.</summary>
         public static bool IsAdrIsoAvailable()
         {
-            return File.Exists(IsoFile);
+            return !GRCHandler.IsGRCAvailable() && AdrArchiveCountManagement.AppDriveItems().Count > 0;
         }
 
         public long GetAdrIsoSize()
         {
-            return new FileInfo(IsoFile).Length;
+            return StandInMedia.Size(AdrArchiveCountManagement.AppDriveFiles());
         }
 
         /// <summary>The media that hold the image on one disc.</summary>
@@ -108,15 +108,22 @@ namespace STUICore.AppDrv
             waiting = false;
         }
 
-        /// <summary>Writes the image on the disc and checks it; in simulation nothing is written.</summary>
+        /// <summary>Builds the image, writes it on the disc and checks it; in simulation nothing is written.</summary>
         public void BurnIso()
         {
             cancelled = false;
             StandInBurner burner = StandInBurner.Get(SelectedDriveIndex);
-            List<MediaPiece> pieces = StandInMedia.Pieces(StandInMedia.FolderFiles(IsoFile, Path.GetFileName(IsoFile)));
+            List<MediaPiece> pieces = null;
             new Thread(() =>
             {
                 Post(InitializingFunc);
+                if (!IsSimulationActivated && burner != null)
+                {
+                    string image = Path.Combine(burner.Folder, "image");
+                    StandInMedia.Empty(image);
+                    StandInMedia.Write(StandInMedia.Pieces(AdrArchiveCountManagement.AppDriveFiles()), image, p => Post(() => ProgressChanged(p)), () => false);
+                    pieces = StandInMedia.Copy(image);
+                }
                 Post(BurnIsoStartFunc);
                 if (!IsSimulationActivated)
                 {
@@ -140,6 +147,7 @@ namespace STUICore.AppDrv
                         return;
                     }
                     burner.Eject("discs", true);
+                    Directory.Delete(Path.Combine(burner.Folder, "image"), true);
                 }
                 Post(EndMediaCreationFunc);
             }) { IsBackground = true, Name = "ADR ISO burn" }.Start();
@@ -148,11 +156,6 @@ namespace STUICore.AppDrv
         public void CancelBurning()
         {
             cancelled = true;
-        }
-
-        private static string IsoFile
-        {
-            get { return Machine.Folder("RP", "AppDrive.iso"); }
         }
 
         /// <summary>Runs a callback on MainControl's thread, waiting for it, so that they come in order.</summary>
