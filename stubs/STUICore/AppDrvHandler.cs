@@ -66,7 +66,7 @@ namespace STUICore
                 if (state.RecoveryType == RecoveryType.SingleMove && Path.GetFileName(Path.GetDirectoryName(items[i])) != state.DriverType.ToString())
                     continue;
                 string name = Path.GetFileName(items[i]);
-                DescItem desc = new DescItem { Desc = name, Type = kind, TypeForDisplay = kind, Path = items[i] + "\\" };
+                DescItem desc = new DescItem { Desc = name, Type = kind, TypeForDisplay = kind };
                 result.Add(new RecoveryItem { Index = i, Description = name, DescItem = desc });
             }
             return result;
