@@ -40,5 +40,20 @@ namespace DataSafe.Tests
             Pump(() => form.pnlMain.Controls.Count > 0 && form.pnlMain.Controls[0] is T);
             return (T)form.pnlMain.Controls[0];
         }
+
+        /// <summary>Answers the next message box(es) with that button.</summary>
+        public static void AnswerMessageBoxes(DialogResult answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    timer.Stop();
+                    box.Controls.OfType<Button>().First(b => b.DialogResult == answer || b.Text.Replace("&", "") == answer.ToString()).PerformClick();
+                }
+            };
+            timer.Start();
+        }
     }
 }

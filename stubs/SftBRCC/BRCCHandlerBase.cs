@@ -42,15 +42,12 @@ namespace SftBRCC
             get { return this; }
         }
 
+        /// <summary>One listener a message id: the last one registered takes the id over from the one before.</summary>
         public void Register(object listener, ushort id)
         {
             lock (listeners)
             {
-                List<object> list;
-                if (!listeners.TryGetValue(id, out list))
-                    listeners[id] = list = new List<object>();
-                if (!list.Contains(listener))
-                    list.Add(listener);
+                listeners[id] = new List<object> { listener };
             }
         }
 

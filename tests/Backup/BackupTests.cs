@@ -53,6 +53,7 @@ namespace DataSafe.Tests
                 Pump(() => Find<Button>(back004, "btnNext").Enabled);
                 SftHardDrive driveE = Descendants(back004).OfType<SftHardDrive>().Single(d => d.DriveLetter.EndsWith("/E/"));
                 driveE.ClickBoxFunction(driveE, EventArgs.Empty);
+                // BACK004 warns against the system drive by the first character of the paths: here all start with "/".
                 AnswerMessageBoxes(DialogResult.No);
                 Find<Button>(back004, "btnNext").PerformClick();
 
@@ -159,24 +160,6 @@ namespace DataSafe.Tests
         private static DynamicForm Page(HostForm1 form)
         {
             return (DynamicForm)form.pnlMain.Controls[0];
-        }
-
-        /// <summary>
-        /// BACK004 compares the first character of the drive's path with the install path's to warn
-        /// against the system drive; here every path starts with "/", so the box comes for every drive.
-        /// </summary>
-        private static void AnswerMessageBoxes(DialogResult answer)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    timer.Stop();
-                    box.Controls.OfType<Button>().First(b => b.DialogResult == answer || b.Text.Replace("&", "") == answer.ToString()).PerformClick();
-                }
-            };
-            timer.Start();
         }
     }
 }

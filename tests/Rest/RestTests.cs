@@ -108,6 +108,36 @@ namespace DataSafe.Tests
         }
 
         [Fact]
+        public void ApplicationDriveDisc_DamagedDisc_IsRetriedOnTheNextDiscThroughADM006()
+        {
+            Directory.CreateDirectory(Machine.Folder("RP", "GRC"));
+            string burner = Machine.Folder("Burners", "Writer");
+            Directory.CreateDirectory(Path.Combine(burner, "tray"));
+            File.WriteAllText(Path.Combine(burner, "tray.damaged"), "");
+            using (HostForm1 form = Start("RMC013"))
+            {
+                RMC013 rmc013 = Wait<RMC013>(form);
+                Find<RadioButton>(rmc013, "radAPPDrivMedia").PerformClick();
+                Find<Button>(rmc013, "btnNext").PerformClick();
+                ADM001 adm001 = Wait<ADM001>(form);
+                Find<CheckBox>(adm001, "chkAgreement").Checked = true;
+                Find<Button>(adm001, "btnNext").PerformClick();
+                ADM002 adm002 = Wait<ADM002>(form);
+                Pump(() => Find<Button>(adm002, "btnNext").Enabled);
+                AnswerMessageBoxes(DialogResult.Yes);
+                Find<Button>(adm002, "btnNext").PerformClick();
+                Wait<ADM006>(form);
+                Directory.CreateDirectory(Path.Combine(burner, "tray"));
+                ADM003 adm003 = Wait<ADM003>(form);
+                Pump(() => Find<Button>(adm003, "btnFinish").Visible);
+
+                Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(adm003, "taskDisp").ProcessResult.Result);
+                Assert.True(Directory.Exists(Path.Combine(burner, "rejected", "1")));
+                Assert.True(File.Exists(Path.Combine(burner, "discs", "1", "AppDrive", "Applications", "Office", "Program Files", "Office", "office.exe")));
+            }
+        }
+
+        [Fact]
         public void ApplicationDriveUsb_ThroughThePages_CopiesTheItemsOntoTheKey()
         {
             Directory.CreateDirectory(Machine.Folder("RP", "GRC"));

@@ -135,7 +135,7 @@ namespace SftBRCC.Service
             }
             List<List<MediaPiece>> discs = StandInMedia.Split(StandInMedia.RecoveryFiles(), burner.Capacity);
             Raise(brcc, BEGIN_MEDIA_CREATION, current, discs.Count);
-            if (BurnDisc(brcc, burner, device, discs[current], current + "/" + discs.Count))
+            if (BurnDisc(brcc, burner, device, discs[current], current, discs.Count, current + "/" + discs.Count))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(SetFile()));
                 File.WriteAllLines(SetFile(), new string[] { (current + 1).ToString(), discs.Count.ToString(), ((int)burner.MediaType).ToString() });
@@ -194,7 +194,7 @@ namespace SftBRCC.Service
                 if (i > 0)
                     Raise(brcc, TRAY_RELOAD);
                 Raise(brcc, BEGIN_MEDIA_CREATION, i, discs.Count);
-                if (!BurnDisc(brcc, burner, device, discs[i], args[0] + " " + i + "/" + discs.Count))
+                if (!BurnDisc(brcc, burner, device, discs[i], i, discs.Count, args[0] + " " + i + "/" + discs.Count))
                     return End(brcc);
             }
             Raise(brcc, END_MEDIA_CREATION);
@@ -237,7 +237,7 @@ namespace SftBRCC.Service
         /// blank in. A damaged disc asks whether to retry on another disc. False when it did not end well
         /// (the events telling why are sent).
         /// </summary>
-        private static bool BurnDisc(BRCCHandlerBase brcc, StandInBurner burner, int device, List<MediaPiece> pieces, string key)
+        private static bool BurnDisc(BRCCHandlerBase brcc, StandInBurner burner, int device, List<MediaPiece> pieces, int index, int count, string key)
         {
             Func<bool> cancelled = () => brcc.dwRetVal == 0;
             string image = Path.Combine(burner.Folder, "image");
@@ -266,10 +266,15 @@ namespace SftBRCC.Service
             List<MediaPiece> disc = StandInMedia.Copy(image);
             while (true)
             {
-                if (!burner.IsBlank && !WaitForBlank(brcc, burner, device, -1))
+                if (!burner.IsBlank)
                 {
-                    Raise(brcc, BURN_ABORTED);
-                    return false;
+                    if (!WaitForBlank(brcc, burner, device, -1))
+                    {
+                        Raise(brcc, BURN_ABORTED);
+                        return false;
+                    }
+                    // The disc asked for is in: it is announced again (the pages waiting for it go on at this event).
+                    Raise(brcc, BEGIN_MEDIA_CREATION, index, count);
                 }
                 Raise(brcc, BURN_ISO_BEGIN);
                 if (burner.IsDamaged)
