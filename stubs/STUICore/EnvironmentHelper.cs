@@ -67,8 +67,13 @@ namespace STUICore
             return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.Contains("H");
         }
 
+        /// <summary>The installed version: the version of the program's configuration (DataSafe.xml), else the program's own.</summary>
         public static string GetSoftwareInstallerVersion()
         {
+            string config = System.Configuration.ConfigurationManager.AppSettings["configFile"];
+            System.Xml.Linq.XElement version = File.Exists(config) ? System.Xml.Linq.XDocument.Load(config).Root.Element("version") : null;
+            if (version != null)
+                return version.Value;
             System.Reflection.Assembly program = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(EnvironmentHelper).Assembly;
             return program.GetName().Version.ToString();
         }

@@ -262,7 +262,7 @@ namespace DataSafe.Net.Flow
         private void BgwUpdateDownloadedDoWork(object sender, DoWorkEventArgs e)
         {
             //wait until updater closes (or max 2 minutes)
-			const string EXISTING_FILE = @"Components\DSupdate\dsclose.xml";
+			const string EXISTING_FILE = @".\Components\DSupdate\dsclose.xml";
             // i counts milliseconds in steps of 1000. That gives at most 120 checks, one per
             // second, for 120000 ms.
             for(int i = 0; i < 120000; i+= 1000)
@@ -276,7 +276,7 @@ namespace DataSafe.Net.Flow
         {
             // The marker file is checked again here, because the worker returns no result. A
             // timeout leaves the file absent and leads to the warning.
-            if(File.Exists(@"Components\DSupdate\dsclose.xml"))
+            if(File.Exists(@".\Components\DSupdate\dsclose.xml"))
             {
                 // Exit without asking
                 m_FlowManager.m_HostForm.RealExitApp();
