@@ -87,6 +87,8 @@ namespace STUICore
         public static void CreateBatchFileForRestart()
         {
             string[] args = Environment.GetCommandLineArgs();
+            // Started again as the launcher starts it, on the home page: a start page (COMP001) would come back at once.
+            args = args.Where(a => !a.StartsWith("/page:", StringComparison.OrdinalIgnoreCase)).ToArray();
             string command = "cd '" + Environment.CurrentDirectory + "' && mono " + string.Join(" ", args.Select(a => "'" + a + "'")) + " &";
             File.WriteAllText(RestartScript(), "#!/bin/sh\nsleep 2\n" + command + "\n");
         }
