@@ -28,5 +28,16 @@ namespace DataSafe.Net
             StartPosition = FormStartPosition.CenterParent;
             RightToLeft = labelTool.IsRtl() ? RightToLeft.Yes : RightToLeft.No;
         }
+
+        /// <summary>
+        /// UPD001 hides the box once the answer is in: it is closed then, because under Mono a modal box that is only
+        /// hidden leaves its owner (the main window) disabled.
+        /// </summary>
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible && Modal)
+                Close();
+        }
     }
 }

@@ -70,6 +70,12 @@ namespace DataSafeResources
                     width = height = int.Parse(m.Groups[1].Value);
                 }
             }
+            // The About box takes its size from this image: its designer size.
+            if (id == ResourceIDs.IMG_ABOUT)
+            {
+                width = 430;
+                height = 292;
+            }
             return new Bitmap(width, height);
         }
     }

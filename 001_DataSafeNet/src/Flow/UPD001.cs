@@ -151,6 +151,12 @@ namespace DataSafe.Net.Flow
             _ucb.ShowDialog(m_FlowManager.m_HostForm);
             // Disposed once its loop has ended: under Mono, disposing it within the loop also ended the message box shown next.
             _ucb.Dispose();
+            // The exit asked within the box's loop (an update is handed over) closes the windows, but under Mono
+            // the main loop goes on: the program ends here.
+            if (m_FlowManager.m_HostForm.IsDisposed)
+            {
+                Environment.Exit(0);
+            }
         }
 
         private void BtnCancelClick(object sender, EventArgs e)
