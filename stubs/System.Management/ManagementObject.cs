@@ -32,6 +32,13 @@ namespace System.Management
             properties["DeviceID"] = deviceId;
             properties["FreeSpace"] = (ulong)disk.AvailableFreeSpace;
             properties["Size"] = (ulong)disk.TotalSize;
+            // The program's own drive is the stand-in machine's system drive C (Root/Drives/C, sized by C.size).
+            if (current.StartsWith(deviceId, StringComparison.OrdinalIgnoreCase))
+            {
+                string systemDrive = STUICore.Machine.Folder("Drives", "C");
+                properties["FreeSpace"] = (ulong)STUICore.Machine.FreeSpace(systemDrive);
+                properties["Size"] = (ulong)STUICore.Machine.TotalSpace(systemDrive);
+            }
         }
     }
 }
