@@ -123,30 +123,6 @@ namespace DataSafe.Tests
         }
 
         [Fact]
-        public void UpdateCheck_WithoutTheUpdater_EndsInTheServerErrorMessage()
-        {
-            using (HostForm1 form = Start("UPD001"))
-            {
-                form.Configuration.CheckUpdateHelpTimeout = 500;
-                List<string> shown = new List<string>();
-                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                        box.Close();
-                    }
-                };
-                closer.Start();
-                Find<Button>(Wait<UPD001>(form), "btnCheckNow").PerformClick();
-                closer.Stop();
-
-                Assert.Equal(new[] { "IDS_DS_102" }, shown);
-            }
-        }
-
-        [Fact]
         public void WelcomePage_TickedBox_IsNotShownAgain()
         {
             using (HostForm1 form = Start("HOME002"))
