@@ -87,14 +87,7 @@ namespace DataSafe.Tests
             File.WriteAllText(Machine.Folder("Burners", "Writer", "tray.media"), "ST_MEDIA_TYPE_DVD_R 100");
             using (HostForm1 form = Start("RMC013"))
             {
-                RMC013 rmc013 = Wait<RMC013>(form);
-                Find<RadioButton>(rmc013, "radAPPDrivMedia").PerformClick();
-                Find<Button>(rmc013, "btnNext").PerformClick();
-                ADM001 adm001 = Wait<ADM001>(form);
-                Find<CheckBox>(adm001, "chkAgreement").Checked = true;
-                Find<Button>(adm001, "btnNext").PerformClick();
-                ADM002 adm002 = Wait<ADM002>(form);
-                Pump(() => Find<Button>(adm002, "btnNext").Enabled);
+                ADM002 adm002 = ApplicationDriveDiscUpToADM002(form);
                 Find<Button>(adm002, "btnNext").PerformClick();
                 ADM003 adm003 = Wait<ADM003>(form);
                 Pump(() => Find<Button>(adm003, "btnFinish").Visible);
@@ -116,14 +109,7 @@ namespace DataSafe.Tests
             File.WriteAllText(Path.Combine(burner, "tray.damaged"), "");
             using (HostForm1 form = Start("RMC013"))
             {
-                RMC013 rmc013 = Wait<RMC013>(form);
-                Find<RadioButton>(rmc013, "radAPPDrivMedia").PerformClick();
-                Find<Button>(rmc013, "btnNext").PerformClick();
-                ADM001 adm001 = Wait<ADM001>(form);
-                Find<CheckBox>(adm001, "chkAgreement").Checked = true;
-                Find<Button>(adm001, "btnNext").PerformClick();
-                ADM002 adm002 = Wait<ADM002>(form);
-                Pump(() => Find<Button>(adm002, "btnNext").Enabled);
+                ADM002 adm002 = ApplicationDriveDiscUpToADM002(form);
                 AnswerMessageBoxes(DialogResult.Yes);
                 Find<Button>(adm002, "btnNext").PerformClick();
                 Wait<ADM006>(form);
@@ -244,6 +230,20 @@ namespace DataSafe.Tests
             HostForm1 form = StartHelper.start(ref startInfo, null);
             form.Show();
             return form;
+        }
+
+        /// <summary>RMC013's application-drive disc, ADM001's agreement, up to ADM002 holding a disc it takes.</summary>
+        private static ADM002 ApplicationDriveDiscUpToADM002(HostForm1 form)
+        {
+            RMC013 rmc013 = Wait<RMC013>(form);
+            Find<RadioButton>(rmc013, "radAPPDrivMedia").PerformClick();
+            Find<Button>(rmc013, "btnNext").PerformClick();
+            ADM001 adm001 = Wait<ADM001>(form);
+            Find<CheckBox>(adm001, "chkAgreement").Checked = true;
+            Find<Button>(adm001, "btnNext").PerformClick();
+            ADM002 adm002 = Wait<ADM002>(form);
+            Pump(() => Find<Button>(adm002, "btnNext").Enabled);
+            return adm002;
         }
 
         private static DisplayerN Tile(Control page, string name)
