@@ -138,7 +138,10 @@ namespace DataSafe.Tests
             RunningProcessManagement.SaveLastRunningProcess(LogInfo.Component.FSB_BACKUP);
             using (HostForm1 form = Start("COMP001", false))
             {
-                Assert.Equal("IDS_DS_104", Find<Label>(Wait<COMP001>(form), "lblMessage").Text);
+                COMP001 page = Wait<COMP001>(form);
+                // Its restart (in 20 s) ends this process: the test stops it.
+                ((Timer)typeof(COMP001).GetField("_timerRestart", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Stop();
+                Assert.Equal("IDS_DS_104", Find<Label>(page, "lblMessage").Text);
                 Assert.True(form.IsProcessRunning);
             }
         }
