@@ -126,6 +126,17 @@ namespace DataSafe.Net
             InitializeComponent();
             isAlwSkin = DataSafeResources.Resources.Brand == "CYBEREL";
         }
+        private bool scaledOnce;
+        /// <summary>
+        /// The page's own size is scaled once, with DynamicForm's AutoScaleDimensions, as .NET does. Mono
+        /// scaled it again with the page's own AutoScaleDimensions, which left the page smaller than its
+        /// scaled controls, so controls anchored to its bottom grew at each layout.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, scaledOnce ? BoundsSpecified.None : specified);
+            scaledOnce = true;
+        }
         protected override void OnCreateControl()
         {
             base.OnCreateControl();

@@ -187,6 +187,9 @@ namespace DataSafe.Net
                 m_DynamicForm.displayed();
                 
                 m_DynamicForm.ResumeLayout();
+                // Once more now that the page is in place: the first pass anchors its bottom controls to the
+                // scroll area the page had before (under Mono that area is not laid out again by itself).
+                m_DynamicForm.PerformLayout();
                 try
                 {
                     // Focus is given to the first child control; a failure here is only logged so

@@ -151,6 +151,7 @@ namespace ValtaDor
             // user painting and double buffering.
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);
             InitializeComponent();
+            SetClickEvent(this);
             // Must follow InitializeComponent, because the setter calls SetEnableInfos, which uses
             // UpgradeFooterIcon.
             IsEnabled = true;
@@ -220,6 +221,9 @@ namespace ValtaDor
         }
         private void SetClickEvent(Control control)
         {
+            // The buttons raise their own events, so a click on one does not also reach ClickBoxFunction.
+            if (control is Button)
+                return;
             control.MouseClick += new MouseEventHandler(control_MouseClick);
             foreach (Control _control in control.Controls)
             {
@@ -252,7 +256,7 @@ namespace ValtaDor
             tblMain.Width = this.Width - this.Margin.Left - 5;
             // With both buttons hidden, row 1 is forced to zero height so the message row fills
             // the box.
-            if (!sftBtnUpgrade.Visible && !sftBtnLearnMore.Visible)
+            if (this.Visible && !sftBtnUpgrade.Visible && !sftBtnLearnMore.Visible)
             {
                 tblMain.RowStyles[1].SizeType = SizeType.Absolute;
                 tblMain.RowStyles[1].Height = 0;

@@ -120,6 +120,25 @@ namespace DataSafe.Tests
         }
 
         [Fact]
+        public void HomeUpgradeBox_AClickOnTheBoxOrItsUpgradeButton_OpensUPGR001()
+        {
+            using (HostForm1 form = Start(null, false))
+            {
+                UpgradeBox box = Find<UpgradeBox>(Wait<HOME001>(form), "upgradeBox");
+                Button upgrade = Find<Button>(box, "btnUpgradeHOME001");
+                Assert.True(upgrade.Height > 0);
+                // A click on the box's message, as the mouse raises it.
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Find<Control>(box, "lblMessage"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                Wait<UPGR001>(form);
+
+                Page(form).m_FlowManager.GotoBack();
+                upgrade.PerformClick();
+                Wait<UPGR001>(form);
+            }
+        }
+
+        [Fact]
         public void CrashMarker_IsSetWhileABackupRuns_AndClearedWhenItEnds()
         {
             using (HostForm1 form = Start(null, true))

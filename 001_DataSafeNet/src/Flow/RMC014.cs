@@ -116,8 +116,6 @@ namespace DataSafe.Net.Flow
             
             //Disable SDC if no SDC is found
             roundPaneOSMedia.Visible = m_FlowManager.m_HostForm.Configuration.OSMedia && OsMediaManagement.OsMediaAvailable(m_FlowManager.m_HostForm.Configuration.KeepOSMedia);
-            // With the OS media pane shown, paneMain grows over the button bar, which stays in front.
-            paneBtn.BringToFront();
 
 
             // The navigation bar holds a single entry, titled like this page, that points to
