@@ -8,6 +8,7 @@ namespace DataSafe.Net
     /// <summary>
     /// Opened by a double click in the ADRListActivity list: the events of one item, each with its
     /// date and whether it succeeded (an entry of any type other than INFO failed, as in ACTI003).
+    /// An entry chosen (double click, Enter) closes it; ADRListActivity then shows it on ACTI003.
     /// </summary>
     public class ADRItemActivity : Form
     {
@@ -26,8 +27,17 @@ namespace DataSafe.Net
                 lstEvents.Items.Add(new ListViewItem(new string[] {
                     archivingEvent.Date.ToString("g"),
                     log.Type == LogInfo.LogType.INFO ? "Success" : "Failed",
-                    (log.Message + " " + log.ResultMessage).Trim() }));
+                    (log.Message + " " + log.ResultMessage).Trim() }) { Tag = log });
             }
+        }
+
+        /// <summary>The entry the user chose, or null when the dialog was closed with OK.</summary>
+        public LogInfo Chosen { get; private set; }
+
+        private void lstEvents_ItemActivate(object sender, EventArgs e)
+        {
+            Chosen = (LogInfo)lstEvents.SelectedItems[0].Tag;
+            DialogResult = DialogResult.OK;
         }
 
         private ListView lstEvents;
@@ -52,6 +62,7 @@ namespace DataSafe.Net
             this.lstEvents.Name = "lstEvents";
             this.lstEvents.Size = new System.Drawing.Size(520, 200);
             this.lstEvents.View = System.Windows.Forms.View.Details;
+            this.lstEvents.ItemActivate += new System.EventHandler(this.lstEvents_ItemActivate);
             this.clnDate.Width = 140;
             this.clnResult.Width = 90;
             this.clnInfo.Width = 280;

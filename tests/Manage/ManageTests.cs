@@ -171,14 +171,31 @@ namespace DataSafe.Tests.Manage
         }
 
         [Fact]
-        public void ACTI003_ShowsAMergeEntryWithItsDateAndMergePanel()
+        public void ActivityLog_AnEntryChosenInItsItem_ShowsOnACTI003WithItsPanel_AndBackReturns()
         {
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-            Start("HOME001").m_ContentHandler.Push("Log2Display", new LogInfo { ComponentId = LogInfo.Component.MERGE, DateTime = new DateTime(2026, 3, 4, 5, 6, 0), NbRepoTreated = 2 });
-            Page.m_FlowManager.GotoNext("ACTI003");
+            ActivityLogHandler.addLog(new LogInfo { ComponentId = LogInfo.Component.MERGE, Type = LogInfo.LogType.INFO, DateTime = new DateTime(2026, 3, 4, 5, 6, 0), Message = "merged", NbRepoTreated = 2 });
+            Start("ADRListActivity");
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form item = Application.OpenForms.OfType<ADRItemActivity>().FirstOrDefault(f => f.Visible);
+                if (item == null)
+                    return;
+                timer.Stop();
+                ListView entries = (ListView)item.Controls["lstEvents"];
+                entries.Items[0].Selected = true;
+                typeof(ListView).GetMethod("OnItemActivate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(entries, new object[] { EventArgs.Empty });
+            };
+            timer.Start();
+            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Find<DataGridView>("reposLst"), new object[] { new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
 
-            Assert.Contains("2026", Find<Label>("lblDateVal").Text);
+            Pump(() => Page is ACTI003);
+            Assert.Equal("3/4/2026 5:06 AM", Find<Label>("lblDateVal").Text);
             Assert.Equal("2", Find<Label>("lblNbRepoTreatedVal").Text);
+            Click("ACTI003", "btnBack");
+            Pump(() => Page is ADRListActivity);
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace DataSafe.Tests.Media
     public class MediaTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeMedia-" + Guid.NewGuid().ToString("N"));
-        private readonly HostForm1 mainForm;
+        private HostForm1 mainForm;
 
         public MediaTests()
         {
@@ -25,14 +25,28 @@ namespace DataSafe.Tests.Media
             Write(Machine.Folder("RP", "sources", "install.swm"), 3000);
             Write(Machine.Folder("RP", "boot", "bootmgr"), 100);
             Write(Machine.Folder("RP", "OSMedia", "setup.exe"), 1500);
+            Start();
+        }
+
+        private void Start()
+        {
             StartInfo startInfo = new StartInfo { UserPath = "/home/anna" };
             mainForm = StartHelper.start(ref startInfo, null);
             mainForm.UpgradedComponents.RecoveryComponent = true;
             mainForm.Show();
         }
 
+        /// <summary>Starts the program again after a page ended it (Application.Exit): its quit message and instance lock go.</summary>
+        private void Restart()
+        {
+            Application.DoEvents();
+            ((IDisposable)typeof(STUICore.DsFactorySetup.InstanceTools).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Dispose();
+            Start();
+        }
+
         public void Dispose()
         {
+            Application.DoEvents();
             mainForm.Dispose();
             Directory.Delete(root, true);
         }
@@ -207,6 +221,19 @@ namespace DataSafe.Tests.Media
 
             Assert.True(Directory.Exists(Path.Combine(burner, "rejected", "1")));
             Assert.Equal(RecoverySet(), Content(Path.Combine(burner, "discs", "1")));
+        }
+
+        [Fact]
+        public void Reminder_LaterAndNever_AreRecordedWithTheirDates()
+        {
+            Choose("REMIND", "rb_Later");
+            Restart();
+            AnswerMessageBoxes(DialogResult.Yes);
+            Choose("REMIND", "rb_Never");
+
+            string[] lines = File.ReadAllLines(Machine.ProgramData("MediaReminder.txt"));
+            Assert.Equal(new[] { "Later", "Never" }, lines.Select(l => l.Split('\t')[1]));
+            Assert.All(lines, l => Assert.Equal(DateTime.Today, DateTime.Parse(l.Split('\t')[0]).Date));
         }
 
         [Fact]

@@ -103,6 +103,11 @@ namespace DataSafe.Net.Flow
             {
                 ADRItemActivity adr = new ADRItemActivity(m_LabelTool, descItem);
                 adr.ShowDialog();
+                if (adr.Chosen != null)
+                {
+                    m_ContentHandler.Push("Log2Display", adr.Chosen);
+                    GotoNext("ACTI003");
+                }
             }
         }
 
