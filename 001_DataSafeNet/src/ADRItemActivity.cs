@@ -8,7 +8,7 @@ namespace DataSafe.Net
     /// <summary>
     /// Opened by a double click in the ADRListActivity list: the events of one item, each with its
     /// date and whether it succeeded (an entry of any type other than INFO failed, as in ACTI003).
-    /// An entry chosen (double click, Enter) closes it; ADRListActivity then shows it on ACTI003.
+    /// An entry chosen (double click) closes it; ADRListActivity then shows it on ACTI003.
     /// </summary>
     public class ADRItemActivity : Form
     {
