@@ -1,6 +1,7 @@
 // Stand-in for STUICore.STArchiverHandler, the operating system media writer over the archiver: it writes
 // the OS media folder (Root/RP/OSMedia/) to the stand-in burners' discs (split disc by disc) or to a stand-in
-// USB key. Its methods run on the caller's worker thread; callbacks reach the UI through MainControl.
+// USB key. Its methods run on the caller's worker thread; callbacks run on the thread that created it
+// (its SynchronizationContext), or, created on a thread without one, through MainControl.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,6 +54,7 @@ namespace STUICore
         public int SelectedTarget;
 
         private readonly TargetType target;
+        private readonly SynchronizationContext context = SynchronizationContext.Current;
         private volatile bool aborted;
         private volatile bool running;
 
@@ -68,10 +70,10 @@ namespace STUICore
             set { aborted = value; }
         }
 
-        /// <summary>Size of the OS media in MB.</summary>
+        /// <summary>Size of the OS media in MB (rounded up).</summary>
         public long totalSizeToBurn
         {
-            get { return StandInMedia.Size(Files()) >> 20; }
+            get { return (StandInMedia.Size(Files()) + (1 << 20) - 1) >> 20; }
         }
 
         private static List<KeyValuePair<string, string>> Files()
@@ -240,14 +242,20 @@ namespace STUICore
         }
 
         /// <summary>
-        /// Runs a callback on MainControl's thread and returns its result; unset callbacks are skipped.
-        /// The archiver's calls come from worker threads: a page still being opened gets a moment to
-        /// have its window.
+        /// Runs a callback on the creating thread (else on MainControl's) and returns its result; unset
+        /// callbacks are skipped. The archiver's calls come from worker threads: a page still being
+        /// opened gets a moment to have its window.
         /// </summary>
         private object UI(Delegate callback, params object[] args)
         {
             if (callback == null)
                 return null;
+            object result = null;
+            if (context != null)
+            {
+                context.Send(state => result = callback.DynamicInvoke(args), null);
+                return result;
+            }
             Control control = MainControl as Control;
             for (int wait = 0; control != null && !control.IsHandleCreated && wait < 500; wait++)
                 Thread.Sleep(10);
