@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading;
@@ -62,6 +63,10 @@ namespace DataSafe.Net
             if (!string.IsNullOrEmpty(startPage))
             {
                 m_ContentHandler.Push("startPage", startPage);
+            }
+            foreach (KeyValuePair<string, string> parameter in startInfo.ExtraParameter)
+            {
+                m_ContentHandler.Push(parameter.Key, parameter.Value);
             }
 
             RightToLeft = m_LabelTool.IsRtl() ? RightToLeft.Yes : RightToLeft.No;

@@ -38,10 +38,10 @@ namespace DataSafe.Net.Flow
         private void startBurnFromXml()
         {
             STUICore.UILoger.Log("dans startBurnFromXml");
-            STUICore.UILoger.Log(m_ContentHandler.Find("xmlFilePathForBurn").ToString());
             // rmcH is created only here, when the key is present.
             if (m_ContentHandler.ContainsKey("xmlFilePathForBurn"))
             {
+                STUICore.UILoger.Log(m_ContentHandler.Find("xmlFilePathForBurn").ToString());
                 string xmlFilePath = m_ContentHandler.Find("xmlFilePathForBurn").ToString();
                 STUICore.UILoger.Log("avant init rmc");
                 rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
