@@ -39,11 +39,11 @@ namespace STUICore
             ERROR
         }
 
-        /// <summary>Where recovery media were written: a USB key (its drive is shown) or a local disc/ISO.</summary>
+        /// <summary>Where recovery media were written: a local disc/ISO (the default) or a USB key (its drive is shown).</summary>
         public enum RMCLocation
         {
-            USB,
-            local
+            local,
+            USB
         }
 
         public LogInfo()
