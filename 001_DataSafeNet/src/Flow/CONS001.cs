@@ -214,22 +214,22 @@ namespace DataSafe.Net.Flow
             // scan ends.
             m_BRCCHandler.Register(rmcH, 22);
             m_BRCCHandler.Register(rmcH, 0);
-            rmcH.GetDeviceCountFunc = GetDeviceCountDone;
+            rmcH.GetDevicesInfosDoneFunc = GetDevicesInfosDone;
             rmcH.GetDevicesInfos();
         }
 
-        private void GetDeviceCountDone(int nbDevicesFound)
+        /// <summary>The handler has every burner's details (it requests them one by one).</summary>
+        private void GetDevicesInfosDone()
         {
-            nbBurningDeviceFound = nbDevicesFound;
-            rmcH.GetDeviceInfosFunc = GetDeviceInfoDone;
+            nbBurningDeviceFound = rmcH.RMCPInfo.LstDevices.Count;
             nbBurningDeviceIdx = 0;
-            // Device details are fetched only when there are two or more burners. With one burner
+            // A tile is shown for each burner when there are two or more. With one burner
             // the list stays hidden and index 0 is used; with none, the missing-devices panel and
             // retry button are shown instead.
             if (nbBurningDeviceFound > 1)
             {
-
-                rmcH.GetDeviceInfo(nbBurningDeviceIdx);
+                foreach (DeviceInfoEnum deviceInfo in rmcH.RMCPInfo.LstDevices)
+                    GetDeviceInfoDone(deviceInfo);
             }
             else
             {
@@ -256,21 +256,15 @@ namespace DataSafe.Net.Flow
         {
             SftOddDrive drive = new SftOddDrive(m_LabelTool);
             drive.Initialize(deviceInfo.DeviceModel, deviceInfo.DevicePath);
-            // The tile keeps the index its details were requested for. That index is later passed
-            // to setTargetDevice.
+            // The tile keeps the burner's index in the list. That index is later passed to
+            // setTargetDevice.
             drive.DriveIndex = nbBurningDeviceIdx;
             drive.ClickBoxFunction = ChangeDriveSelection;
             drive.Selected = false;
             flowDrives.Controls.Add(drive);
             nbBurningDeviceIdx++;
-            // Details are requested one device at a time from this callback. With 3 devices,
-            // indexes 0, 1 and 2 are requested in turn, and the scan ends when the index reaches
-            // 3.
-            if (nbBurningDeviceIdx < nbBurningDeviceFound)
-            {
-                rmcH.GetDeviceInfo(nbBurningDeviceIdx);
-            }
-            else
+            // The scan ends with the last burner's tile.
+            if (nbBurningDeviceIdx == nbBurningDeviceFound)
             {
                 m_BRCCHandler.Unregister(rmcH, 22);
                 m_BRCCHandler.Unregister(rmcH, 0);

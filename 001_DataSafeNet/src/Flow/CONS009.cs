@@ -191,26 +191,25 @@ namespace DataSafe.Net.Flow
             rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             m_BRCCHandler.Register(rmcH, 22);
             m_BRCCHandler.Register(rmcH, 0);
-            // The callback must be set before GetDevicesCount starts, or the count result has
-            // nowhere to go.
-            rmcH.GetDeviceCountFunc = GetDeviceCountDone;
+            // The callback must be set before GetDevicesInfos starts, or the list has nowhere to
+            // go.
+            rmcH.GetDevicesInfosDoneFunc = GetDevicesInfosDone;
             rmcH.GetDevicesInfos();
         }
 
-		private void GetDeviceCountDone(Int32 nbDevicesFound)
+		/// <summary>The handler has every burner's details (it requests them one by one).</summary>
+		private void GetDevicesInfosDone()
 		{
-			nbBurningDeviceFound = nbDevicesFound;
+			nbBurningDeviceFound = rmcH.RMCPInfo.LstDevices.Count;
 
-			rmcH.GetDeviceInfosFunc = GetDeviceInfoDone;
 			nbBurningDeviceIdx = 0;
 
-			// Per-device info is fetched only when there is a choice to make. With exactly one
+			// Cards are shown only when there is a choice to make. With exactly one
 			// burner, index 0 is used without showing any card.
 			if (nbBurningDeviceFound > 1)
 			{
-				// Infos are requested one at a time. Each GetDeviceInfoDone asks for the next
-				// index until all are fetched.
-				rmcH.GetDeviceInfo(nbBurningDeviceIdx);
+				foreach (DeviceInfoEnum deviceInfo in rmcH.RMCPInfo.LstDevices)
+					GetDeviceInfoDone(deviceInfo);
 			}
 			else
 			{
@@ -251,7 +250,7 @@ namespace DataSafe.Net.Flow
             SftOddDrive currentDrive = new SftOddDrive(m_LabelTool);
             currentDrive.Initialize(deviceInfo.DeviceModel, deviceInfo.DevicePath);
 
-            // DriveIndex follows request order, which is the index later passed to
+            // DriveIndex follows the list's order, which is the index later passed to
             // setTargetDevice.
             currentDrive.DriveIndex = nbBurningDeviceIdx;
             currentDrive.ClickBoxFunction = ChangeDriveSelection;
@@ -259,12 +258,8 @@ namespace DataSafe.Net.Flow
             flowDrives.Controls.Add(currentDrive);
 
             nbBurningDeviceIdx++;
-            // The last reply ends the chain. No further request is made past nbBurningDeviceFound.
-            if (nbBurningDeviceIdx < nbBurningDeviceFound)
-            {
-                rmcH.GetDeviceInfo(nbBurningDeviceIdx);
-            }
-            else
+            // The last burner's card ends the scan.
+            if (nbBurningDeviceIdx == nbBurningDeviceFound)
             {
                 m_BRCCHandler.Unregister(rmcH, 22);
                 m_BRCCHandler.Unregister(rmcH, 0);
