@@ -244,7 +244,8 @@ namespace STUICore
         /// <summary>
         /// Runs a callback on the creating thread (else on MainControl's) and returns its result; unset
         /// callbacks are skipped. The archiver's calls come from worker threads: a page still being
-        /// opened gets a moment to have its window.
+        /// opened gets a moment to have its window on the UI thread (under Mono, IsHandleCreated is
+        /// true before InvokeRequired is).
         /// </summary>
         private object UI(Delegate callback, params object[] args)
         {
@@ -257,7 +258,7 @@ namespace STUICore
                 return result;
             }
             Control control = MainControl as Control;
-            for (int wait = 0; control != null && !control.IsHandleCreated && wait < 500; wait++)
+            for (int wait = 0; control != null && !control.InvokeRequired && wait < 500; wait++)
                 Thread.Sleep(10);
             if (control != null && control.InvokeRequired)
                 return control.Invoke(callback, args);
