@@ -135,6 +135,27 @@ namespace DataSafe.Tests.Manage
         }
 
         [Fact]
+        public void Archive_WithTwoBurners_CONS001ShowsEachBurner_AndBurnsOntoTheOneChosen()
+        {
+            Backups(1);
+            Directory.CreateDirectory(Machine.Folder("Burners", "DVD-A", "tray"));
+            Directory.CreateDirectory(Machine.Folder("Burners", "DVD-B", "tray"));
+            Start("CONS001");
+            Pump(() => Find<Button>("btnNext").Enabled);
+
+            ValtaDor.SftOddDrive[] tiles = Find<FlowLayoutPanel>("flowDrives").Controls.OfType<ValtaDor.SftOddDrive>().ToArray();
+            Assert.Equal(new[] { "DVD-A", "DVD-B" }, tiles.Select(t => t.DriveName));
+            tiles[1].ClickBoxFunction(tiles[1], EventArgs.Empty);
+            Click("CONS001", "btnNext");
+            Click("CONS002", "btnNext");
+            Pump(() => Page.Name == "CONS006");
+
+            Assert.True(File.Exists(Machine.Folder("Burners", "DVD-B", "discs", "1", Helper.getComputerName(), "RP0001", "Users", "Public", "Documents", "letter.txt")));
+            Assert.False(Directory.Exists(Machine.Folder("Burners", "DVD-A", "discs")));
+            new RmcHandler2(form.m_BRCCHandler).setTargetDevice(0);   // the burner service keeps its target for the next tests
+        }
+
+        [Fact]
         public void Delete_ThroughSETT001AndDEL001_RemovesThePointFromTheRepositoryAndTheRestoreList()
         {
             Backups(2);

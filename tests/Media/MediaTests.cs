@@ -16,7 +16,7 @@ namespace DataSafe.Tests.Media
     public class MediaTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeMedia-" + Guid.NewGuid().ToString("N"));
-        private readonly HostForm1 mainForm;
+        private HostForm1 form;
 
         public MediaTests()
         {
@@ -25,16 +25,28 @@ namespace DataSafe.Tests.Media
             Write(Machine.Folder("RP", "sources", "install.swm"), 3000);
             Write(Machine.Folder("RP", "boot", "bootmgr"), 100);
             Write(Machine.Folder("RP", "OSMedia", "setup.exe"), 1500);
-            StartInfo startInfo = new StartInfo { UserPath = "/home/anna" };
-            mainForm = StartHelper.start(ref startInfo, null);
-            mainForm.UpgradedComponents.RecoveryComponent = true;
-            mainForm.Show();
         }
 
         public void Dispose()
         {
-            mainForm.Dispose();
+            if (form != null)
+                form.Dispose();
             Directory.Delete(root, true);
+        }
+
+        /// <summary>The program started for anna, at the first use unless the test started it with its own arguments.</summary>
+        private HostForm1 mainForm
+        {
+            get { return form ?? (form = Start("/user:/home/anna")); }
+        }
+
+        private static HostForm1 Start(params string[] args)
+        {
+            StartInfo startInfo = Program.ReadStartInfo(args);
+            HostForm1 started = StartHelper.start(ref startInfo, null);
+            started.UpgradedComponents.RecoveryComponent = true;
+            started.Show();
+            return started;
         }
 
         private static void Write(string file, int size)
@@ -185,6 +197,36 @@ namespace DataSafe.Tests.Media
 
             Assert.Equal(osMedia, Content(Path.Combine(burner, "discs", "1"), Path.Combine(burner, "discs", "2")));
             Assert.Equal(osMedia, Content(key));
+        }
+
+        [Fact]
+        public void OsMediaUsbKey_SmallerThanTheOsMedia_IsShownDisabled()
+        {
+            Write(Machine.Folder("RP", "OSMedia", "sources", "install.wim"), 2262298 - 1500);
+            Key("KEY2M", 2200000);
+
+            Choose("RMC014", "radOSMediaUSB");
+            Pump(() => Page.Controls.Find("flowDrives", true)[0].Controls.Count > 0);
+
+            Assert.False(Page.Controls.Find("flowDrives", true)[0].Controls.OfType<ValtaDor.SftUsbDrive>().Single().Enabled);
+            Assert.False(Control<Button>("btnNext").Enabled);
+        }
+
+        [Fact]
+        public void BurnList_GivenAtTheStart_IsBurnedByBURN001_AndEndsOnRMC009()
+        {
+            string burner = Burner(1 << 20);
+            string folder = Machine.Folder("Drives", "D", "Docs");
+            Write(Path.Combine(folder, "a.bin"), 600);
+            Write(Path.Combine(folder, "b.txt"), 900);
+            string list = Machine.Folder("burn.xml");
+            File.WriteAllText(list, "<Factory>" + string.Concat(Directory.GetFiles(folder).Select(f => "<FILE><FullPath><![CDATA[" + f + "]]></FullPath></FILE>")) + "</Factory>");
+
+            AnswerMessageBoxes(DialogResult.OK);
+            form = Start("/user:/home/anna", "/page:BURN001", "/show", "xmlFilePathForBurn=" + list);
+            Wait<DataSafe.Net.Flow.RMC009>(mainForm);
+
+            Assert.Equal(Content(folder), Content(Path.Combine(burner, "discs", "1")));
         }
 
         [Fact]
