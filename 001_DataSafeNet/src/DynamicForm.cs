@@ -126,16 +126,22 @@ namespace DataSafe.Net
             InitializeComponent();
             isAlwSkin = DataSafeResources.Resources.Brand == "CYBEREL";
         }
-        private bool scaledOnce;
+        private bool sizeScaled;
         /// <summary>
-        /// The page's own size is scaled once, with DynamicForm's AutoScaleDimensions, as .NET does. Mono
-        /// scaled it again with the page's own AutoScaleDimensions, which left the page smaller than its
-        /// scaled controls, so controls anchored to its bottom grew at each layout.
+        /// The page's size is scaled once after it is set, as .NET does. Mono scaled DynamicForm's size
+        /// again with the page's own AutoScaleDimensions, which left the page smaller than its scaled
+        /// controls, so controls anchored to its bottom grew at each layout.
         /// </summary>
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            base.ScaleControl(factor, scaledOnce ? BoundsSpecified.None : specified);
-            scaledOnce = true;
+            base.ScaleControl(factor, sizeScaled ? BoundsSpecified.None : specified);
+            sizeScaled = true;
+        }
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if ((specified & BoundsSpecified.Size) != 0)
+                sizeScaled = false;
+            base.SetBoundsCore(x, y, width, height, specified);
         }
         protected override void OnCreateControl()
         {
