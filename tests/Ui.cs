@@ -41,6 +41,12 @@ namespace DataSafe.Tests
             return (T)form.pnlMain.Controls[0];
         }
 
+        /// <summary>Ends the instance lock of a program run that ended, so that the test can start it again.</summary>
+        public static void ReleaseInstanceLock()
+        {
+            ((IDisposable)typeof(STUICore.DsFactorySetup.InstanceTools).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Dispose();
+        }
+
         /// <summary>Answers the next message box(es) with that button.</summary>
         public static void AnswerMessageBoxes(DialogResult answer)
         {

@@ -73,7 +73,7 @@ namespace STUICore
         public void getFilesSize(int disk, string recoveryPartition)
         {
             filesSize = StandInMedia.Size(StandInMedia.RecoveryFiles());
-            Report(GetFileSizeDoneFunc, (filesSize + (1 << 20) - 1) >> 20);
+            Report(GetFileSizeDoneFunc, StandInMedia.Megabytes(filesSize));
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace STUICore
             StandInMedia.Empty(image);
             StandInMedia.Write(StandInMedia.Pieces(files), image, p => { }, () => false);
             filesSize = StandInMedia.Size(files);
-            Report(GetFileSizeDoneFunc, (filesSize + (1 << 20) - 1) >> 20);
+            Report(GetFileSizeDoneFunc, StandInMedia.Megabytes(filesSize));
         }
 
         /// <summary>A key must hold the recovery set measured by getFilesSize.</summary>

@@ -73,7 +73,7 @@ namespace STUICore
         /// <summary>Size of the OS media in MB (rounded up).</summary>
         public long totalSizeToBurn
         {
-            get { return (StandInMedia.Size(Files()) + (1 << 20) - 1) >> 20; }
+            get { return StandInMedia.Megabytes(StandInMedia.Size(Files())); }
         }
 
         private static List<KeyValuePair<string, string>> Files()

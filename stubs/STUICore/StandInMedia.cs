@@ -164,6 +164,12 @@ namespace STUICore
             return size;
         }
 
+        /// <summary>The MB that so many bytes need (rounded up), as the handlers report sizes.</summary>
+        public static long Megabytes(long bytes)
+        {
+            return (bytes + (1 << 20) - 1) >> 20;
+        }
+
         /// <summary>
         /// Spreads the files over media of the given capacity, in order. A file that does not fit in
         /// what is left starts the next medium; a file larger than a medium is split into pieces

@@ -31,7 +31,7 @@ namespace DataSafe.Tests.Media
         private void Restart()
         {
             Application.DoEvents();
-            ((IDisposable)typeof(STUICore.DsFactorySetup.InstanceTools).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Dispose();
+            ReleaseInstanceLock();
             form = Start("/user:/home/anna");
         }
 

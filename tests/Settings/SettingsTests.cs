@@ -54,7 +54,7 @@ namespace DataSafe.Tests
                 Wait<HOME001>(form);
             }
             // The first run ends: its instance lock goes with it.
-            ((IDisposable)typeof(STUICore.DsFactorySetup.InstanceTools).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Dispose();
+            ReleaseInstanceLock();
             using (HostForm1 form = Start(null, false))
             {
                 Assert.Equal(4, Find<TrackBar>(Goto<SETT001>(form, "SETT001"), "ddlSizeAllowList").Value);
