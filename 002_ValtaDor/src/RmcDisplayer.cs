@@ -1,7 +1,6 @@
 using System;
 using DataSafeResources;
 using SftBRCC;
-using STUICore;
 
 namespace ValtaDor
 {
@@ -59,14 +58,7 @@ namespace ValtaDor
         /// </summary>
         protected override bool ProcessClick()
         {
-            try
-            {
-                ((dynamic)ParentFormControl).CreateRMC2();
-            }
-            catch (Exception ex)
-            {
-                UILoger.Log("RmcDisplayer.ProcessClick error: " + ex.Message);
-            }
+            ((iProfileDisplayer)ParentFormControl).CreateRMC2();
             return true;
         }
     }
