@@ -52,7 +52,7 @@ namespace STUICore
         {
             new Thread(() =>
             {
-                string folder = RestoreHandler.Native(point).TrimEnd('/');
+                string folder = StandInMedia.Local(point);
                 string drive = letter.Length == 1 && (char.IsLetter(letter[0]) || letter == "?") ? letter.ToUpperInvariant() : "C";
                 RecoveryImageFileCollection files = new RecoveryImageFileCollection();
                 if (Directory.Exists(folder))
@@ -86,7 +86,7 @@ namespace STUICore
             for (int i = 0; i < items.Count && returnCode == null; i++)
             {
                 string name = items[i][1], relative = name.Substring(3).Replace('\\', '/');
-                FileInfo source = new FileInfo(RestoreHandler.Native(items[i][0]).TrimEnd('/') + "/" + relative);
+                FileInfo source = new FileInfo(StandInMedia.Local(items[i][0]) + "/" + relative);
                 string dest = Path.Combine(target == "" ? Machine.Folder("Drives", name.Substring(0, 1)) : target, relative);
                 DateTime pointDate;
                 if (items[i].Length > 2 && DateTime.TryParseExact(items[i][2], "yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out pointDate))

@@ -43,14 +43,14 @@ namespace STUICore
         {
             RecoveryPoint point = RestoreCommands.SelectedPoint;
             string[] newest = point == null || point.ImageId == 0 ? null : ListOf(point).OrderBy(l => int.Parse(l[0])).LastOrDefault();
-            bool mostRecent = newest != null && newest[2] == Path.GetFileName(Native(point.Path));
+            bool mostRecent = newest != null && newest[2] == Path.GetFileName(StandInMedia.Local(point.Path));
             Answer(e => { if (IsRepoMostRecentFunc != null) IsRepoMostRecentFunc(e); }, mostRecent ? 1 : 0);
         }
 
         /// <summary>Drives of the stand-in machine holding a repository other than the current one.</summary>
         public static List<DriveInfo> GetUnLinkedRepoChain(DrvInfo current)
         {
-            string currentRepo = current == null || current.FullPathRepoLocation == null ? null : Native(current.FullPathRepoLocation).TrimEnd('/');
+            string currentRepo = current == null || current.FullPathRepoLocation == null ? null : StandInMedia.Local(current.FullPathRepoLocation);
             return Machine.Drives().Where(d => Directory.Exists(d.DriveLetter + "System Recovery")
                     && Directory.GetFiles(d.DriveLetter + "System Recovery", "Images.lst", SearchOption.AllDirectories)
                         .Any(f => Path.GetDirectoryName(f) != currentRepo))
@@ -72,7 +72,7 @@ namespace STUICore
 
         private void Check(RecoveryPoint point, bool chained)
         {
-            string folder = Native(point.Path);
+            string folder = StandInMedia.Local(point.Path);
             bool sound = point.ImageId == 0 ? RecoveryHelper.checkBaseWim()
                 : Directory.Exists(folder) && (!chained || ListOf(point).Any(l => l[2] == Path.GetFileName(folder)));
             if (sound)
@@ -92,13 +92,8 @@ namespace STUICore
         /// <summary>Lines of the Images.lst beside the point: id, date, folder, description.</summary>
         private static List<string[]> ListOf(RecoveryPoint point)
         {
-            string list = Path.Combine(Path.GetDirectoryName(Native(point.Path)), "Images.lst");
+            string list = Path.Combine(Path.GetDirectoryName(StandInMedia.Local(point.Path)), "Images.lst");
             return File.Exists(list) ? File.ReadAllLines(list).Where(l => l != "").Select(l => l.Split('\t')).ToList() : new List<string[]>();
-        }
-
-        internal static string Native(string path)
-        {
-            return path.Replace('\\', '/');
         }
 
         /// <summary>A DriveInfo of a stand-in drive folder (Mono's own DriveInfo would name the disk's mount point).</summary>

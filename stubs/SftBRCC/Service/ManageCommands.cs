@@ -18,7 +18,7 @@ namespace SftBRCC.Service
         private static bool Merge(BRCCHandlerBase brcc, List<object> args)
         {
             MergeFileStructure mfs = (MergeFileStructure)args[0];
-            string repo = Native(mfs.RepoLocation), merged = null;
+            string repo = StandInMedia.Local(mfs.RepoLocation), merged = null;
             int error = 1;
             try
             {
@@ -66,7 +66,7 @@ namespace SftBRCC.Service
         [BrccCommand("FSB_DELETE_RECOVERY_POINT")]
         private static bool DeleteRecoveryPoint(BRCCHandlerBase brcc, List<object> args)
         {
-            string folder = Native(args[0].ToString()), repo = Path.GetDirectoryName(folder);
+            string folder = StandInMedia.Local(args[0].ToString()), repo = Path.GetDirectoryName(folder);
             List<string[]> points = ReadList(repo);
             if (points.RemoveAll(p => p[2] == Path.GetFileName(folder)) == 0)
                 return false;
@@ -74,11 +74,6 @@ namespace SftBRCC.Service
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
             return true;
-        }
-
-        private static string Native(string path)
-        {
-            return path.Replace('\\', '/').TrimEnd('/');
         }
 
         /// <summary>Lines of a repository's Images.lst: id, creation date, folder, description.</summary>

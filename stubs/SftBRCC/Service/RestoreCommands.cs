@@ -34,7 +34,7 @@ namespace SftBRCC
                 }
             }
             // The factory image (id 0) holds no files of drive C on the stand-in machine: it leaves C empty.
-            string source = RestoreHandler.Native(point.Path).TrimEnd('/');
+            string source = StandInMedia.Local(point.Path);
             if (point.ImageId != 0)
             {
                 foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
