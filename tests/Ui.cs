@@ -38,7 +38,13 @@ namespace DataSafe.Tests
         public static T Wait<T>(HostForm1 form) where T : DynamicForm
         {
             Pump(() => form.pnlMain.Controls.Count > 0 && form.pnlMain.Controls[0] is T);
-            return (T)form.pnlMain.Controls[0];
+            return (T)Page(form);
+        }
+
+        /// <summary>The page the window shows.</summary>
+        public static DynamicForm Page(HostForm1 form)
+        {
+            return (DynamicForm)form.pnlMain.Controls[0];
         }
 
         /// <summary>Ends the instance lock of a program run that ended, so that the test can start it again.</summary>

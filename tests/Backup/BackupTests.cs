@@ -156,10 +156,5 @@ namespace DataSafe.Tests
             if (Directory.Exists(dir))
                 Directory.Delete(dir, true);
         }
-
-        private static DynamicForm Page(HostForm1 form)
-        {
-            return (DynamicForm)form.pnlMain.Controls[0];
-        }
     }
 }

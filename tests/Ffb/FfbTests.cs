@@ -54,7 +54,7 @@ namespace DataSafe.Tests
 
         private DynamicForm Page
         {
-            get { return (DynamicForm)mainForm.pnlMain.Controls[0]; }
+            get { return Ui.Page(mainForm); }
         }
 
         private void Write(string path, int size)

@@ -72,7 +72,7 @@ namespace DataSafe.Tests.Manage
 
         private DynamicForm Page
         {
-            get { return (DynamicForm)form.pnlMain.Controls[0]; }
+            get { return Ui.Page(form); }
         }
 
         private T Find<T>(string name) where T : Control

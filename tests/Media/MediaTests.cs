@@ -80,7 +80,7 @@ namespace DataSafe.Tests.Media
 
         private DynamicForm Page
         {
-            get { return (DynamicForm)mainForm.pnlMain.Controls[0]; }
+            get { return Ui.Page(mainForm); }
         }
 
         private T Control<T>(string name) where T : Control

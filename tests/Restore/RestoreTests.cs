@@ -271,7 +271,7 @@ namespace DataSafe.Tests
 
         private DynamicForm Page
         {
-            get { return (DynamicForm)mainForm.pnlMain.Controls[0]; }
+            get { return Ui.Page(mainForm); }
         }
 
         private T Find<T>(string name) where T : Control

@@ -237,10 +237,5 @@ namespace DataSafe.Tests
             Page(form).m_FlowManager.GotoNext(name);
             return Wait<T>(form);
         }
-
-        private static DynamicForm Page(HostForm1 form)
-        {
-            return (DynamicForm)form.pnlMain.Controls[0];
-        }
     }
 }
