@@ -47,6 +47,25 @@ namespace DataSafe.Tests
             return (DynamicForm)form.pnlMain.Controls[0];
         }
 
+        /// <summary>
+        /// The service bus of a handler a test drives without a window: its events are handled on the service's
+        /// thread, not posted to xunit's context. Posted work still running when the test ends makes xunit go on
+        /// on another thread, where Mono's Windows Forms (bound to the first thread that used it) no longer answers.
+        /// </summary>
+        public static SftBRCC.BRCCHandlerBase BusWithoutWindow()
+        {
+            SynchronizationContext test = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return new SftBRCC.BRCCHandlerBase();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(test);
+            }
+        }
+
         /// <summary>Ends the instance lock of a program run that ended, so that the test can start it again.</summary>
         public static void ReleaseInstanceLock()
         {

@@ -73,7 +73,7 @@ namespace DataSafe.Tests
         public void ExclusionsFromTheSchedulerFile_AreLeftOut()
         {
             ImageManagement.SaveExclusionInSchedulerFile(new ImageInfo { ExclusionRules = new ExclusionRules { IsPhotos = true, Size = 2 } });
-            LocalBackupHandler lbh = new LocalBackupHandler(new BRCCHandlerBase());
+            LocalBackupHandler lbh = new LocalBackupHandler(BusWithoutWindow());
             lbh.SetExclusionFromSchedulerFile();
 
             Assert.Equal("DONE", Backup(lbh));
@@ -90,7 +90,7 @@ namespace DataSafe.Tests
             Directory.Delete(Machine.Folder("Drives", "E"));
             File.WriteAllText(Machine.Folder("Drives", "D") + ".size", (1024 * 1024).ToString());
 
-            Assert.Equal("NOT_ENOUGH_SPACE", Backup(new LocalBackupHandler(new BRCCHandlerBase())));
+            Assert.Equal("NOT_ENOUGH_SPACE", Backup(new LocalBackupHandler(BusWithoutWindow())));
             Assert.Empty(Directory.GetFileSystemEntries(Machine.Folder("Drives", "D")));
             Assert.Equal(0, RepoTools.GetCountRepos());
         }
@@ -112,7 +112,7 @@ namespace DataSafe.Tests
         [Fact]
         public void MoveFsb_MovesTheRecoveryPoints_OrRefusesADriveTooSmall()
         {
-            BRCCHandlerBase brcc = new BRCCHandlerBase();
+            BRCCHandlerBase brcc = BusWithoutWindow();
             Backup(new LocalBackupHandler(brcc));
             DrvInfo d = Machine.Drives().Single(x => x.DriveLetter.EndsWith("/D/")), e = Machine.Drives().Single(x => x.DriveLetter.EndsWith("/E/"));
             File.WriteAllText(Machine.Folder("Drives", "E") + ".size", "1000");

@@ -53,7 +53,7 @@ namespace DataSafe.Tests.Manage
             {
                 File.WriteAllText(letter, "version " + i);
                 ManualResetEvent done = new ManualResetEvent(false);
-                LocalBackupHandler lbh = new LocalBackupHandler(new BRCCHandlerBase());
+                LocalBackupHandler lbh = new LocalBackupHandler(BusWithoutWindow());
                 lbh.BackupDoneFunc = () => done.Set();
                 lbh.CreateRecoveryPoint();
                 Assert.True(done.WaitOne(10000));

@@ -188,7 +188,7 @@ namespace DataSafe.Tests
         private void Backup()
         {
             bool done = false;
-            LocalBackupHandler handler = new LocalBackupHandler(new BRCCHandlerBase());
+            LocalBackupHandler handler = new LocalBackupHandler(BusWithoutWindow());
             handler.BackupDoneFunc = () => done = true;
             handler.CreateRecoveryPoint();
             Pump(() => done);
