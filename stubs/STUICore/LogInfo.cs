@@ -28,8 +28,9 @@ namespace STUICore
             CMPT_FSBR,
             MANUAL_BURN,
             MANUAL_BURN_NOPARAM,
-            RMC,
-            fullconsolidation
+            fullconsolidation,
+            // The recovery media, logged by their pages as RMC and shown by ACTI003 as RAPID_RESTORE_SET.
+            RMC = RAPID_RESTORE_SET
         }
 
         /// <summary>INFO is a success; any other type shows the failure icon.</summary>

@@ -195,7 +195,8 @@ namespace DataSafe.Tests.Manage
         public void ActivityLog_AnEntryChosenInItsItem_ShowsOnACTI003WithItsPanel_AndBackReturns()
         {
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-            ActivityLogHandler.addLog(new LogInfo { ComponentId = LogInfo.Component.MERGE, Type = LogInfo.LogType.INFO, DateTime = new DateTime(2026, 3, 4, 5, 6, 0), Message = "merged", NbRepoTreated = 2 });
+            // An archive onto disc (fullconsolidation): ACTI003 had no label for it.
+            ActivityLogHandler.addLog(new LogInfo { ComponentId = LogInfo.Component.fullconsolidation, Type = LogInfo.LogType.INFO, DateTime = new DateTime(2026, 3, 4, 5, 6, 0), Message = "archived", NbRepoTreated = 2, NbMedia = 3 });
             Start("ADRListActivity");
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -215,6 +216,7 @@ namespace DataSafe.Tests.Manage
             Pump(() => Page is ACTI003);
             Assert.Equal("3/4/2026 5:06 AM", Find<Label>("lblDateVal").Text);
             Assert.Equal("2", Find<Label>("lblNbRepoTreatedVal").Text);
+            Assert.Equal("3", Find<Label>("lblNbrMediaVal").Text);
             Click("ACTI003", "btnBack");
             Pump(() => Page is ADRListActivity);
         }

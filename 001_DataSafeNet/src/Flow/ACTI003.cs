@@ -108,6 +108,7 @@ namespace DataSafe.Net.Flow
             if (info != null)
             switch (info.ComponentId)
             {
+                case LogInfo.Component.CMPT_FSBR:
                 case LogInfo.Component.FSB_BACKUP:
                     FSBActivityInfo fsb = new FSBActivityInfo(m_LabelTool);
                     fsb.LogInf = info;
@@ -173,6 +174,17 @@ namespace DataSafe.Net.Flow
                     spaceReclaim.LogInf = info;
                     ctrl = spaceReclaim;
                     break;
+                case LogInfo.Component.MANUAL_BURN:
+                case LogInfo.Component.MANUAL_BURN_NOPARAM:
+                    ADRActivityInfo appDrive = new ADRActivityInfo(m_LabelTool);
+                    appDrive.LogInf = info;
+                    ctrl = appDrive;
+                    break;
+                case LogInfo.Component.fullconsolidation:
+                    ArchiveActivityInfo archive = new ArchiveActivityInfo(m_LabelTool);
+                    archive.LogInf = info;
+                    ctrl = archive;
+                    break;
             }
             // The panel spans both columns of row 3, below the result row.
             if (ctrl != null)
@@ -232,6 +244,8 @@ namespace DataSafe.Net.Flow
             ComponentLabels.Add(LogInfo.Component.RAPID_RESTORE_SET, m_LabelTool.getLabel("IDS_RMC_102"));
             ComponentLabels.Add(LogInfo.Component.STADR, m_LabelTool.getLabel("IDS_RMC_141"));
             ComponentLabels.Add(LogInfo.Component.RMC_RESTORE, m_LabelTool.getLabel("IDS_NAVIGATION_BAR_ITEM"));
+            ComponentLabels.Add(LogInfo.Component.MANUAL_BURN, m_LabelTool.getLabel("IDS_RMC_092"));
+            ComponentLabels.Add(LogInfo.Component.MANUAL_BURN_NOPARAM, m_LabelTool.getLabel("IDS_RMC_092"));
             m_LabelTool.loadFile("Misc.lgg");
             ComponentLabels.Add(LogInfo.Component.PC_RECLAIM, m_LabelTool.getLabel("IDS_MISC_051"));
             ComponentLabels.Add(LogInfo.Component.RAPID_RESTORE, m_LabelTool.getLabel("IDS_MISC_051"));
@@ -243,6 +257,10 @@ namespace DataSafe.Net.Flow
             m_LabelTool.loadFile("FileRestore.lgg");
             ComponentLabels.Add(LogInfo.Component.FILE_RESTORE_NORMAL, m_LabelTool.getLabel("IDS_FR_009"));
             ComponentLabels.Add(LogInfo.Component.FILE_OPEN_WITH_STADR, m_LabelTool.getLabel("IDS_FR_046"));
+            m_LabelTool.loadFile("Backup.lgg");
+            ComponentLabels.Add(LogInfo.Component.CMPT_FSBR, m_LabelTool.getLabel("IDS_BKP_036"));
+            m_LabelTool.loadFile("Consolidation.lgg");
+            ComponentLabels.Add(LogInfo.Component.fullconsolidation, m_LabelTool.getLabel("IDS_CONS_001"));
             m_LabelTool.loadFile("ActivityLog.lgg");
             ComponentLabels.Add(LogInfo.Component.FFB_BACKUP, m_LabelTool.getLabel("IDS_ACTL_007"));
             ComponentLabels.Add(LogInfo.Component.EXECUTE_NETUPDATE, m_LabelTool.getLabel("IDS_ACTL_008"));
