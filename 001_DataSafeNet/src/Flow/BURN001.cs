@@ -38,13 +38,13 @@ namespace DataSafe.Net.Flow
         private void startBurnFromXml()
         {
             STUICore.UILoger.Log("dans startBurnFromXml");
-            // rmcH is created only here, when the key is present.
+            // rmcH is made even without a burn list: Cancel, the way out then, uses it.
+            rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             if (m_ContentHandler.ContainsKey("xmlFilePathForBurn"))
             {
                 STUICore.UILoger.Log(m_ContentHandler.Find("xmlFilePathForBurn").ToString());
                 string xmlFilePath = m_ContentHandler.Find("xmlFilePathForBurn").ToString();
                 STUICore.UILoger.Log("avant init rmc");
-                rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
                 rmcH.BeginMediaCreationFunc = beginMediaCreation;
                 rmcH.DetectedMediaFunc = delegate(STUICore.ST_MEDIA_TYPE mediaType, STUICore.ST_DISC_TYPE discType) { DetectedMediaFunc(mediaType); };
                 rmcH.PleaseInsertMediaFunc = delegate { PleaseInsertMediaFunc(); };
