@@ -638,8 +638,13 @@ namespace DataSafe.Net
             m_BRCCHandler.execCommand("RMC_CRT_FAC_IMG", paras, true);
         }
 
+        /// <summary>
+        /// Stops the engine's current command as the pages' Cancel does: the engine reads a dwRetVal
+        /// of 0 as cancel and ends with its abort event (a burn: CancelMediaCreationFunc on 0x3E7).
+        /// </summary>
         public void AbortCurrent()
         {
+            m_BRCCHandler.dwRetVal = 0;
         }
 
         public void CheckProcessContinue()

@@ -239,6 +239,23 @@ namespace DataSafe.Tests.Media
         }
 
         [Fact]
+        public void BurnList_WithoutDisc_CancelInTheInsertMediaBox_EndsOnRMC010()
+        {
+            string burner = Burner(1 << 20);
+            Directory.Delete(Path.Combine(burner, "tray"));
+            string list = Machine.Folder("burn.xml");
+            Write(Machine.Folder("Drives", "D", "a.bin"), 600);
+            File.WriteAllText(list, "<Factory><FILE><FullPath><![CDATA[" + Machine.Folder("Drives", "D", "a.bin") + "]]></FullPath></FILE></Factory>");
+
+            AnswerMessageBoxes(DialogResult.OK);
+            form = Start("/user:/home/anna", "/page:BURN001", "/show", "xmlFilePathForBurn=" + list);
+            form.pnlMain.ControlAdded += (s, e) => { if (e.Control is DataSafe.Net.Flow.BURN002) AnswerMessageBoxes(DialogResult.Cancel); };
+            Wait<DataSafe.Net.Flow.RMC010>(mainForm);
+
+            Assert.False(Directory.Exists(Path.Combine(burner, "discs")));
+        }
+
+        [Fact]
         public void BurnError_IsRetriedOnAnotherDisc_WhenTheUserSaysSo()
         {
             string burner = Burner(1 << 20);
