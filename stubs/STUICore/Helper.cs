@@ -153,7 +153,7 @@ namespace STUICore
         /// <summary>Opens a "System Recovery" folder to the program; stand-in folders are not locked, so true when it is there.</summary>
         public static bool UnLockSystemRecoveryFolder(string folder)
         {
-            return Directory.Exists(folder);
+            return Directory.Exists(StandInMedia.Local(folder));
         }
 
         /// <summary>The same for the "System Recovery" folder of a drive.</summary>
@@ -167,10 +167,10 @@ namespace STUICore
         {
         }
 
-        /// <summary>A path as the service takes it (.NET strings are Unicode already).</summary>
+        /// <summary>A path as the service takes it: where it is on this machine (.NET strings are Unicode already).</summary>
         public static string GetUnicode(string text)
         {
-            return text;
+            return StandInMedia.Local(text);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace STUICore
         /// <summary>Makes sure the burn list of an archived repository carries the repository's images.lst.</summary>
         public static void updImgLst4VistaRepoArchiving(string burnList, string repository)
         {
-            string imagesLst = Path.Combine(StandInMedia.Local(repository), "images.lst");
+            string imagesLst = StandInMedia.Local(Path.Combine(repository, "images.lst"));
             XmlDocument doc = new XmlDocument();
             doc.Load(StandInMedia.Local(burnList));
             foreach (XmlNode path in doc.SelectNodes("//FILE/FullPath"))

@@ -46,13 +46,14 @@ namespace STUICore
             return list;
         }
 
-        /// <summary>The recovery points listed in an Images.lst, newest first.</summary>
+        /// <summary>The recovery points listed in an Images.lst, newest first; a folder named with its drive
+        /// (as Vista recorded its points, "C:\System Recovery\RP0001") is given as it is.</summary>
         public List<BRCCEvent> GetListOfRepos(LabelTool labelTool, string imagesList)
         {
-            string file = imagesList.Replace('\\', '/');
+            string file = StandInMedia.Local(imagesList);
             string folder = Path.GetDirectoryName(file);
             return ReadListFile(file).AsEnumerable().Reverse()
-                .Select(p => Event(p[0], p[3], DateTime.ParseExact(p[1], DateFormat, CultureInfo.InvariantCulture), folder + "/" + p[2]))
+                .Select(p => Event(p[0], p[3], DateTime.ParseExact(p[1], DateFormat, CultureInfo.InvariantCulture), p[2].Contains(":") ? p[2] : folder + "/" + p[2]))
                 .ToList();
         }
 

@@ -74,7 +74,7 @@ namespace STUICore
         {
             string folder = StandInMedia.Local(point.Path);
             bool sound = point.ImageId == 0 ? RecoveryHelper.checkBaseWim()
-                : Directory.Exists(folder) && (!chained || ListOf(point).Any(l => l[2] == Path.GetFileName(folder)));
+                : Directory.Exists(folder) && (!chained || ListOf(point).Any(l => Path.GetFileName(StandInMedia.Local(l[2])) == Path.GetFileName(folder)));
             if (sound)
             {
                 RestoreCommands.SelectedPoint = point;

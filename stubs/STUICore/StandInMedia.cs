@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 
 namespace STUICore
@@ -88,10 +89,22 @@ namespace STUICore
             return SortedFolders(Machine.Folder("Usb"));
         }
 
-        /// <summary>Makes a path handed over by the code (backslashes, trailing separator) usable here.</summary>
+        /// <summary>
+        /// Makes a path handed over by the code (backslashes, trailing separator) usable here. One on a drive letter
+        /// ("C:\System Recovery Vista") is in that drive's folder Root/Drives/&lt;L&gt;, its last name matched
+        /// regardless of case as on Windows ("images.lst" finds Images.lst).
+        /// </summary>
         public static string Local(string path)
         {
-            return path.Replace('\\', '/').TrimEnd('/');
+            path = path.Replace('\\', '/').TrimEnd('/');
+            if (path.Length > 1 && path[1] == ':')
+            {
+                path = Machine.Folder("Drives", path.Substring(0, 1).ToUpperInvariant()) + path.Substring(2);
+                string folder = Path.GetDirectoryName(path);
+                if (!File.Exists(path) && !Directory.Exists(path) && Directory.Exists(folder))
+                    path = Directory.GetFileSystemEntries(folder).FirstOrDefault(e => string.Equals(e, path, StringComparison.OrdinalIgnoreCase)) ?? path;
+            }
+            return path;
         }
 
         /// <summary>The recovery set: what recovery media hold, from the recovery partition.</summary>

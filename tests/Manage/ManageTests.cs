@@ -156,6 +156,24 @@ namespace DataSafe.Tests.Manage
         }
 
         [Fact]
+        public void VistaPoints_ArchivedThroughCONS009AndCONS010_AreOnTheDisc()
+        {
+            string vista = Machine.Folder("Drives", "C", "System Recovery Vista");
+            Directory.CreateDirectory(Path.Combine(vista, "RP0001", "Users"));
+            File.WriteAllText(Path.Combine(vista, "RP0001", "Users", "a.txt"), "vista");
+            File.WriteAllText(Path.Combine(vista, "Images.lst"), "1\t2009-05-01 10:00:00\tC:\\System Recovery\\RP0001\tVista point\n");
+            Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
+            Start("CONS009");
+            Click("CONS009", "btnNext");
+            Click("CONS010", "btnNext");
+            Pump(() => Page.Name == "CONS006");
+
+            Assert.Equal("vista", File.ReadAllText(Machine.Folder("Burners", "DVD", "discs", "1", "RP0001", "Users", "a.txt")));
+            Assert.True(File.Exists(Machine.Folder("Burners", "DVD", "discs", "1", "Images.lst")));
+            Assert.Equal(LogInfo.LogType.INFO, ActivityLogHandler.getLogs().Last().Type);
+        }
+
+        [Fact]
         public void Delete_ThroughSETT001AndDEL001_RemovesThePointFromTheRepositoryAndTheRestoreList()
         {
             Backups(2);

@@ -152,7 +152,7 @@ namespace DataSafe.Net.Flow
                 UILoger.Log("avant getMediaCountFromXml " + fileName);
 
                 RMCFilesManagement.updImgLst4VistaRepoArchiving(fileName, @"C:\System Recovery Vista");
-                File.SetAttributes(Path.Combine(@"C:\System Recovery Vista", "Images.lst"), FileAttributes.Normal);
+                File.SetAttributes(Helper.GetUnicode(Path.Combine(@"C:\System Recovery Vista", "Images.lst")), FileAttributes.Normal);
 
                 // The size is shown before the media count is requested.
                 updateFileSize();
