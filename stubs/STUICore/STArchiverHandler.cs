@@ -76,6 +76,12 @@ namespace STUICore
             get { return StandInMedia.Megabytes(StandInMedia.Size(Files())); }
         }
 
+        /// <summary>A key must hold the OS media (bytes).</summary>
+        public bool IsUsbDriveSizeBigEnough(long size)
+        {
+            return size >= StandInMedia.Size(Files());
+        }
+
         private static List<KeyValuePair<string, string>> Files()
         {
             return StandInMedia.FolderFiles(OsMediaManagement.Folder(), "");

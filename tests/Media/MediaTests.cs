@@ -209,16 +209,17 @@ namespace DataSafe.Tests.Media
         }
 
         [Fact]
-        public void OsMediaUsbKey_SmallerThanTheOsMedia_IsShownDisabled()
+        public void OsMediaUsbKey_SmallerThanTheOsMedia_IsShownDisabled_OneThatJustFits_Enabled()
         {
             Write(Machine.Folder("RP", "OSMedia", "sources", "install.wim"), 2262298 - 1500);
             Key("KEY2M", 2200000);
+            Key("KEYFIT", 2262298);
 
             Choose("RMC014", "radOSMediaUSB");
-            Pump(() => Page.Controls.Find("flowDrives", true)[0].Controls.Count > 0);
+            Pump(() => Page.Controls.Find("flowDrives", true)[0].Controls.Count == 2);
 
-            Assert.False(Page.Controls.Find("flowDrives", true)[0].Controls.OfType<ValtaDor.SftUsbDrive>().Single().Enabled);
-            Assert.False(Control<Button>("btnNext").Enabled);
+            Assert.Equal(new[] { false, true }, Page.Controls.Find("flowDrives", true)[0].Controls.OfType<ValtaDor.SftUsbDrive>().Select(d => d.Enabled));
+            Assert.True(Control<Button>("btnNext").Enabled);
         }
 
         [Fact]

@@ -46,7 +46,7 @@ namespace DataSafe.Net.Flow
         {
             SftUsbDrive drive = new SftUsbDrive(m_LabelTool);
             drive.Initialize(driveInfo.Name, "", driveInfo.Size);
-            drive.Enabled = driveInfo.Size >> 20 >= _stah.totalSizeToBurn;
+            drive.Enabled = _stah.IsUsbDriveSizeBigEnough(driveInfo.Size);
             drive.ClickBoxFunction = DriveClicked;
             AddDrive(drive, driveInfo.RealIndex);
             btnNext.Enabled = SelectedDrive >= 0;
