@@ -54,6 +54,8 @@ namespace STUICore
         public int SelectedTarget;
 
         private readonly TargetType target;
+        /// <summary>The USB keys as the page listed them when it made the handler: SelectedTarget is an index into them.</summary>
+        private readonly List<string> keys = StandInMedia.UsbKeys();
         private readonly SynchronizationContext context = SynchronizationContext.Current;
         private volatile bool aborted;
         private volatile bool running;
@@ -146,8 +148,7 @@ namespace STUICore
 
         private bool ToKey()
         {
-            List<string> keys = StandInMedia.UsbKeys();
-            if (SelectedTarget >= keys.Count)
+            if (SelectedTarget >= keys.Count || !Directory.Exists(keys[SelectedTarget]))
                 return Error(CopyingError);
             string key = keys[SelectedTarget];
             UI(PrepareStarted);
