@@ -203,10 +203,10 @@ namespace DataSafe.Net.Flow
 			this.tableLayoutPanel1.Controls.Add(this.reposLst, 0, 1);
 			this.tableLayoutPanel1.Location = new System.Drawing.Point(3, 68);
 			this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-			this.tableLayoutPanel1.RowCount = 2;
+			this.tableLayoutPanel1.RowCount = 3;
 			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 10.49383F));
 			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 89.50617F));
-			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 107F));
 			this.tableLayoutPanel1.Size = new System.Drawing.Size(561, 419);
 			this.tableLayoutPanel1.TabIndex = 26;
 			// 
