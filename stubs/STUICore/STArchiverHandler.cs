@@ -54,6 +54,8 @@ namespace STUICore
         public int SelectedTarget;
 
         private readonly TargetType target;
+        /// <summary>The USB keys as the page listed them when it made the handler: SelectedTarget is an index into them.</summary>
+        private readonly List<string> keys = StandInMedia.UsbKeys();
         private readonly SynchronizationContext context = SynchronizationContext.Current;
         private volatile bool aborted;
         private volatile bool running;
@@ -74,6 +76,12 @@ namespace STUICore
         public long totalSizeToBurn
         {
             get { return StandInMedia.Megabytes(StandInMedia.Size(Files())); }
+        }
+
+        /// <summary>A key must hold the OS media (bytes).</summary>
+        public bool IsUsbDriveSizeBigEnough(long size)
+        {
+            return size >= StandInMedia.Size(Files());
         }
 
         private static List<KeyValuePair<string, string>> Files()
@@ -140,8 +148,7 @@ namespace STUICore
 
         private bool ToKey()
         {
-            List<string> keys = StandInMedia.UsbKeys();
-            if (SelectedTarget >= keys.Count)
+            if (SelectedTarget >= keys.Count || !Directory.Exists(keys[SelectedTarget]))
                 return Error(CopyingError);
             string key = keys[SelectedTarget];
             UI(PrepareStarted);
