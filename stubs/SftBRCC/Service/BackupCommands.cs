@@ -156,7 +156,7 @@ namespace SftBRCC
         [BrccCommand("FSB_REGISTER_CD")]
         private static bool RegisterCd(BRCCHandlerBase brcc, List<object> args)
         {
-            string repo = Path.Combine(((string)args[0]).Replace('\\', '/'), Helper.getComputerName());
+            string repo = Path.Combine(StandInMedia.Local((string)args[0]), Helper.getComputerName());
             Directory.CreateDirectory(repo);
             File.AppendAllText(Path.Combine(repo, "Cd.lst"), DateTime.Now.ToString(RepoTools.DateFormat) + "\t" + args[1] + "\n");
             return true;
