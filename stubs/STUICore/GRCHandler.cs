@@ -54,6 +54,8 @@ namespace STUICore
         public CopyFilesDoneFunction CopyFilesDoneFunc;
         public ProcessCanceledFunction ProcessCanceledFunc;
 
+        /// <summary>The USB keys as the last scan (GetValidUSBCount) listed them: a page's disk index points into them.</summary>
+        private static List<string> listed = new List<string>();
         private readonly SynchronizationContext context = SynchronizationContext.Current;
         private long filesSize;
         private volatile bool cancelled;
@@ -98,13 +100,13 @@ namespace STUICore
 
         public void GetValidUSBCount()
         {
-            int count = StandInMedia.UsbKeys().Count;
-            Report(GetValidUSBCountDoneFunc, count);
+            listed = StandInMedia.UsbKeys();
+            Report(GetValidUSBCountDoneFunc, listed.Count);
         }
 
         public void GetUSBInformation(int index)
         {
-            string key = StandInMedia.UsbKeys()[index];
+            string key = listed[index];
             DriveInformation drive = new DriveInformation { Name = Path.GetFileName(key), RealIndex = index, Size = Machine.TotalSpace(key) };
             Report(GetUSBInformationDoneFunc, drive);
         }
@@ -133,8 +135,8 @@ namespace STUICore
 
         private void MakeKey(int disk, List<KeyValuePair<string, string>> files)
         {
-            List<string> keys = StandInMedia.UsbKeys();
-            if (disk < 0 || disk >= keys.Count)
+            List<string> keys = listed;
+            if (disk < 0 || disk >= keys.Count || !Directory.Exists(keys[disk]))
             {
                 Report(CopyFilesErrorFunc, ErrorCode.USB_WIPEDISK_ERROR);
                 return;
