@@ -220,8 +220,8 @@ namespace DataSafe.Tests
             Assert.Equal(saved, ((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).ArchiveInformations.HashedPassword);
         }
 
-        [Fact]
-        public void BackupForDisc_IsBurnedDiscByDisc()
+        /// <summary>A profile for DVD of the pictures, backed up now onto the burner DVD (2000-byte discs) until FFB006 ends.</summary>
+        private void BackupForDiscUpToItsEnd()
         {
             Directory.CreateDirectory(Machine.Folder("Burners", "DVD", "tray"));
             File.WriteAllText(Machine.Folder("Burners", "DVD", "tray.media"), "ST_MEDIA_TYPE_DVD_R 2000");
@@ -233,6 +233,25 @@ namespace DataSafe.Tests
             Pump(() => Page is FFB005 && Find<Button>("btnNext").Enabled);
             Click("btnNext");
             Pump(() => Page is FFB006 && Find<Button>("btnFinish").Visible);
+        }
+
+        [Fact]
+        public void BackupForDisc_DamagedDisc_NoToTheRetryQuestionEndsTheBurn()
+        {
+            Directory.CreateDirectory(Machine.Folder("Burners", "DVD"));
+            File.WriteAllText(Machine.Folder("Burners", "DVD", "tray.damaged"), "");
+            BackupForDiscUpToItsEnd();
+
+            Assert.Equal(SftProcessResult.ResultState.Error, Find<SftTasksDisplayer>("taskDisp").ProcessResult.Result);
+            Assert.Single(messages);
+            Click("btnFinish");
+            Assert.IsType<HOME001>(Page);
+        }
+
+        [Fact]
+        public void BackupForDisc_IsBurnedDiscByDisc()
+        {
+            BackupForDiscUpToItsEnd();
 
             // beach.jpg (3000 bytes) does not fit on one 2000-byte disc.
             string[] discs = Directory.GetDirectories(Machine.Folder("Burners", "DVD", "discs")).OrderBy(d => d).ToArray();

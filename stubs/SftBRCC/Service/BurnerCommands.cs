@@ -286,8 +286,8 @@ namespace SftBRCC.Service
                         burner.Eject("rejected", false);
                         continue;
                     }
-                    if (brcc.dwRetVal == 1)
-                        Raise(brcc, BURN_ERROR);
+                    // Unanswered, the burn failed; No (ABORT_SETUP) aborts it, as the pages' Cancel does.
+                    Raise(brcc, brcc.dwRetVal == 1 ? BURN_ERROR : BURN_ABORTED);
                     return false;
                 }
                 if (!StandInMedia.Write(disc, burner.Tray, p => Raise(brcc, BURN_ISO_PROGRESS, p), cancelled))
