@@ -156,6 +156,10 @@ namespace DataSafe.Net
                 }
 
                 UILoger.Log("START m_DynamicForm.Show(); " + DynamicFormName);
+                // Each visit resets the vertical scroll to the top, since a cached page keeps its
+                // old scroll position (under Mono VerticalScroll reads 0 once the page is hidden, and the
+                // scroll anchors the bottom controls again only while layout is not suspended).
+                m_DynamicForm.AutoScrollPosition = new System.Drawing.Point(0, 0);
                 m_DynamicForm.SuspendLayout();
                 
                 UILoger.Log("END m_DynamicForm.Show(); " + DynamicFormName);
@@ -173,10 +177,6 @@ namespace DataSafe.Net
                 UILoger.Log("GetDynamicForm(" + DynamicFormName + ") : SHOW AND INIT DONE");
                 
                 UpdateNavBar();
-                
-                // Each visit resets the vertical scroll to the top, since a cached page keeps its
-                // old scroll position.
-                m_DynamicForm.VerticalScroll.Value = 0;
                 
                 // The page is added to the panel only after InitForm and UpdateNavBar, with layout
                 // suspended, and layout resumes only after displayed().
