@@ -246,6 +246,19 @@ namespace DataSafe.Tests
             Assert.Single(messages);
             Click("btnFinish");
             Assert.IsType<HOME001>(Page);
+
+            // A second backup, on a good disc, burns its own files, not the image kept from the ended burn.
+            string ended = Path.GetFileName(Directory.GetDirectories(Machine.Folder("Burners", "DVD", "image")).Single());
+            File.Delete(Machine.Folder("Burners", "DVD", "tray.damaged"));
+            System.Threading.Thread.Sleep(1000);
+            Click("pctCollapseExpand_FF_DISP");
+            Click("btnBackupNow_FF_DISP");
+            Pump(() => Page is FFB005 && Find<Button>("btnNext").Enabled);
+            Click("btnNext");
+            Pump(() => Page is FFB006 && Find<Button>("btnFinish").Visible);
+            string[] folders = Directory.GetDirectories(Machine.Folder("Burners", "DVD", "discs")).SelectMany(Directory.GetDirectories).Select(Path.GetFileName).Distinct().ToArray();
+            Assert.StartsWith("Photos_", Assert.Single(folders));
+            Assert.NotEqual(ended, folders[0]);
         }
 
         [Fact]

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using STUICore;
 
@@ -194,7 +195,7 @@ namespace SftBRCC.Service
                 if (i > 0)
                     Raise(brcc, TRAY_RELOAD);
                 Raise(brcc, BEGIN_MEDIA_CREATION, i, discs.Count);
-                if (!BurnDisc(brcc, burner, device, discs[i], i, discs.Count, args[0] + " " + i + "/" + discs.Count))
+                if (!BurnDisc(brcc, burner, device, discs[i], i, discs.Count, i + "/" + discs.Count))
                     return End(brcc);
             }
             Raise(brcc, END_MEDIA_CREATION);
@@ -244,6 +245,8 @@ namespace SftBRCC.Service
             string mark = image + ".disc";
             brcc.dwRetVal = 1;
             bool reuse = false;
+            // The kept image counts only for the same disc: what goes on it, each source as it is now.
+            key += string.Concat(pieces.Select(p => "\n" + p.Source + " " + p.Target + " " + p.Offset + " " + p.Length + " " + File.GetLastWriteTimeUtc(p.Source).Ticks));
             if (File.Exists(mark) && File.ReadAllText(mark) == key)
             {
                 Raise(brcc, REUSE_ISO);
