@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -136,6 +137,55 @@ namespace DataSafe.Net
         {
             base.ScaleControl(factor, sizeScaled ? BoundsSpecified.None : specified);
             sizeScaled = true;
+            if ((specified & BoundsSpecified.Size) != 0 && maximumSizes == null)
+            {
+                childrenFactor = factor;
+                maximumSizes = new Dictionary<Control, Size>();
+                ClearMaximumSizes(this);
+            }
+        }
+        private SizeF childrenFactor;
+        private Dictionary<Control, Size> maximumSizes;
+        /// <summary>
+        /// The controls' maximum sizes are left out while Mono scales them, as .NET does; their minimum and
+        /// maximum sizes and the tables' Absolute rows and columns, which Mono leaves as designed, are scaled
+        /// at the next layout, as .NET scales them with their control.
+        /// </summary>
+        private void ClearMaximumSizes(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                maximumSizes[control] = control.MaximumSize;
+                control.MaximumSize = Size.Empty;
+                ClearMaximumSizes(control);
+            }
+        }
+        private Size ScaleSize(Size size)
+        {
+            return new Size((int)Math.Round(size.Width * childrenFactor.Width), (int)Math.Round(size.Height * childrenFactor.Height));
+        }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            if (maximumSizes != null)
+            {
+                foreach (KeyValuePair<Control, Size> control in maximumSizes)
+                {
+                    control.Key.MinimumSize = ScaleSize(control.Key.MinimumSize);
+                    control.Key.MaximumSize = ScaleSize(control.Value);
+                    TableLayoutPanel table = control.Key as TableLayoutPanel;
+                    if (table != null)
+                    {
+                        foreach (ColumnStyle column in table.ColumnStyles)
+                            if (column.SizeType == SizeType.Absolute)
+                                column.Width *= childrenFactor.Width;
+                        foreach (RowStyle row in table.RowStyles)
+                            if (row.SizeType == SizeType.Absolute)
+                                row.Height *= childrenFactor.Height;
+                    }
+                }
+                maximumSizes = null;
+            }
+            base.OnLayout(e);
         }
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {

@@ -44,21 +44,29 @@ namespace DataSafe.Tests
                 form.UpgradedComponents.RecoveryComponent = form.UpgradedComponents.FileBackupComponent = true;
                 form.Show();
                 Page(form).m_FlowManager.GotoNext("HOME001");
-                FSBDisplayer tile = Descendants(Page(form)).OfType<FSBDisplayer>().Single();
-                tile.control_MouseClick(tile, null);
-                Pump(() => Find<Button>(tile, "btnEdit").Enabled);
-                Find<Button>(tile, "btnEdit").PerformClick();
+                Func<BACK008> toBack008 = () =>
+                {
+                    FSBDisplayer tile = Descendants(Page(form)).OfType<FSBDisplayer>().Single();
+                    tile.control_MouseClick(tile, null);
+                    Pump(() => Find<Button>(tile, "btnEdit").Enabled);
+                    Find<Button>(tile, "btnEdit").PerformClick();
 
-                BACK004 back004 = Wait<BACK004>(form);
-                Pump(() => Find<Button>(back004, "btnNext").Enabled);
-                SftHardDrive driveE = Descendants(back004).OfType<SftHardDrive>().Single(d => d.DriveLetter.EndsWith("/E/"));
-                driveE.ClickBoxFunction(driveE, EventArgs.Empty);
-                // BACK004 warns against the system drive by the first character of the paths: here all start with "/".
-                AnswerMessageBoxes(DialogResult.No);
-                Find<Button>(back004, "btnNext").PerformClick();
+                    BACK004 back004 = Wait<BACK004>(form);
+                    Pump(() => Find<Button>(back004, "btnNext").Enabled);
+                    SftHardDrive driveE = Descendants(back004).OfType<SftHardDrive>().Single(d => d.DriveLetter.EndsWith("/E/"));
+                    driveE.ClickBoxFunction(driveE, EventArgs.Empty);
+                    // BACK004 warns against the system drive by the first character of the paths: here all start with "/".
+                    AnswerMessageBoxes(DialogResult.No);
+                    Find<Button>(back004, "btnNext").PerformClick();
 
-                Find<Button>(Wait<BACK007>(form), "btnNext").PerformClick();
-                Find<Button>(Wait<BACK008>(form), "btnFinish").PerformClick();
+                    Find<Button>(Wait<BACK007>(form), "btnNext").PerformClick();
+                    return Wait<BACK008>(form);
+                };
+                BACK008 back008 = toBack008();
+                // "Launch now" lies inside its table (the table's Absolute rows are scaled with the page).
+                CheckBox launchNow = Find<CheckBox>(back008, "chkLaunchNow");
+                Assert.True(launchNow.Parent.ClientRectangle.Contains(launchNow.Bounds));
+                Find<Button>(back008, "btnFinish").PerformClick();
                 AUTOLOCAL autolocal = Wait<AUTOLOCAL>(form);
                 Pump(() => Find<Button>(autolocal, "btnFinish").Visible);
 
@@ -66,6 +74,16 @@ namespace DataSafe.Tests
                 Assert.True(File.Exists(Path.Combine(point, "Windows", "win.ini")));
                 Assert.Equal(SftProcessResult.ResultState.Success, Find<SftTasksDisplayer>(autolocal, "taskDisp").ProcessResult.Result);
                 Assert.Equal(LogInfo.Component.FSB_BACKUP, ActivityLogHandler.getLogs().Last().ComponentId);
+
+                // Unticked, Finish saves the schedule, makes no point and goes home.
+                Find<Button>(autolocal, "btnFinish").PerformClick();
+                DeleteSettings();
+                back008 = toBack008();
+                Find<CheckBox>(back008, "chkLaunchNow").Checked = false;
+                Find<Button>(back008, "btnFinish").PerformClick();
+                Assert.IsType<HOME001>(Page(form));
+                Assert.True(File.Exists(Path.Combine(PathHelper.GetInstallationPath(), "Components", "PSTImageExt", "systemBackup.xml")));
+                Assert.False(Directory.Exists(Path.Combine(Path.GetDirectoryName(point), "RP0002")));
             }
         }
 

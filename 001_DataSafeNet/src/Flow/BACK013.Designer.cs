@@ -335,6 +335,7 @@ namespace DataSafe.Net.Flow
             this.tlpExlude.Controls.Add(this.paneBtnType, 1, 1);
             this.tlpExlude.Location = new System.Drawing.Point(15, 35);
             this.tlpExlude.Margin = new System.Windows.Forms.Padding(15, 3, 3, 2);
+            this.tlpExlude.MinimumSize = new System.Drawing.Size(477, 0);
             this.tlpExlude.Name = "tlpExlude";
             this.tlpExlude.RowCount = 2;
             this.tlpExlude.RowStyles.Add(new System.Windows.Forms.RowStyle());
@@ -487,6 +488,7 @@ namespace DataSafe.Net.Flow
             this.paneBtnType.Name = "paneBtnType";
             this.paneBtnType.Size = new System.Drawing.Size(177, 30);
             this.paneBtnType.TabIndex = 17;
+            this.paneBtnType.WrapContents = false;
             // 
             // btnUnselectAll
             // 
