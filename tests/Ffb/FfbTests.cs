@@ -250,6 +250,7 @@ namespace DataSafe.Tests
             // A second backup, on a good disc, burns its own files, not the image kept from the ended burn.
             string ended = Path.GetFileName(Directory.GetDirectories(Machine.Folder("Burners", "DVD", "image")).Single());
             File.Delete(Machine.Folder("Burners", "DVD", "tray.damaged"));
+            // A backup's folder is named by its second (Photos_yyyyMMdd_HHmmss).
             System.Threading.Thread.Sleep(1000);
             Click("pctCollapseExpand_FF_DISP");
             Click("btnBackupNow_FF_DISP");
