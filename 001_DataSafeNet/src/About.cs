@@ -144,6 +144,8 @@ namespace DataSafe.Net
         private void InitializeComponent()
         {
             this.upgradeKeyWrkr = new System.ComponentModel.BackgroundWorker();
+            this.upgradeKeyWrkr.DoWork += new System.ComponentModel.DoWorkEventHandler(this.upgradeKeyWrkr_DoWork);
+            this.upgradeKeyWrkr.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.upgradeKeyWrkr_RunWorkerCompleted);
             this.paneLicence = new System.Windows.Forms.FlowLayoutPanel();
             this.TxtNumLic = new ValtaDor.sftLabel();
             this.pctBackground = new System.Windows.Forms.PictureBox();
