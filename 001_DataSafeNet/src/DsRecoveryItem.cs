@@ -118,8 +118,11 @@ namespace DataSafe.Net
                 // Image.FromStream with a closed stream can fail on later use for some formats.
                 // The file handle is released in the finally block.
                 fs = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                Image img = Image.FromStream(fs);
-                return img;
+                using (Image src = Image.FromStream(fs))
+                {
+                    Image img = new Bitmap(src);
+                    return img;
+                }
             }
             catch
             {
