@@ -1034,7 +1034,7 @@ namespace DataSafe.Net.Flow
         private void ADM002_Layout(object sender, LayoutEventArgs e)
         {
             sftStateViewODDADM.Width = flowMediaInserted.Width - sftStateViewODDADM.Margin.Horizontal;
-            flowDrives.Height -= 2;
+            flowDrives.Height = tbFlowDrives.Height - 2;
             flowWaiting.Width = flpDevicesMissing.Width = flowDrives.Width = tbFlowDrives.Width - 1;
             foreach (Control control in flowDrives.Controls)
             {
