@@ -193,6 +193,8 @@ namespace DataSafe.Net.Flow
             {
                 this.rmcH.UnlockTray();
             }
+            m_BRCCHandler.Unregister(this.rmcH, 22);
+            m_BRCCHandler.Unregister(this.rmcH, 0);
             STUICore.RunningProcessManagement.SetFlagOk();
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             this.EnableDisabledMenu(true);
