@@ -325,7 +325,10 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void lblMerge_Click(object sender, EventArgs e)
         {
-            radMerge.Checked = true;
+            if (radMerge.Enabled)
+            {
+                radMerge.Checked = true;
+            }
         }
 
         #endregion
