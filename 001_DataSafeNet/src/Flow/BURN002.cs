@@ -127,6 +127,7 @@ namespace DataSafe.Net.Flow
             lblCollectingFiles.Font = new Font(lblCollectingFiles.Font, FontStyle.Regular);
             lblBurningFiles.Font = new Font(lblBurningFiles.Font, FontStyle.Bold);
             updateProgressBarValue(0);
+            ProgressMaxBurn = 0;
         }
 
         void BurnIsoProgressFunc(int pourcent)
@@ -277,6 +278,8 @@ namespace DataSafe.Net.Flow
              MessageBoxButtons.OK,
              MessageBoxIcon.Stop);
 
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
             m_FlowManager.ResetFlow();
         }
 
