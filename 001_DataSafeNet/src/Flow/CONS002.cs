@@ -107,8 +107,9 @@ namespace DataSafe.Net.Flow
                 string installationPath = this.m_ContentHandler.Find("cons_targetLoc").ToString();
                 if (!Directory.Exists(installationPath))
                 {
-                    this.m_BRCCHandler.Unregister(this.lbh, 0x1a);
-                    this.m_BRCCHandler.Unregister(this.lbh, 0);
+                    this.rmcH.UnlockTray();
+                    this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+                    this.m_BRCCHandler.Unregister(this.rmcH, 0);
                     this.m_ContentHandler.Message.SetMessage("consolidation.lgg", "IDS_CONS_052");
                     this.m_FlowManager.GotoNext("BACK016");
                 }
@@ -170,12 +171,12 @@ namespace DataSafe.Net.Flow
         }
 
         /// <summary>
-        /// Also used for NotifyRpTooBig. It unregisters lbh, not rmcH.
+        /// Also used for NotifyRpTooBig. It unregisters rmcH.
         /// </summary>
         private void ErrorDiskFullFunc()
         {
-            this.m_BRCCHandler.Unregister(this.lbh, 0x1a);
-            this.m_BRCCHandler.Unregister(this.lbh, 0);
+            this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+            this.m_BRCCHandler.Unregister(this.rmcH, 0);
             this.m_ContentHandler.Message.SetMessage("Misc.lgg", "IDS_MISC_034");
             this.m_FlowManager.GotoNext("BACK016");
         }
@@ -673,6 +674,8 @@ namespace DataSafe.Net.Flow
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
             this.EnableDisabledMenu(true);
             this.EnableDisabledNavBar(true);
+            this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+            this.m_BRCCHandler.Unregister(this.rmcH, 0);
             this.m_FlowManager.ResetFlow();
         }
 
