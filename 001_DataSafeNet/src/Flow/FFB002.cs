@@ -90,9 +90,12 @@ namespace DataSafe.Net.Flow
 			if (m_ContentHandler.Find("FFB_PROFILE") != null)
 				fbp = (FileBackupProfile)m_ContentHandler.Find("FFB_PROFILE");
 			else
+			{
 				// If there is no current FFB_PROFILE in the ContentHandler,
 				// we quit this backup process
 				GotoCancel();
+				return;
+			}
 
 			txtName.Text = fbp.ArchiveInformations.Name;
 
