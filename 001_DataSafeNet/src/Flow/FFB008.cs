@@ -239,6 +239,8 @@ namespace DataSafe.Net.Flow
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
+            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, (ushort)22);
             m_FlowManager.ResetFlow();
         }
 
