@@ -139,7 +139,7 @@ namespace DataSafe.Net.Flow
 			this.tblMain.ColumnCount = 2;
 			this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220f));
 			this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
-			this.tblMain.Controls.Add(this.lblAdditionalInfoVal, 0, 3);
+			this.tblMain.Controls.Add(this.lblAdditionalInfoVal, 1, 3);
 			this.tblMain.Controls.Add(this.lblBackupProfile, 0, 2);
 			this.tblMain.Controls.Add(this.lblBackupProfileVal, 0, 2);
 			this.tblMain.Controls.Add(this.lblNbFileBackedupVal, 1, 0);
