@@ -104,9 +104,9 @@ namespace DataSafe.Net.Flow
 
                     DateTime time = new DateTime(1, 1, 1, hour, min, 0);
                     input = input + " " + m_labelTool.getLabel("IDS_BKP_189") + " " + time.ToShortTimeString();
-                    // When Hour is null, the plan label keeps whatever text it had before.
-                    lblPlanVal.Text = input;
                 }
+                // When Hour is null, the plan label shows the text without a time.
+                lblPlanVal.Text = input;
             }
             else
             {
