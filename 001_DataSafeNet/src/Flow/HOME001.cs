@@ -130,7 +130,7 @@ namespace DataSafe.Net.Flow
 				}
 				// The tile stays visible but disabled when the recovery partition or recovery
 				// environment is not usable.
-				if (!this.recoveryPartition.IsAvailable || !this.m_ContentHandler.SystemBackup.RecoveryEnvironnementCorrect)
+				if (this.recoveryPartition == null || !this.recoveryPartition.IsAvailable || !this.m_ContentHandler.SystemBackup.RecoveryEnvironnementCorrect)
 				{
 					this.rmcDisp.Enabled = false;
 				}
@@ -141,6 +141,10 @@ namespace DataSafe.Net.Flow
 				// end of this branch, and the later getLabel calls depend on that order.
 				this.m_LabelTool.loadFile("Rmc.lgg");
 				RMCSetInfo rmcsetInfo2 = RMCSetInfoHandler.getRMCSetInfo(rmc_madeFlagFile);
+				if (rmcsetInfo2 == null)
+				{
+					rmcsetInfo2 = new RMCSetInfo();
+				}
 				RMCSetInfoHandler.getAppDriveInfo(rmc_madeFlagFile);
 				GRCDisplayer grcdisplayer = new GRCDisplayer(this.m_LabelTool);
 				grcdisplayer.Title = this.m_LabelTool.getLabel("IDS_RMC_102");
@@ -382,7 +386,7 @@ namespace DataSafe.Net.Flow
 			this.m_ContentHandler.SystemBackup.LoadQuotas();
 			this.SBD.QuotaPercentageAvailable = this.m_ContentHandler.SystemBackup.Quotas.AvailableSize;
 			this.SBD.RenderProfile();
-			if (!this.recoveryPartition.IsAvailable || !this.m_ContentHandler.SystemBackup.RecoveryEnvironnementCorrect)
+			if (this.recoveryPartition == null || !this.recoveryPartition.IsAvailable || !this.m_ContentHandler.SystemBackup.RecoveryEnvironnementCorrect)
 			{
 				this.SBD.Enabled = false;
 			}
