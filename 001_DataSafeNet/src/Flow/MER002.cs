@@ -108,11 +108,13 @@ namespace DataSafe.Net.Flow
 
             int countRepos = STUICore.RepoTools.GetCountRepos();
 
-            // A merge needs at least three images. With fewer, this throws instead of reporting
-            // through DisplayMessage, so the page never leaves its running state.
+            // A merge needs at least three images. With fewer, this reports an error through
+            // DisplayMessage, which ends the process.
             if (countRepos < 3)
             {
-                throw new Exception("Error calling Merge System Backup when number of images < 3");
+                STUICore.UILoger.Log("Error calling Merge System Backup when number of images < 3");
+                this.DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_MER_009"));
+                return;
             }
 
             _log2Save.NbRepoTreated = countRepos - 1;
