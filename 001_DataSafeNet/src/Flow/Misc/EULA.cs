@@ -88,7 +88,7 @@ namespace DataSafe.Net.Flow.Misc
             if (Resources.Brand == "CYBEREL")
             {
                 // Index 0 is FLPBrand, because the designer adds it to tlpMain first.
-                tlpMain.Controls.RemoveAt(0);
+                tlpMain.Controls.Remove(FLPBrand);
                 FLPBrand.Visible = false;
                 lblEulaTitle.Visible = false;
                 pictLogo.Visible = false;                
