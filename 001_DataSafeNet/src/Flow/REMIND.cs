@@ -123,6 +123,8 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void UpgradeClick(object sender, EventArgs e)
         {
+            EnableDisabledMenu(true);
+            EnableDisabledNavBar(true);
             GotoNext("UPGR001");
         }
     }
