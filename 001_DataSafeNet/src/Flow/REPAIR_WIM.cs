@@ -123,7 +123,7 @@ namespace DataSafe.Net.Flow
 
         void baseWimWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if ((bool)e.Result && !STUICore.DsFactorySetup.DsFactorySetupHelper.IsDsFactorySetupInProgress())
             {
                 // load new basewim if not dsfactory setup in progress
                 if (!STUICore.DsFactorySetup.DsFactorySetupHelper.IsDsFactorySetupInProgress())
