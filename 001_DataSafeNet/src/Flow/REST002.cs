@@ -249,8 +249,8 @@ void changeLabel() {
       m_LabelTool.loadFile("FileRestore.lgg");
       dispFileFolderRestore = new DisplayerN();
       dispFileFolderRestore.Title = m_LabelTool.getLabel("IDS_FR_009");
-      dispFileFolderRestore.Icon = DataSafeResources.Resources.GetImage(ResourceIDs.restoreSystemDisabled);
-      dispFileFolderRestore.DisabledIcon = DataSafeResources.Resources.GetImage(restoreSystemsDisabled);
+      dispFileFolderRestore.Icon = DataSafeResources.Resources.GetImage(restoreSystemsDisabled);
+      dispFileFolderRestore.DisabledIcon = DataSafeResources.Resources.GetImage(ResourceIDs.restoreSystemDisabled);
       dispFileFolderRestore.Name = "RESTORE_FILE";
       dispFileFolderRestore.Message = subTitle;
       TableAddControl(dispFileFolderRestore);
@@ -562,6 +562,9 @@ private void GRCAppDrive_clicked(Object sender, EventArgs e) {
     } //try
     catch (Exception ex) {
         UILoger.Log(string.Format("Error occurred: {0}", ex.Message));
+        EnableDisabledMenu(true);
+        EnableDisabledNavBar(true);
+        m_FlowManager.m_HostForm.Cursor = Cursors.Default;
     } //ex
 } //method
 
