@@ -123,6 +123,10 @@ namespace DataSafe.Net.Flow
                 {
                     this.Choice = AskDuplicationOption.Cancel;
                 }
+                if (radRename.Checked)
+                {
+                    this.Choice = AskDuplicationOption.Rename;
+                }
             }
             else
             {
