@@ -414,7 +414,7 @@ namespace DataSafe.Net.Flow
                     // If the whole phrase does not match, a file matches when any single
                     // space-separated word is part of its name. The exit flag stops at the first
                     // hit, so a file is added at most once.
-                    string[] words = strSearch.Split(' ');
+                    string[] words = strSearch.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     bool exit = true;
                     for (int i = 0; exit && i < words.Length; i++)
                     {
