@@ -221,7 +221,7 @@ namespace DataSafe.Net.Flow
                 return;
             }
 
-            string target = this.radAPPDrivUSB.Checked ? "ADM001" : "ADM001";
+            string target = this.radAPPDrivUSB.Checked ? "ADU001" : "ADM001";
             GotoNext(target);
 
         }
