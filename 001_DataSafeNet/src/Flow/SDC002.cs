@@ -351,6 +351,7 @@ namespace DataSafe.Net.Flow
 
                 UILoger.Log("Abort");
 
+                refreshDevices = true;
                 _osMediaAbort = new Thread(new ThreadStart(abortProcess));
                 _osMediaAbort.Start();
 
