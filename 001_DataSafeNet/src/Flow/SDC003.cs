@@ -62,6 +62,7 @@ namespace DataSafe.Net.Flow
             changeTitleLabel();
             
             _cancelBurn = false;
+            _waitNewMedia = false;
             // Must run before LaunchAppDrivOddProcess, because the worker's callbacks act on the
             // task list and progress bar built here.
             resetControl();
@@ -331,7 +332,13 @@ namespace DataSafe.Net.Flow
         {
             _waitNewMedia = false;
             pnlTrayReload.Visible = false;
-            this.DisplayMessage(SftProcessResult.ResultState.None, "");
+            this.taskDisp.ProcessResult.Result = SftProcessResult.ResultState.None;
+            this.taskDisp.ProcessResult.ResultMessage = "";
+            if (this.taskDisp.CurrentTask != null)
+            {
+                this.taskDisp.CurrentTask.State = SftTask.TaskState.Progress;
+            }
+            this.Cursor = Cursors.Default;
             // Puts back the Cancel button that EndProcess may have hidden.
             this.btnCancel.Enabled =this.btnCancel.Visible =true;
             this.btnFinish.Visible = false;
