@@ -760,8 +760,8 @@ namespace DataSafe.Net
             try
             {
                 // Checks the drive of the current directory, not the install or partition drive.
-                // For example, "C:\x" gives "C:". Any failure in this query kills the whole
-                // process.
+                // For example, "C:\x" gives "C:". Any failure in this query skips the disk
+                // check.
                 ManagementObject d = new ManagementObject("win32_logicaldisk.deviceid='"
                     + Environment.CurrentDirectory.Substring(0, 2) + "'");
                 d.Get();
@@ -775,7 +775,8 @@ namespace DataSafe.Net
             }
             catch
             {
-                Process.GetCurrentProcess().Kill();
+                UILoger.Log("Disk space check skipped");
+                return false;
             }
             return true;
         }
