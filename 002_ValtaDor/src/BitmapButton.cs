@@ -23,13 +23,13 @@ namespace ValtaDor {
         private System.Drawing.Image backgroundHoverImage120;
         private System.Drawing.Image backgroundDownImage120;
         private System.Drawing.Image backgroundDisabledImage120;
-        private System.Drawing.ContentAlignment TextAlign = ContentAlignment.MiddleLeft;
         private System.ComponentModel.IContainer components;
         private string styleName = "";
         private int textMargin = 50;
 
         public BitmapButton() {
             InitializeComponent();
+            TextAlign = ContentAlignment.MiddleLeft;
             // Double buffering keeps the layered background, image, text, focus and mask passes
             // from flickering on each invalidate.
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
@@ -438,11 +438,12 @@ namespace ValtaDor {
                 if (RightToLeft == RightToLeft.Yes) {
                     // The flip works on a copy so the stored image is never mirrored itself;
                     // flipping the original would toggle it on every repaint.
-                    Image aim = (Image)im.Clone();
-                    aim.RotateFlip(RotateFlipType.RotateNoneFlipX);
-                    // Images are drawn at their own size, not stretched; AdjustSize is what keeps
-                    // the control matching them.
-                    e.Graphics.DrawImage(aim, new Rectangle(0, 0, aim.Width, aim.Height));
+                    using (Image aim = (Image)im.Clone()) {
+                        aim.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                        // Images are drawn at their own size, not stretched; AdjustSize is what keeps
+                        // the control matching them.
+                        e.Graphics.DrawImage(aim, new Rectangle(0, 0, aim.Width, aim.Height));
+                    }
                 } else {
                     e.Graphics.DrawImage(im, new Rectangle(0, 0, im.Width, im.Height));
                 }
