@@ -30,10 +30,12 @@ namespace BrowseFolder
         public void RemoveAllThatStartWith(string SearchString)
         {
             // Walking backwards keeps RemoveAt from shifting items not yet visited.
+            var Prefix = SearchString.EndsWith("\\") ? SearchString : SearchString + "\\";
             for (int i = this.Count - 1; i >= 0; i--)
             {
-                // No backslash is appended here, so "C:\Foo" also removes "C:\Foobar".
-                if (this[i].StartsWith(SearchString, StringComparison.InvariantCultureIgnoreCase))
+                // Matches the path itself and its children, so "C:\Foo" leaves "C:\Foobar" alone.
+                if (this[i].Equals(SearchString, StringComparison.InvariantCultureIgnoreCase) ||
+                    this[i].StartsWith(Prefix, StringComparison.InvariantCultureIgnoreCase))
                 {
                     RemoveAt(i);
                 }
