@@ -680,6 +680,13 @@ namespace BrowseFolder
                     str.Replace("\\", "\\\\");
                     str.Replace(".", "\\.");
                     str.Replace("$", "\\$");
+                    str.Replace("(", "\\(");
+                    str.Replace(")", "\\)");
+                    str.Replace("[", "\\[");
+                    str.Replace("]", "\\]");
+                    str.Replace("+", "\\+");
+                    str.Replace("{", "\\{");
+                    str.Replace("^", "\\^");
                     if (str.ToString().IndexOf('*') != -1)
                     {
                         str.Insert(0, '.');
@@ -813,6 +820,10 @@ namespace BrowseFolder
                 Boolean ThisShouldBeChecked = (SelectedNode.StateImageIndex == (Int32)GUITVS.CHECKED) ? false : true;
 
                 syrevanTreeNode sn = (syrevanTreeNode)SelectedNode;
+                if (sn != null && sn.Text.ToLower() == "c:\\")
+                {
+                    ThisShouldBeChecked = false;
+                }
                 CheckNode(sn, ThisShouldBeChecked);
                 CheckSubnodes(sn, ThisShouldBeChecked);
             }
