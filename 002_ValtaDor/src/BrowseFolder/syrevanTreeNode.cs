@@ -11,7 +11,7 @@ namespace BrowseFolder
     internal class syrevanTreeNode : TreeNode
     {
         [DllImport("shell32.dll", EntryPoint = "SHGetLocalizedName", CharSet = CharSet.Unicode)]
-        internal static extern int SHGetLocalizedName(string pszPath, StringBuilder pszResModule, ref int cch, out int pidsRes);
+        internal static extern int SHGetLocalizedName(string pszPath, StringBuilder pszResModule, int cch, out int pidsRes);
         [DllImport("user32.dll", EntryPoint = "LoadStringW", CharSet = CharSet.Unicode)]
         internal static extern int LoadString(IntPtr hModule, int resourceID, StringBuilder resourceValue, int len);
         [DllImport("kernel32.dll", EntryPoint = "LoadLibraryExW", CharSet = CharSet.Unicode, ExactSpelling = true)]
@@ -100,11 +100,11 @@ namespace BrowseFolder
             StringBuilder resource = new StringBuilder(500);
             int outRequiredLength = resource.Capacity;
             int outImageRef;
-            string retValue = String.Empty;
+            string retValue = realFolderName;
 
             try
             {
-                int retVal = SHGetLocalizedName(realFolderName, resource, ref outRequiredLength, out outImageRef);
+                int retVal = SHGetLocalizedName(realFolderName, resource, outRequiredLength, out outImageRef);
             }
             catch (Exception ex)
             {
@@ -112,7 +112,7 @@ namespace BrowseFolder
             }
             // Only this call's result decides the outcome; zero (S_OK) means the folder has a
             // localized name.
-            int retVal1 = SHGetLocalizedName(realFolderName, resource, ref outRequiredLength, out outImageRef);
+            int retVal1 = SHGetLocalizedName(realFolderName, resource, outRequiredLength, out outImageRef);
             if (retVal1 == 0)
             {
                 // The module path may hold environment variables such as %SystemRoot%; the
