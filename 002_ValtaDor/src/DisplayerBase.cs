@@ -53,7 +53,7 @@ namespace ValtaDor
             }
         }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         [Description("Define if the box is without arrow")]
         public bool ShowArrow
         {
