@@ -110,7 +110,7 @@ namespace ValtaDor
                 setCtrl4Focus();
             }
         }
-        private bool showArrow;
+        private bool showArrow = true;
         /// <summary>
         /// Exactly one of the arrow button and the zero-sized dummyBtn is enabled and a tab stop.
         /// Without an arrow, dummyBtn takes keyboard focus invisibly, and its Enter and Leave drive
