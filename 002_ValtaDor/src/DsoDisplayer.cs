@@ -78,7 +78,7 @@ namespace ValtaDor
         {
 	        base.OnLoad(e);
 
-	        ImageID = ResourceIDs.ID_IMG_DSO;
+	        ImageID = String.IsNullOrEmpty(ApplicationPath) ? ResourceIDs.ID_IMG_DSO_WARNING : ResourceIDs.ID_IMG_DSO;
         }
 
         /// <summary>
