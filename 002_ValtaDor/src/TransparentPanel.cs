@@ -36,7 +36,7 @@ namespace ValtaDor
         {
             base.OnPaint(e);
 
-            Rectangle rect = new Rectangle(this.Location, this.Size);
+            Rectangle rect = new Rectangle(Point.Empty, this.Size);
             Brush bash = new SolidBrush(this.BackColor);
             e.Graphics.FillRectangle(bash, rect);
         }
