@@ -206,7 +206,7 @@ namespace ValtaDor
                     // No full match, so each space-separated word is tried; "final budget" finds
                     // "final_v2.xls". Setting isFound to false ends the loop, so a file is added
                     // at most once.
-                    string[] searchs = SearchTxt.Split(' ');
+                    string[] searchs = SearchTxt.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     bool isFound = true;
                     for (int i = 0; isFound && i < searchs.Length; i++)
                     {
