@@ -261,6 +261,7 @@ namespace ValtaDor
 			this.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 16F));
 			this.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 16F));
+			this.ResumeLayout(false);
 
 		}
 		#endregion
