@@ -92,6 +92,10 @@ namespace ValtaDor
 
             format.SetMeasurableCharacterRanges(ranges);
 
+            if (text.Length == 0)
+            {
+                return 0;
+            }
             regions = graphics.MeasureCharacterRanges(text, font, rect, format);
             rect = regions[0].GetBounds(graphics);
 
@@ -145,8 +149,8 @@ namespace ValtaDor
             textSize.Width = MeasureDisplayStringWidth(e.Graphics, this.Text, this.Font);
 
             // Without WordWrap, the button widens to text width plus 4, but only while the client
-            // height is under two text lines. With WordWrap, the height doubles every time this
-            // runs with text still too wide.
+            // height is under two text lines. With WordWrap, the height doubles while the client
+            // height is below the wrapped text height.
             if (textSize.Width > this.ClientSize.Width)
             {
                 if (WordWrap == false)
@@ -161,10 +165,13 @@ namespace ValtaDor
                 {
                     // The rectangle is rebuilt from the new size so the text area covers the
                     // doubled height.
-                    this.Height = this.Height * 2;
-                    // Need to recalc this in case we have graphic
-                    rc = new Rectangle(new Point(skip, 0),
-                        new Size(this.Width - skip, this.Height));
+                    if (this.ClientSize.Height < textSize.Height)
+                    {
+                        this.Height = this.Height * 2;
+                        // Need to recalc this in case we have graphic
+                        rc = new Rectangle(new Point(skip, 0),
+                            new Size(this.Width - skip, this.Height));
+                    }
                 }
             }
 
