@@ -467,12 +467,12 @@ namespace ValtaDor
             UILoger.Log("(float)dt.DayOfWeek " + xWeekStart + " + " + ((float)dtBase.DayOfWeek) + " * " + wCorrect);
             float xDay;
             // The column of the 1st is its day offset from FirstDayOfWeek. With Monday first and a
-            // Thursday 1st, that is 4 - 1 = 3 columns. A negative offset puts the 1st in the last
-            // column, which is Sunday's when the week starts on Monday.
+            // Thursday 1st, that is 4 - 1 = 3 columns. A negative offset wraps around by adding 7,
+            // so a Sunday 1st lands in the last column when the week starts on Monday.
             if (((Int32)dtBase.DayOfWeek - (float)ci.DateTimeFormat.FirstDayOfWeek) >= 0)
                 xDay = xWeekStart + (((float)dtBase.DayOfWeek - (float)ci.DateTimeFormat.FirstDayOfWeek)) * wCorrect;
             else
-                xDay = xWeekStart + (6) * wCorrect;
+                xDay = xWeekStart + (((float)dtBase.DayOfWeek - (float)ci.DateTimeFormat.FirstDayOfWeek) + 7f) * wCorrect;
             // Day numbers start on the third row, below the name and header rows.
             float yDay = yBase + hPerDay * 2;
 
@@ -488,10 +488,8 @@ namespace ValtaDor
                 e.Graphics.FillRectangle(BB, rc);
                 e.Graphics.DrawString(dtBase.Day.ToString(), daysFont, FB, rc, sf);
                 
-                // A new row starts after Saturday when the week starts on Sunday, and after Sunday
-                // otherwise.
-                if ((dtBase.DayOfWeek == DayOfWeek.Saturday && ci.DateTimeFormat.FirstDayOfWeek == 0) 
-                    || (dtBase.DayOfWeek == 0 && ci.DateTimeFormat.FirstDayOfWeek > 0))
+                // A new row starts after the last day of the week, the day before FirstDayOfWeek.
+                if ((((int)dtBase.DayOfWeek + 1) % 7) == (int)ci.DateTimeFormat.FirstDayOfWeek)
                 {
                     xDay = xWeekStart;
                     yDay += hPerDay;
@@ -509,7 +507,9 @@ namespace ValtaDor
                 float y = (yBase + hPerDay * 2);
                 Pen p = new Pen(this.ForeColor);
                 e.Graphics.DrawLine(p, xBase, y, xBase + w, y);
+                p.Dispose();
             }
+            sf.Dispose();
         }
 
         /// <summary>
