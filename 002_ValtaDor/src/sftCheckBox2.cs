@@ -19,11 +19,11 @@ namespace ValtaDor
         string _text;
         /// <summary>
         /// The setter stores the string that DrawButtonText draws and then repaints. The getter
-        /// returns base.Text.
+        /// returns that same string.
         /// </summary>
         public new string Text
         {
-            get { return base.Text; }
+            get { return _text; }
             set 
             {
                 _text = value;
@@ -185,9 +185,10 @@ namespace ValtaDor
             SolidBrush sb = new SolidBrush(this.ForeColor);
             try
             {
-                PointF ScreenPoint = new PointF(startPointX, startPointY);
-                // The width is always the available width, so wrapping happens there whatever the
-                // start point.
+                // Text wider than the available width starts at the edge of the text area, so the
+                // wrapped lines stay inside the control.
+                PointF ScreenPoint = new PointF(size.Width > availableWidth ? (this.RightToLeft == RightToLeft.Yes ? 0f : (float)xSpacing) : startPointX, startPointY);
+                // The width is always the available width, so wrapping happens there.
                 RectangleF recText = new RectangleF(ScreenPoint, new SizeF(rect.Width, rect.Height));
                 e.Graphics.DrawString(_text , this.Font, sb, recText, stringFormat);
             }
