@@ -21,6 +21,16 @@ namespace ValtaDor
         }
 
         /// <summary>
+        /// Copies the image name to the cloned cell.
+        /// </summary>
+        public override object Clone()
+        {
+            sftDataGridViewStatusCell cell = (sftDataGridViewStatusCell)base.Clone();
+            cell.ImageName = this.imageName;
+            return cell;
+        }
+
+        /// <summary>
         /// DataGridViewTextBoxCell.Paint method override to paint the image and the text of the cell.
         /// </summary>
         protected override void Paint(
@@ -47,7 +57,7 @@ namespace ValtaDor
                         // The image is looked up by name in the project resources on every paint;
                         // a missing name yields null and no icon.
                         ResourceManager rm = new ResourceManager(typeof(Resources));
-                        Image image = rm.GetObject(this.imageName) as Image;
+                        using (Image image = rm.GetObject(this.imageName) as Image)
                         if (image != null)
                         {
                             // Drawn at full size at the top-left corner, not scaled to the cell.
