@@ -245,8 +245,8 @@ namespace ValtaDor
 			{
 				// This is needed for controls that contain other controls such
 				// as panels, frames, radiobuttons...
-				Point pt = ctlChild.PointToClient(Cursor.Position); 
-				Control found = ctlParent.GetChildAtPoint(pt);        
+				Point pt = ctlParent.PointToClient(Cursor.Position); 
+				Control found = ctlParent.GetChildAtPoint(pt, GetChildAtPointSkip.Invisible);        
 				if (found == null)
 				{
 					break;
