@@ -150,8 +150,8 @@ namespace ValtaDor
         #region event handlers
         private void dgtMinute_DigitDown(object sender, EventArgs e)
         {
-            // Wraps 0 to 55 without carrying into the hour, so 10:00 stepped down gives 10:55.
-            int min = dgtMinute.Value > 0 ? dgtMinute.Value - 5 : 55;
+            // Wraps values below 5 to 55 without carrying into the hour, so 10:00 stepped down gives 10:55.
+            int min = dgtMinute.Value >= 5 ? dgtMinute.Value - 5 : 55;
             SetTime(dgtHour.Value, min, dgtAMPM.Value);
         }
 
