@@ -197,6 +197,7 @@ namespace ValtaDor
         /// </summary>
         void downArrowDown()
         {
+            downArrowUp();
             timDown = new Timer();
             timDown.Interval = 300;
             timDown.Tick += new EventHandler(timDown_Tick);
@@ -267,6 +268,7 @@ namespace ValtaDor
 
         void upArrowDown()
         {
+            upArrowUp();
             timUp = new Timer();
             timUp.Interval = 200;
             timUp.Tick += new EventHandler(timUp_Tick);
