@@ -117,6 +117,8 @@ namespace DataSafe.Net.Flow
             {
                 rmcH.UnlockTray();
             }
+            m_BRCCHandler.Unregister((object)rmcH, (ushort)22);
+            m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
             GotoCancel();
         }
 

@@ -341,6 +341,8 @@ namespace DataSafe.Net.Flow
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
+            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister((object)rmcH, 22);
             m_FlowManager.ResetFlow();
         }
 
