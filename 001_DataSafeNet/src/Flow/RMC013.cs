@@ -212,7 +212,7 @@ namespace DataSafe.Net.Flow
                 return;
             }
 
-            string tag= radAPPDrivUSB.Checked ? "ADM001" : "ADM001";
+            string tag= radAPPDrivUSB.Checked ? "ADU001" : "ADM001";
             GotoNext(tag);
         }
 
