@@ -171,6 +171,14 @@ namespace DataSafe.Tests
         }
 
         [Fact]
+        public void FFB002WithoutAProfile_GoesBackToTheHomePage()
+        {
+            Upgrade();
+            Page.m_FlowManager.GotoNext("FFB002");
+            Assert.IsType<HOME001>(Page);
+        }
+
+        [Fact]
         public void EmptyOrForbiddenName_IsRefusedByFFB002()
         {
             File.WriteAllText("excludename.xml", "<names><name>con</name></names>");

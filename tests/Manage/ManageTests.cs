@@ -118,6 +118,18 @@ namespace DataSafe.Tests.Manage
         }
 
         [Fact]
+        public void MergeOfFewerThanThreePoints_FailsWithItsMessageAndEndsTheProcess()
+        {
+            Backups(2);
+            Start("MER002");
+
+            ValtaDor.SftProcessResult result = Find<ValtaDor.SftTasksDisplayer>("taskDisp").ProcessResult;
+            Pump(() => result.ResultMessage == "IDS_MER_009");
+            Assert.False(form.IsProcessRunning);
+            Assert.Equal(new[] { "RP0001", "RP0002" }, Points());
+        }
+
+        [Fact]
         public void Archive_ThroughCONS001_BurnsTheRepositoryOntoADisc_AndTheArchiveListShowsIt()
         {
             Backups(1);

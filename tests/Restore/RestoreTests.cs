@@ -71,6 +71,11 @@ namespace DataSafe.Tests
             DataGridView found = Find<DataGridView>("lstFiles");
             Assert.Equal(2, found.Rows.Count);
             Assert.All(found.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(@"C:\Users\Public\Documents\letter.txt", r.Cells["clnName"].Value));
+            // A trailing space adds no word that every name holds.
+            Find<TextBox>("txtSearch").Text = "letter ";
+            Click("btnSearch");
+            Pump(() => Find<Button>("btnSearch").Enabled);
+            Assert.Equal(2, found.Rows.Count);
             found.CurrentCell = found.Rows[0].Cells["clnName"];
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(found, new object[] { new DataGridViewCellEventArgs(found.Columns["clnIsSelected"].Index, 0) });
@@ -168,6 +173,17 @@ namespace DataSafe.Tests
             Assert.Equal(1, asked);
             Assert.Equal("old budget", File.ReadAllText(budget));
             Assert.Equal("old letter", File.ReadAllText(letter));
+        }
+
+        [Fact]
+        public void DuplicateFile_RenameAllKeepsBothFiles()
+        {
+            RestoreFromOlderPoint(@"C:\Users\Public\Documents\letter.txt");
+            WhenDialog(dialog => { Find<CheckBox>(dialog, "chkApplyAll").Checked = true; Answer(dialog, "radRename"); });
+            RestoreInto("");
+
+            Assert.Equal("new letter", File.ReadAllText(letter));
+            Assert.Equal("old letter", File.ReadAllText(Path.Combine(Path.GetDirectoryName(letter), "letter (1).txt")));
         }
 
         [Fact]
