@@ -13,7 +13,7 @@ using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests
 {
-    /// <summary>The system backup (issue 4) on a stand-in machine with drives C (system), D and E.</summary>
+    /// <summary>The system backup on a stand-in machine with drives C (system), D and E.</summary>
     public class BackupTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeTests-" + Guid.NewGuid().ToString("N"));

@@ -13,7 +13,7 @@ using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests.Manage
 {
-    /// <summary>Managing backups (issue 8) on a stand-in machine whose recovery points the system backup made on drive D.</summary>
+    /// <summary>Managing backups on a stand-in machine whose recovery points the system backup made on drive D.</summary>
     public class ManageTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeManage-" + Guid.NewGuid().ToString("N"));

@@ -13,7 +13,7 @@ using static DataSafe.Tests.Ui;
 
 namespace DataSafe.Tests
 {
-    /// <summary>Settings, update check, About, the crash and error start pages (issue 10), through the program's pages.</summary>
+    /// <summary>Settings, update check, About, the crash and error start pages, through the program's pages.</summary>
     public class SettingsTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeTests-" + Guid.NewGuid().ToString("N"));
