@@ -234,10 +234,10 @@ namespace DataSafe.Net.Flow
             rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(WaitForMediaCanceledFunc);
             
             //EN : Register RMC Event
-            m_BRCCHandler.Register(rmcH, (ushort)0);
+            m_BRCCHandler.Register(rmcH, 0);
             // Every exit from burning unregisters both ids 22 and 0: notifyBurnInitStartedFunc,
             // ErrorDiskFullFunc and btnCancel_Click.
-            m_BRCCHandler.Register(rmcH, (ushort)22);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
 
             AppDrivXmlFilePath = m_FlowManager.m_HostForm.Configuration.AppDriveFilePath;
 
@@ -584,8 +584,8 @@ namespace DataSafe.Net.Flow
         {
             if (!(bool)m_ContentHandler.Find("ADR_TYPE_ISO") && m_BRCCHandler != null)
             {
-                m_BRCCHandler.Unregister(rmcH, (ushort)22);
-                m_BRCCHandler.Unregister(rmcH, (ushort)0);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+                m_BRCCHandler.Unregister(rmcH, 0);
             }
 
             GotoNext("ADM003");
@@ -860,8 +860,8 @@ namespace DataSafe.Net.Flow
         void ErrorDiskFullFunc()
         {
             //EN : Unregister event
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             m_ContentHandler.Message.SetMessage("Misc.lgg", "IDS_MISC_034");//ErrorDiskFull
             m_FlowManager.GotoNext("BACK016");
         }
@@ -910,8 +910,8 @@ namespace DataSafe.Net.Flow
                 }
                 rmcH.UnlockTray();
 
-                m_BRCCHandler.Unregister(rmcH, (ushort)22);
-                m_BRCCHandler.Unregister(rmcH, (ushort)0);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+                m_BRCCHandler.Unregister(rmcH, 0);
                 GotoCancel();
             }
             else

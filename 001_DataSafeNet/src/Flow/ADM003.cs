@@ -132,7 +132,7 @@ namespace DataSafe.Net.Flow
                 rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
                 InitRmcEvents();
 
-                m_BRCCHandler.Register(rmcH, 22);
+                m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
                 m_BRCCHandler.Register(rmcH, 0);
             }
             else

@@ -98,8 +98,8 @@ namespace DataSafe.Net.Flow
             rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
             // Delegates are wired before registration so no callback arrives unassigned.
             InitRmcEvents();
-            m_BRCCHandler.Register(rmcH, (ushort)22);
-            m_BRCCHandler.Register(rmcH, (ushort)0);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Register(rmcH, 0);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -126,7 +126,7 @@ namespace DataSafe.Net.Flow
             // Registered under both 0 and 22; every exit from this page must unregister both, as
             // beginMediaCreation and the non-waiting cancel path do.
             m_BRCCHandler.Register(this.rmcH, 0);
-            m_BRCCHandler.Register(this.rmcH, 22);
+            m_BRCCHandler.Register(this.rmcH, RmcHandler2.HIGHID);
         }
 
 
@@ -138,7 +138,7 @@ namespace DataSafe.Net.Flow
             m_ContentHandler.Push("burn_mediaIdx", mediaIndex + 1);
             // Unregistered before leaving so later callbacks do not reach this page once the flow
             // has moved on.
-            m_BRCCHandler.Unregister(this.rmcH, 22);
+            m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Unregister(this.rmcH, 0);
             GotoNext("ADM003");
         }
@@ -193,7 +193,7 @@ namespace DataSafe.Net.Flow
             {
                 this.rmcH.UnlockTray();
             }
-            m_BRCCHandler.Unregister(this.rmcH, 22);
+            m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Unregister(this.rmcH, 0);
             STUICore.RunningProcessManagement.SetFlagOk();
             m_FlowManager.m_HostForm.IsProcessRunning = false;
@@ -233,7 +233,7 @@ namespace DataSafe.Net.Flow
                 return;
             }
             this.rmcH.UnlockTray();
-            m_BRCCHandler.Unregister(this.rmcH, 22);
+            m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Unregister(this.rmcH, 0);
             //ffb:cleaning
             STUICore.FileBackupHandler fh = new STUICore.FileBackupHandler(this.m_BRCCHandler);

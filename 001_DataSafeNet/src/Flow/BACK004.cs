@@ -441,8 +441,8 @@ namespace DataSafe.Net.Flow
     {
       // Both device notifications are unregistered before leaving so this screen stops receiving
       // them.
-      this.m_BRCCHandler.Unregister(this, (ushort)26);
-      this.m_BRCCHandler.Unregister(this, (ushort)0);
+      this.m_BRCCHandler.Unregister(this, 26);
+      this.m_BRCCHandler.Unregister(this, 0);
       this.GotoCancel();
     }
 
@@ -539,8 +539,8 @@ namespace DataSafe.Net.Flow
     /// <param name="e">Generic argument.</param>
     private void BtnCancelClick(object sender, EventArgs e)
     {
-      this.m_BRCCHandler.Unregister(this, (ushort)26);
-      this.m_BRCCHandler.Unregister(this, (ushort)0);
+      this.m_BRCCHandler.Unregister(this, 26);
+      this.m_BRCCHandler.Unregister(this, 0);
       this.m_FlowManager.GotoCancel();
     }
 

@@ -231,9 +231,9 @@ namespace DataSafe.Net.Flow
             LogErrorMovedFullSystemBackup();
             // unregister copy thread messages
             this.m_BRCCHandler.Unregister(this._lbh,
-                                          (ushort)26);
+                                          26);
             this.m_BRCCHandler.Unregister(this._lbh,
-                                          (ushort)0);
+                                          0);
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
             // IsProcessRunning is left true on this path; BACK016 clears it when it shows the

@@ -66,8 +66,8 @@ namespace DataSafe.Net.Flow
             m_ContentHandler.Push("conso_mediaNbr", NbMediaNeeded);
             // Both registrations of rmcH (22 and 0) are dropped before navigating, so this page
             // gets no more callbacks once it is gone.
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)22);
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             GotoNext("BURN002");
         }
 
@@ -117,8 +117,8 @@ namespace DataSafe.Net.Flow
             {
                 rmcH.UnlockTray();
             }
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)22);
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             GotoCancel();
         }
 
@@ -136,7 +136,7 @@ namespace DataSafe.Net.Flow
 
         private void NotifySplitFailed()
         {
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             MessageBox.Show("Split Failed");
             Application.Exit();
         }
@@ -152,15 +152,15 @@ namespace DataSafe.Net.Flow
                 return;
             }
             rmcH.UnlockTray();
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)22);
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             GotoCancel();
         }
 
         private void btnBack_Click(object sender, EventArgs e)
         {
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)22);
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             rmcH.UnlockTray();
             m_FlowManager.GotoBack();
         }
@@ -172,8 +172,8 @@ namespace DataSafe.Net.Flow
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)22);
-            m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             GotoNext("RMC005");
         }
 

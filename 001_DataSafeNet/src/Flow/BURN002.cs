@@ -67,8 +67,8 @@ namespace DataSafe.Net.Flow
             // The callbacks are assigned before the Register calls, so each one is already set
             // when notifications start.
             InitRmcEvents();
-            m_BRCCHandler.Register(rmcH, (ushort)22);
-            m_BRCCHandler.Register(rmcH, (ushort)0);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Register(rmcH, 0);
         }
 
         /// <summary>
@@ -194,14 +194,14 @@ namespace DataSafe.Net.Flow
         {
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             m_FlowManager.GotoNext("RMC009");
         }
         void CancelMediaCreationFunc()
         {
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
             Goto("RMC010");
@@ -212,9 +212,9 @@ namespace DataSafe.Net.Flow
             if (System.Configuration.ConfigurationManager.AppSettings["Debug"].ToString().ToUpper() == "TRUE")
                 UILoger.Log("DSUI: RP TOO BIG");
 
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
-            m_BRCCHandler.Unregister(this, (ushort)26);
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(this, 26);
+            m_BRCCHandler.Unregister(rmcH, 0);
 
             m_ContentHandler.Message.SetMessage("rmc.lgg", "IDS_RMC_036");
             goToMessageFrame();
@@ -248,9 +248,9 @@ namespace DataSafe.Net.Flow
         /// </summary>
         void VerificationErrorFunc()
         {
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
-            m_BRCCHandler.Unregister(this, (ushort)26);
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(this, 26);
+            m_BRCCHandler.Unregister(rmcH, 0);
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
             Goto("RMC011");
@@ -278,8 +278,8 @@ namespace DataSafe.Net.Flow
              MessageBoxButtons.OK,
              MessageBoxIcon.Stop);
 
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Unregister(rmcH, 0);
             m_FlowManager.ResetFlow();
         }
 

@@ -212,7 +212,7 @@ namespace DataSafe.Net.Flow
             // The handler is registered here and unregistered in both completion paths of the
             // scan. Each scan creates a new handler, so every registration must be undone when its
             // scan ends.
-            m_BRCCHandler.Register(rmcH, 22);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Register(rmcH, 0);
             rmcH.GetDevicesInfosDoneFunc = GetDevicesInfosDone;
             rmcH.GetDevicesInfos();
@@ -233,7 +233,7 @@ namespace DataSafe.Net.Flow
             }
             else
             {
-                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
                 m_BRCCHandler.Unregister(rmcH, 0);
                 flowDrives.Visible = false;
                 if (nbBurningDeviceFound > 0)
@@ -266,7 +266,7 @@ namespace DataSafe.Net.Flow
             // The scan ends with the last burner's tile.
             if (nbBurningDeviceIdx == nbBurningDeviceFound)
             {
-                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
                 m_BRCCHandler.Unregister(rmcH, 0);
                 // The first tile is selected by default. Index 0 is the first device because
                 // CheckForDevices clears the list before a scan.

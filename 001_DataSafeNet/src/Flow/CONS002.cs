@@ -62,7 +62,7 @@ namespace DataSafe.Net.Flow
         {
             // Both registrations are dropped and the tray is unlocked before going back, so the
             // previous page gets no events meant for this one.
-            this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+            this.m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             this.m_BRCCHandler.Unregister(this.rmcH, 0);
             this.rmcH.UnlockTray();
             this.m_FlowManager.GotoBack();
@@ -83,7 +83,7 @@ namespace DataSafe.Net.Flow
             else
             {
                 this.rmcH.UnlockTray();
-                this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+                this.m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
                 this.m_BRCCHandler.Unregister(this.rmcH, 0);
                 this.GotoCancel();
             }
@@ -108,7 +108,7 @@ namespace DataSafe.Net.Flow
                 if (!Directory.Exists(installationPath))
                 {
                     this.rmcH.UnlockTray();
-                    this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+                    this.m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
                     this.m_BRCCHandler.Unregister(this.rmcH, 0);
                     this.m_ContentHandler.Message.SetMessage("consolidation.lgg", "IDS_CONS_052");
                     this.m_FlowManager.GotoNext("BACK016");
@@ -175,7 +175,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void ErrorDiskFullFunc()
         {
-            this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+            this.m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             this.m_BRCCHandler.Unregister(this.rmcH, 0);
             this.m_ContentHandler.Message.SetMessage("Misc.lgg", "IDS_MISC_034");
             this.m_FlowManager.GotoNext("BACK016");
@@ -279,7 +279,7 @@ namespace DataSafe.Net.Flow
                 // notifyBurnInitStartedFunc unregister. Any new way out of the page must
                 // unregister both so RMC events stop reaching it.
                 this.m_BRCCHandler.Register(this.rmcH, 0);
-                this.m_BRCCHandler.Register(this.rmcH, 0x16);
+                this.m_BRCCHandler.Register(this.rmcH, RmcHandler2.HIGHID);
             }
             else
             {
@@ -589,7 +589,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void NotifySplitFailed()
         {
-            this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+            this.m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             MessageBox.Show("Split Failed");
             Application.Exit();
         }
@@ -605,7 +605,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void notifyBurnInitStartedFunc()
         {
-            this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+            this.m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             this.m_BRCCHandler.Unregister(this.rmcH, 0);
             this.GotoNext("CONS004");
         }
@@ -674,7 +674,7 @@ namespace DataSafe.Net.Flow
             this.m_FlowManager.m_HostForm.IsProcessRunning = false;
             this.EnableDisabledMenu(true);
             this.EnableDisabledNavBar(true);
-            this.m_BRCCHandler.Unregister(this.rmcH, 0x16);
+            this.m_BRCCHandler.Unregister(this.rmcH, RmcHandler2.HIGHID);
             this.m_BRCCHandler.Unregister(this.rmcH, 0);
             this.m_FlowManager.ResetFlow();
         }

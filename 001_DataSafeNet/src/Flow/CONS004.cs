@@ -43,7 +43,7 @@ namespace DataSafe.Net.Flow
             rmcH.BurnErrorFunc = delegate { End(false); };
             rmcH.CreateIsoErrorFunc = delegate { End(false); };
             rmcH.VerificationErrorFunc = delegate { End(false); };
-            m_BRCCHandler.Register(rmcH, 22);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Register(rmcH, 0);
         }
 
@@ -63,7 +63,7 @@ namespace DataSafe.Net.Flow
             if (ended)
                 return;
             ended = true;
-            m_BRCCHandler.Unregister(rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Unregister(rmcH, 0);
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             EnableDisabledMenu(true);

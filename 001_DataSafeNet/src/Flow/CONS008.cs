@@ -108,7 +108,7 @@ namespace DataSafe.Net.Flow
 
             // And register
             m_BRCCHandler.Register(this.rmcH,
-                 22);
+                 RmcHandler2.HIGHID);
             m_BRCCHandler.Register(this.rmcH,
                  0);
 
@@ -133,7 +133,7 @@ namespace DataSafe.Net.Flow
             // Both registrations are dropped before moving on so this page gets no more handler
             // callbacks after it is left.
             m_BRCCHandler.Unregister(rmcH, 0);
-            m_BRCCHandler.Unregister(rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
 
             this.GotoNext("CONS004");
 
@@ -237,7 +237,7 @@ namespace DataSafe.Net.Flow
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
             m_BRCCHandler.Unregister(rmcH, 0);
-            m_BRCCHandler.Unregister(rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             m_FlowManager.ResetFlow();
         }
 
@@ -270,7 +270,7 @@ namespace DataSafe.Net.Flow
                 // registrations, discard burn_mediaIdx, restore the image list, then leave.
                 rmcH.UnlockTray();
                 m_BRCCHandler.Unregister(rmcH, 0);
-                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
                 m_ContentHandler.Pop("burn_mediaIdx");
 
                 rollBackImageLst();
@@ -312,7 +312,7 @@ namespace DataSafe.Net.Flow
         {
             // Callbacks are stopped before the tray is unlocked and the page is left.
             m_BRCCHandler.Unregister(rmcH, 0);
-            m_BRCCHandler.Unregister(rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
 
             rmcH.UnlockTray();
             m_FlowManager.GotoBack();

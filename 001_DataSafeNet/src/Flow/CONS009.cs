@@ -189,7 +189,7 @@ namespace DataSafe.Net.Flow
             nbBurningDeviceIdx = 0;
 
             rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
-            m_BRCCHandler.Register(rmcH, 22);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Register(rmcH, 0);
             // The callback must be set before GetDevicesInfos starts, or the list has nowhere to
             // go.
@@ -216,7 +216,7 @@ namespace DataSafe.Net.Flow
 				// Enumeration ends here for zero or one device, so the two registrations from
 				// CheckForDevices are dropped. The multi-device path drops them in
 				// GetDeviceInfoDone instead.
-				m_BRCCHandler.Unregister(rmcH, 22);
+				m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
 				m_BRCCHandler.Unregister(rmcH, 0);
 
                 // Hide the device cards
@@ -261,7 +261,7 @@ namespace DataSafe.Net.Flow
             // The last burner's card ends the scan.
             if (nbBurningDeviceIdx == nbBurningDeviceFound)
             {
-                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
                 m_BRCCHandler.Unregister(rmcH, 0);
 
                 // This branch runs only when more than one device was reported, so flowDrives

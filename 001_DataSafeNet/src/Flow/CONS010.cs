@@ -93,15 +93,15 @@ namespace DataSafe.Net.Flow
                 this.m_ContentHandler.Push("conso_targetLocation", TargetLoc);
                 // Both location registrations are dropped before the burn list is built, so lbh
                 // gets no more callbacks on this page.
-                m_BRCCHandler.Unregister((object)lbh, 26);
-                m_BRCCHandler.Unregister((object)lbh, 0);
+                m_BRCCHandler.Unregister(lbh, 26);
+                m_BRCCHandler.Unregister(lbh, 0);
                 initBurnFromXML();
             }
             else
             {
                 UILoger.Log("PAS de location");
-                m_BRCCHandler.Unregister((object)lbh, 26);
-                m_BRCCHandler.Unregister((object)lbh, 0);
+                m_BRCCHandler.Unregister(lbh, 26);
+                m_BRCCHandler.Unregister(lbh, 0);
                 this.m_ContentHandler.Message.SetMessage("consolidation.lgg", "IDS_CONS_052");
                 m_FlowManager.GotoNext("BACK016");
             }
@@ -134,8 +134,8 @@ namespace DataSafe.Net.Flow
             // An aborted split is handled like a cancelled media wait, which resets the flow.
             rmcH.NotifySplitAbortedFunc = new RmcHandler2.NotifySplitAbortedFunction(WaitForMediaCanceledFunc); 
             
-            m_BRCCHandler.Register((object)rmcH, 22);
-           m_BRCCHandler.Register((object)rmcH, 0);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
+           m_BRCCHandler.Register(rmcH, 0);
 
             btnCancel.Enabled = true;
             MediaType = ST_MEDIA_TYPE.ST_MEDIA_NONE;
@@ -236,8 +236,8 @@ namespace DataSafe.Net.Flow
         private void notifyBurnInitStartedFunc()
         {
             this.m_ContentHandler.Push("conso_vista", true);
-            m_BRCCHandler.Unregister((object)rmcH, 0);
-            m_BRCCHandler.Unregister((object)rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
 
             // Both burn registrations are dropped before leaving, so this page gets no later
             // notifications.
@@ -341,8 +341,8 @@ namespace DataSafe.Net.Flow
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
-            m_BRCCHandler.Unregister((object)rmcH, 0);
-            m_BRCCHandler.Unregister((object)rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             m_FlowManager.ResetFlow();
         }
 
@@ -369,7 +369,7 @@ namespace DataSafe.Net.Flow
         /// </summary>
         private void NotifySplitFailed()
         {
-            m_BRCCHandler.Unregister((object)rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, 0);
             MessageBox.Show("Split Failed");
             Application.Exit();
         }
@@ -486,8 +486,8 @@ namespace DataSafe.Net.Flow
             }
 
             rmcH.UnlockTray();
-            m_BRCCHandler.Unregister((object)rmcH, 0);
-            m_BRCCHandler.Unregister((object)rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             this.GotoCancel();
         }
 
@@ -495,8 +495,8 @@ namespace DataSafe.Net.Flow
         {
             // Unregistering before GotoBack keeps burn callbacks from reaching this page after it
             // is left.
-            m_BRCCHandler.Unregister((object)rmcH, 0);
-            m_BRCCHandler.Unregister((object)rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             rmcH.UnlockTray();
             this.m_FlowManager.GotoBack();
         }

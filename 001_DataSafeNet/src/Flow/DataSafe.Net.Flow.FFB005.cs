@@ -202,8 +202,8 @@ namespace DataSafe.Net.Flow
             // These same two codes are unregistered in notifyBurnInitStartedFunc,
             // ErrorDiskFullFunc and btnCancel_Click. Keep those paths in step if a code is added
             // here.
-            this.m_BRCCHandler.Register((object)rmcH, (ushort)0x16);
-            this.m_BRCCHandler.Register((object)rmcH, (ushort)0);
+            this.m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
+            this.m_BRCCHandler.Register(rmcH, 0);
 
             rmcH.setTargetDevice();
             rmcH.getMediaCountFromXml(System.IO.Path.Combine(installPath, this.FFBxmlFilePath));
@@ -213,8 +213,8 @@ namespace DataSafe.Net.Flow
         {
             // Unregistering before GotoNext stops this page from receiving more rmcH events after
             // it hands over to FFB006.
-            this.m_BRCCHandler.Unregister((object)rmcH, (ushort)0x16);
-            this.m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            this.m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            this.m_BRCCHandler.Unregister(rmcH, 0);
             this.GotoNext("FFB006");
         }
 
@@ -402,7 +402,7 @@ namespace DataSafe.Net.Flow
         private void NotifySplitFailed()
         {
             //RMC split aborted : leaving
-            this.m_BRCCHandler.Unregister((object)rmcH, (ushort)0x16);
+            this.m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             // Application.Exit ends the message loop for the whole program, not only this flow.
             Application.Exit();
         }
@@ -410,8 +410,8 @@ namespace DataSafe.Net.Flow
         private void ErrorDiskFullFunc()
         {
             //problem while sending BRCC, avoid future problems
-            this.m_BRCCHandler.Unregister((object)rmcH, (ushort)0x16);
-            this.m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            this.m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            this.m_BRCCHandler.Unregister(rmcH, 0);
 
             this.m_ContentHandler.Message.SetMessage("Misc.lgg", "IDS_MISC_034");
             this.m_FlowManager.GotoNext("BACK016");
@@ -477,8 +477,8 @@ namespace DataSafe.Net.Flow
             string myxmlFilePath2 = System.IO.Path.Combine(installPath2, ffbxmlFilePath2);
             STUICore.BackupListHandler.DeleteLastBackupInfo(myxmlFilePath2);
             rmcH.UnlockTray();
-            this.m_BRCCHandler.Unregister((object)rmcH, (ushort)0x16);
-            this.m_BRCCHandler.Unregister((object)rmcH, (ushort)0);
+            this.m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            this.m_BRCCHandler.Unregister(rmcH, 0);
             this.GotoCancel();
         }
 

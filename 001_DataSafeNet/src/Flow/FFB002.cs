@@ -134,7 +134,7 @@ namespace DataSafe.Net.Flow
 			checkMandoryFields();
 
 			rmcH = new RmcHandler2(m_BRCCHandler, m_ContentHandler);
-			m_BRCCHandler.Register(rmcH, 22);
+			m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
 			m_BRCCHandler.Register(rmcH, 0);//<-- For RemoteManagement purposes
 			// The DVD option stays disabled until the device count callback reports at least one
 			// device.

@@ -135,8 +135,8 @@ namespace DataSafe.Net.Flow
             this.rmcH = new RmcHandler2(this.m_BRCCHandler, this.m_ContentHandler);
             this.InitRmcEvents();
             // Registers for notification events and for abort.
-            this.m_BRCCHandler.Register(this.rmcH, (ushort)22);
-            this.m_BRCCHandler.Register(this.rmcH, (ushort)0);
+            this.m_BRCCHandler.Register(this.rmcH, RmcHandler2.HIGHID);
+            this.m_BRCCHandler.Register(this.rmcH, 0);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

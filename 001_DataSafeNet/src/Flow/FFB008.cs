@@ -172,8 +172,8 @@ namespace DataSafe.Net.Flow
             rmcH.ReUseIsoFunc = new RmcHandler2.ReUseIsoFunction(ReUseIsoFunc);
 
             // Register events to the BRCommunicationCenter
-            m_BRCCHandler.Register(rmcH, (ushort)22);
-            m_BRCCHandler.Register(rmcH, (ushort)0);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
+            m_BRCCHandler.Register(rmcH, 0);
         }
 
         void beginMediaCreation(int mediaIndex, int NbMediaNeeded)
@@ -184,8 +184,8 @@ namespace DataSafe.Net.Flow
 
             // Both registrations are dropped before leaving, so this step's handler gets no
             // further calls once FFB006 is shown.
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
 
             GotoNext("FFB006");
         }
@@ -239,8 +239,8 @@ namespace DataSafe.Net.Flow
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             m_FlowManager.ResetFlow();
         }
 
@@ -282,8 +282,8 @@ namespace DataSafe.Net.Flow
             
             rmcH.UnlockTray();
             // Unregistering before GotoCancel stops callbacks into a step that has been left.
-            m_BRCCHandler.Unregister(rmcH, (ushort)0);
-            m_BRCCHandler.Unregister(rmcH, (ushort)22);
+            m_BRCCHandler.Unregister(rmcH, 0);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             FileBackupHandler fileIDHandler = new FileBackupHandler(m_BRCCHandler);
             fileIDHandler.DeleteBackupFiles();
             m_ContentHandler.Pop("burn_mediaIdx");

@@ -414,7 +414,7 @@ namespace DataSafe.Net.Flow
         private void createFactoryImage()
         {
             m_BRCCHandler.Register(rmcH, 0);
-            m_BRCCHandler.Register(rmcH, 22);
+            m_BRCCHandler.Register(rmcH, RmcHandler2.HIGHID);
             
             // All callbacks are wired before CreateFactoryImage starts, so none of its
             // notifications reach an unset delegate.
@@ -577,7 +577,7 @@ namespace DataSafe.Net.Flow
             {
                 UILoger.Log("RMC005 RealEndMediaCreationFunc, RMC_CURRENT_MEDIA = RMC_NB_MEDIA_NEEDED (" + RMC_CURRENT_MEDIA.ToString() + ")");
                 createFlags();
-                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
                 m_BRCCHandler.Unregister(rmcH, 0);
                 m_LabelTool.loadFile("RMC.lgg");
                 displayMessage(ValtaDor.SftProcessResult.ResultState.Success, m_LabelTool.getLabel("IDS_RMC_037"));
@@ -593,7 +593,7 @@ namespace DataSafe.Net.Flow
                     ")");
  
                 razCtrl();
-                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
                 m_BRCCHandler.Unregister(rmcH, 0);
                 m_FlowManager.GotoNext("RMC006");
             }
@@ -670,7 +670,7 @@ namespace DataSafe.Net.Flow
 
         private void CancelMediaCreationFunc()
         {
-                m_BRCCHandler.Unregister(rmcH, 22);
+                m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
                 m_BRCCHandler.Unregister(rmcH, 0);
                 Cursor = Cursors.Default;
                 displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_083"));
@@ -684,7 +684,7 @@ namespace DataSafe.Net.Flow
             {
                 UILoger.Log("DSUI: RP TOO BIG");
             }
-            m_BRCCHandler.Unregister(rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Unregister(this, 26);
             m_BRCCHandler.Unregister(rmcH, 0);
             displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_001"));
@@ -693,7 +693,7 @@ namespace DataSafe.Net.Flow
 
         private void ErrorDiskFullFunc()
         {
-            m_BRCCHandler.Unregister(rmcH, 22);
+            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
             m_BRCCHandler.Unregister(this, 26);
             m_BRCCHandler.Unregister(rmcH, 0);
             displayMessage(ValtaDor.SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_RMC_001"));
@@ -882,7 +882,7 @@ namespace DataSafe.Net.Flow
 
         private void RmcOperationAbortedFunc()
         {
-            m_BRCCHandler.Unregister(this, 22);
+            m_BRCCHandler.Unregister(this, RmcHandler2.HIGHID);
             m_BRCCHandler.Unregister(this, 26);
             m_BRCCHandler.Unregister(this, 0);
 
