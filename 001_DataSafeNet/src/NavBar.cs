@@ -211,8 +211,8 @@ namespace DataSafe.Net
             // Menu texts are reloaded each time the menu opens, so they follow the current labels
             // and not the designer placeholders.
             this.toolStripMenuItem1.Text = this.m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_088");
-            this.iDSDS076ToolStripMenuItem.Text = this.m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_076");
-            this.iDSDS077ToolStripMenuItem.Text = this.m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_077");
+            this.HelpModeToolStripMenuItem.Text = this.m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_076");
+            this.AboutToolStripMenuItem.Text = this.m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_077");
             this.UpdateToolStripMenuItem.Text = this.m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_098");
             this.ADRLogToolStripMenuItem.Text = this.m_FlowManager.m_LabelTool.getCommonLabel("IDS_DS_103");
             // The update item and its separator are shown or hidden together, following
@@ -224,15 +224,15 @@ namespace DataSafe.Net
             this.contextHelpButton.Show(this.btnHelp, new Point(0, 0));
         }
 
-        private void iDSDS076ToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void HelpModeToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             this.btnHelp.ActivateHelpMode(this.m_FlowManager.m_HostForm);
         }
 
-        private void iDSDS077ToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void AboutToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             About abDlg = new About(this.m_FlowManager.m_LabelTool, this.m_FlowManager.m_BRCCHandler);
-            abDlg.ShowDialog((IWin32Window)this.ParentForm);
+            abDlg.ShowDialog(this.ParentForm);
         }
 
         /// <summary>
@@ -440,14 +440,14 @@ namespace DataSafe.Net
         private TableLayoutPanel tbl;
         private ValtaDor.sftHelpButton btnHelp;
         private ContextMenuStrip contextHelpButton;
-        private ToolStripMenuItem iDSDS077ToolStripMenuItem;
+        private ToolStripMenuItem AboutToolStripMenuItem;
         private ToolStripMenuItem toolStripMenuItem1;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator CheckUpdateHelpToolStripSeparator;
         private ToolStripMenuItem UpdateToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem ADRLogToolStripMenuItem;
-        private ToolStripMenuItem iDSDS076ToolStripMenuItem;
+        private ToolStripMenuItem HelpModeToolStripMenuItem;
 
         #region Windows Form Designer generated code
         /// <summary>
@@ -465,13 +465,13 @@ namespace DataSafe.Net
             this.btnHelp = new ValtaDor.sftHelpButton();
             this.contextHelpButton = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.iDSDS076ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.HelpModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.ADRLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CheckUpdateHelpToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.UpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.iDSDS077ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.AboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tbl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lnkHome)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lnkBack)).BeginInit();
@@ -551,13 +551,13 @@ namespace DataSafe.Net
             // 
             this.contextHelpButton.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
-            this.iDSDS076ToolStripMenuItem,
+            this.HelpModeToolStripMenuItem,
             this.toolStripSeparator2,
             this.ADRLogToolStripMenuItem,
             this.CheckUpdateHelpToolStripSeparator,
             this.UpdateToolStripMenuItem,
             this.toolStripSeparator1,
-            this.iDSDS077ToolStripMenuItem});
+            this.AboutToolStripMenuItem});
             this.contextHelpButton.Name = "contextHelpButton";
             this.contextHelpButton.Size = new System.Drawing.Size(153, 154);
             // 
@@ -571,12 +571,12 @@ namespace DataSafe.Net
             this.toolStripMenuItem1.Text = "IDS_DS_088";
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
-            // iDSDS076ToolStripMenuItem
+            // HelpModeToolStripMenuItem
             // 
-            this.iDSDS076ToolStripMenuItem.Name = "iDSDS076ToolStripMenuItem";
-            this.iDSDS076ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.iDSDS076ToolStripMenuItem.Text = "IDS_DS_076";
-            this.iDSDS076ToolStripMenuItem.Click += new System.EventHandler(this.iDSDS076ToolStripMenuItem_Click);
+            this.HelpModeToolStripMenuItem.Name = "HelpModeToolStripMenuItem";
+            this.HelpModeToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.HelpModeToolStripMenuItem.Text = "IDS_DS_076";
+            this.HelpModeToolStripMenuItem.Click += new System.EventHandler(this.HelpModeToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -607,12 +607,12 @@ namespace DataSafe.Net
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(149, 6);
             // 
-            // iDSDS077ToolStripMenuItem
+            // AboutToolStripMenuItem
             // 
-            this.iDSDS077ToolStripMenuItem.Name = "iDSDS077ToolStripMenuItem";
-            this.iDSDS077ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.iDSDS077ToolStripMenuItem.Text = "IDS_DS_077";
-            this.iDSDS077ToolStripMenuItem.Click += new System.EventHandler(this.iDSDS077ToolStripMenuItem_Click);
+            this.AboutToolStripMenuItem.Name = "AboutToolStripMenuItem";
+            this.AboutToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.AboutToolStripMenuItem.Text = "IDS_DS_077";
+            this.AboutToolStripMenuItem.Click += new System.EventHandler(this.AboutToolStripMenuItem_Click);
             // 
             // NavBar
             // 

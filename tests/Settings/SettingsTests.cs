@@ -94,7 +94,7 @@ namespace DataSafe.Tests
             using (HostForm1 form = Start(null, false))
             {
                 string[] shown = null;
-                ToolStripMenuItem about = (ToolStripMenuItem)typeof(NavBar).GetField("iDSDS077ToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Page(form).m_FlowManager.NavBar);
+                ToolStripMenuItem about = (ToolStripMenuItem)typeof(NavBar).GetField("AboutToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Page(form).m_FlowManager.NavBar);
                 OnOpenForm("About", box =>
                 {
                     shown = new[] { Find<Label>(box, "TxtVersion").Text, Find<Label>(box, "TxtNumLic").Visible.ToString() };
