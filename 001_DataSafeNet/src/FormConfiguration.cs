@@ -81,7 +81,7 @@ namespace DataSafe.Net
 
         public bool NewRMCHP { get; set; }
 
-        public bool VisaRepoOn7 { get; set; }
+        public bool VistaRepoOn7 { get; set; }
 
         public bool UseSTAutorun { get; set; }
 
@@ -438,7 +438,7 @@ namespace DataSafe.Net
                             int visaRepoOn7 = 0;
                             if (!Int32.TryParse(node.InnerText, out visaRepoOn7))
                                 continue;
-                            VisaRepoOn7 = (visaRepoOn7 == 1);
+                            VistaRepoOn7 = (visaRepoOn7 == 1);
                             break;
                         case "UseSTAutorun":
                             int useSTAutorun = 0;

@@ -17,7 +17,7 @@ namespace ValtaDor
 
         public delegate void CreateNewProfileFunction();
 
-        public delegate void RudeProfileFunction(FileBackupProfile fileBackupProfile);
+        public delegate void ProfileFunction(FileBackupProfile fileBackupProfile);
 
         private enum DisplayStateEnum
         {
@@ -137,11 +137,11 @@ namespace ValtaDor
             set { _createNewProfileFunc = value; }
         }
 
-        public RudeProfileFunction EditProfileFunc { get; set; }
+        public ProfileFunction EditProfileFunc { get; set; }
 
-        public RudeProfileFunction DeleteProfileFunc { get; set; }
+        public ProfileFunction DeleteProfileFunc { get; set; }
 
-        public RudeProfileFunction BackupNowFunc { get; set; }
+        public ProfileFunction BackupNowFunc { get; set; }
 
         /// <summary>
         /// LabelTool must be set before ChangeLabel, which reads every button caption from it.
@@ -240,7 +240,7 @@ namespace ValtaDor
         private void pctCollapseExpand_Click(object sender, EventArgs e)
         {
             if (_displayState == DisplayStateEnum.Collapsed)
-                Expend();
+                Extend();
             else
                 Collapse();
         }
@@ -364,7 +364,7 @@ namespace ValtaDor
             roundPane.Invalidate();
         }
 
-        private void Expend()
+        private void Extend()
         {
             // ExtendFunc runs before the panes are shown. If it throws, the error is logged and
             // the box still expands.
@@ -376,7 +376,7 @@ namespace ValtaDor
                 }
                 catch (Exception exc)
                 {
-                    UILoger.Log("FFBDisplayer.Expend error: " + exc.Message);
+                    UILoger.Log("FFBDisplayer.Extend error: " + exc.Message);
                 }
             }
             this.SetCursorStyle(this, Cursors.Default);

@@ -471,9 +471,9 @@ namespace DataSafe.Net.Flow
 			this._ffbDisp.LstProfile = FileBackupProfileManagement.LoadProfiles();
 			this._ffbDisp.Icon = Resources.GetImage(ResourceIDs.IMG_Z_FILEBACKUP_64);
 			this._ffbDisp.CreateNewProfileFunc = new FFBDisplayer.CreateNewProfileFunction(this.CreateNewFfbProfile);
-			this._ffbDisp.EditProfileFunc = new FFBDisplayer.RudeProfileFunction(this.EditFfbProfile);
-			this._ffbDisp.DeleteProfileFunc = new FFBDisplayer.RudeProfileFunction(this.DeleteFfbProfile);
-			this._ffbDisp.BackupNowFunc = new FFBDisplayer.RudeProfileFunction(this.BackupNowFfb);
+			this._ffbDisp.EditProfileFunc = new FFBDisplayer.ProfileFunction(this.EditFfbProfile);
+			this._ffbDisp.DeleteProfileFunc = new FFBDisplayer.ProfileFunction(this.DeleteFfbProfile);
+			this._ffbDisp.BackupNowFunc = new FFBDisplayer.ProfileFunction(this.BackupNowFfb);
 			this._ffbDisp.ExtendFunc = new FFBDisplayer.ExtendFunction(this.ExtendFfbDisp);
 			this._ffbDisp.Name = "FF_DISP";
 			this.TableAddControl(this._ffbDisp);

@@ -194,7 +194,7 @@ namespace DataSafe.Net.Flow
                                 lstEvents.RemoveAt(lstEvents.Count - 1);
                                 lstRepos.RemoveAt(lstRepos.Count - 1);
                                 // Need to add the VISTA STL List
-                                if (m_FlowManager.m_HostForm.Configuration.VisaRepoOn7)
+                                if (m_FlowManager.m_HostForm.Configuration.VistaRepoOn7)
                                 {
                                     // The Vista list is read only when the folder unlock returns
                                     // true.

@@ -110,7 +110,7 @@ namespace DataSafe.Net.Flow
 
 
             //Vista Repo
-            if (this.m_FlowManager.m_HostForm.Configuration.VisaRepoOn7 && STUICore.Helper.UnLockSystemRecoveryFolder("C:\\System Recovery Vista"))
+            if (this.m_FlowManager.m_HostForm.Configuration.VistaRepoOn7 && STUICore.Helper.UnLockSystemRecoveryFolder("C:\\System Recovery Vista"))
             {
                 // This runs only when the option is on and the Vista folder could be unlocked.
                 List<BRCCEvent> Repos = RT.GetListOfRepos(this.m_LabelTool, "C:\\System Recovery Vista\\images.lst");
