@@ -970,7 +970,7 @@ namespace DataSafe.Net
                         break;
                     case VERIFICATION_ERROR:
                         {
-                            UILoger.Log("VERIFICATION_ERROR " + VERIFICATION_ERROR.GetHashCode());
+                            UILoger.Log("VERIFICATION_ERROR " + VERIFICATION_ERROR);
                             if (VerificationErrorFunc != null)
                             {
                                 UILoger.Log("appel fonction VerificationErrorFunc");

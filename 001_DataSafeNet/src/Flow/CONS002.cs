@@ -154,7 +154,7 @@ namespace DataSafe.Net.Flow
             StPowerManagementHandler powerManagement = this.m_ContentHandler.PowerManagement;
             // The handler is chained onto the existing delegate. CheckACPowerChanged then runs
             // right away so the warning matches the current power state.
-            powerManagement.ACPowerChanged = (StPowerManagementHandler.ACPowerChangedFunction) Delegate.Combine(powerManagement.ACPowerChanged, new StPowerManagementHandler.ACPowerChangedFunction(this.ACPowerChanged));
+            powerManagement.ACPowerChanged += new StPowerManagementHandler.ACPowerChangedFunction(this.ACPowerChanged);
             this.m_ContentHandler.PowerManagement.CheckACPowerChanged();
             this.lbh = new STUICore.LocalBackupHandler(this.m_BRCCHandler);
             this.lbh.GetFsbLocationDoneFunc = new STUICore.LocalBackupHandler.GetFsbLocationDoneFunction(this.GetFsbLocationDoneFunc);

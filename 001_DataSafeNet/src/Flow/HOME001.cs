@@ -158,7 +158,7 @@ namespace DataSafe.Net.Flow
 				}
 				grcdisplayer.Name = "RMC_DISP";
 				grcdisplayer.Icon = Resources.GetImage(ResourceIDs.IMG_Z_BACKUP_64);
-				grcdisplayer.ClickBoxFunction = (roundContainer.ClickBoxFunction)Delegate.Combine(grcdisplayer.ClickBoxFunction, new roundContainer.ClickBoxFunction(this.RmcDispClicked));
+				grcdisplayer.ClickBoxFunction += new roundContainer.ClickBoxFunction(this.RmcDispClicked);
 				this.TableAddControl(grcdisplayer);
 				this.m_LabelTool.loadFile("backup.lgg");
 			}
@@ -350,7 +350,7 @@ namespace DataSafe.Net.Flow
 				localDisp.Title = this.m_LabelTool.getCommonLabel("IDS_DS_093");
 				localDisp.Message = this.m_LabelTool.getLabel("IDS_BKP_348");
 				localDisp.Icon = Resources.GetImage(ResourceIDs.IMG_Z_FSBACKUP_32);
-				localDisp.ClickBoxFunction = (roundContainer.ClickBoxFunction)Delegate.Combine(localDisp.ClickBoxFunction, new roundContainer.ClickBoxFunction(this.UpgradeClickBoxFunc));
+				localDisp.ClickBoxFunction += new roundContainer.ClickBoxFunction(this.UpgradeClickBoxFunc);
 				this.TableAddControl(localDisp);
 				return;
 			}
@@ -457,7 +457,7 @@ namespace DataSafe.Net.Flow
 				ffbUpgradeDisp.Title = this.m_LabelTool.getCommonLabel("IDS_DS_094");
 				ffbUpgradeDisp.Message = this.m_LabelTool.getLabel("IDS_BKP_349");
 				ffbUpgradeDisp.Icon = Resources.GetImage(ResourceIDs.IMG_Z_FILEBACKUP_32);
-				ffbUpgradeDisp.ClickBoxFunction = (roundContainer.ClickBoxFunction)Delegate.Combine(ffbUpgradeDisp.ClickBoxFunction, new roundContainer.ClickBoxFunction(this.UpgradeClickBoxFunc));
+				ffbUpgradeDisp.ClickBoxFunction += new roundContainer.ClickBoxFunction(this.UpgradeClickBoxFunc);
 				this.TableAddControl(ffbUpgradeDisp);
 				return;
 			}
@@ -487,7 +487,7 @@ namespace DataSafe.Net.Flow
 			ffbMenuDisp.Icon = Resources.GetImage(ResourceIDs.IMG_Z_FILEBACKUP_64);
 			ffbMenuDisp.Name = "RESTORE_SYSTEM";
 			ffbMenuDisp.Message = this.m_LabelTool.getLabel("IDS_BKP_278");
-			ffbMenuDisp.ClickBoxFunction = (roundContainer.ClickBoxFunction)Delegate.Combine(ffbMenuDisp.ClickBoxFunction, new roundContainer.ClickBoxFunction(this.FileBackupMenuPage));
+			ffbMenuDisp.ClickBoxFunction += new roundContainer.ClickBoxFunction(this.FileBackupMenuPage);
 			this.TableAddControl(ffbMenuDisp);
 		}
 

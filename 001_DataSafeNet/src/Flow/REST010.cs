@@ -143,8 +143,8 @@ namespace DataSafe.Net.Flow
             AskBox.ShowDialog();
             // For an enum, GetHashCode gives the numeric value of the member, so dwRetVal receives
             // the number of the option picked in the dialog.
-            m_BRCCHandler.dwRetVal = Convert.ToUInt32(AskBox.Choice.GetHashCode());
-            UILoger.Log("OVERWRITE_QUERY_ANSWER (" + filePath + "): " + AskBox.Choice.GetHashCode());
+            m_BRCCHandler.dwRetVal = (uint)AskBox.Choice;
+            UILoger.Log("OVERWRITE_QUERY_ANSWER (" + filePath + "): " + (int)AskBox.Choice);
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace DataSafe.Net.Flow
                     }
                     // This return code is treated as a user cancel. Any other value, or a null
                     // code (read as 0), counts as success.
-                    if (rs == 268437505)
+                    if (rs == RestoreExManager.ExtractionCancelled)
                     {
                         UILoger.Log("restoreCanceled");
                         restoreCanceled();
