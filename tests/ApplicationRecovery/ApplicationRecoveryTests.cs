@@ -15,11 +15,11 @@ using static DataSafe.Tests.Ui;
 namespace DataSafe.Tests
 {
     /// <summary>Application and driver recovery, application drive and the misc pages, through the program's pages.</summary>
-    public class RestTests : IDisposable
+    public class ApplicationRecoveryTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "DataSafeTests-" + Guid.NewGuid().ToString("N"));
 
-        public RestTests()
+        public ApplicationRecoveryTests()
         {
             Machine.Root = root;
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
