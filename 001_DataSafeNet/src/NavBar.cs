@@ -155,7 +155,7 @@ namespace DataSafe.Net
             }
             else
             {
-                m_FlowManager.GetDynamicForm(((object)link.Tag).ToString());
+                m_FlowManager.GetDynamicForm(link.Tag.ToString());
 
             }
         }
@@ -250,7 +250,7 @@ namespace DataSafe.Net
 
         private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
-            Helper.LaunchDataSafeHelp(STUICore.Helper.getLggLocale(this.m_FlowManager.m_BRCCHandler, this.m_FlowManager.m_LabelTool), (Control)this.m_FlowManager.m_DynamicForm);
+            Helper.LaunchDataSafeHelp(STUICore.Helper.getLggLocale(this.m_FlowManager.m_BRCCHandler, this.m_FlowManager.m_LabelTool), this.m_FlowManager.m_DynamicForm);
         }
 
         public void EnableDisable(bool enab)

@@ -904,7 +904,7 @@ namespace DataSafe.Net.Flow
                 // returns. Tray unlock, unregistering and GotoCancel are skipped in that state.
                 if (rmcH.CurrentStatus == RmcHandler2.RmcCurrentStatus.WaitingForMedia)
                 {
-                    m_BRCCHandler.dwRetVal = (uint)0;
+                    m_BRCCHandler.dwRetVal = 0;
                     UILoger.Log("btnCancel_Click" );
                     return;
                 }

@@ -624,7 +624,7 @@ namespace DataSafe.Net.Flow
             // The media name comes from rmc.lgg, but IDS_CONS_053 is in consolidation.lgg, so the
             // file is switched in between.
             this.m_LabelTool.loadFile("consolidation.lgg");
-            this.lblMediaSelected.Text = string.Format(this.m_LabelTool.getLabel("IDS_CONS_053"), this.strMediaType, (object)nbMediaNeeded);
+            this.lblMediaSelected.Text = string.Format(this.m_LabelTool.getLabel("IDS_CONS_053"), this.strMediaType, nbMediaNeeded);
             this.panelWaiting.Visible = false;
             this.btnNext.Enabled = true;
             this.btnBack.Enabled = true;
@@ -648,7 +648,7 @@ namespace DataSafe.Net.Flow
             {
                 id = "IDS_RMC_144";
             }
-            this.lblMediaSelected.Text = string.Format(this.m_LabelTool.getLabel(id), this.strMediaType, (object)NbMediaNeeded);
+            this.lblMediaSelected.Text = string.Format(this.m_LabelTool.getLabel(id), this.strMediaType, NbMediaNeeded);
             this.panelWaiting.Visible = false;
             this.lblMediaSelected.Visible = true;
             this.btnNext.Enabled = true;

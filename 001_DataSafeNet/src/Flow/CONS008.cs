@@ -128,7 +128,7 @@ namespace DataSafe.Net.Flow
             m_ContentHandler.Push("conso_mediaNbr", NbMediaNeeded);
             // burn_mediaIdx is one-based while conso_mediaIndex stays zero-based, e.g. mediaIndex
             // 0 stores 0 and 1.
-            m_ContentHandler.Push("burn_mediaIdx", (object)(mediaIndex + 1));
+            m_ContentHandler.Push("burn_mediaIdx", mediaIndex + 1);
 
             // Both registrations are dropped before moving on so this page gets no more handler
             // callbacks after it is left.

@@ -297,7 +297,7 @@ namespace DataSafe.Net.Flow
         {
             foreach (Control currentControl in flowDrives.Controls)
             {
-                if ((currentControl is SftOddDrive) && ((object)currentControl != sender))
+                if ((currentControl is SftOddDrive) && (currentControl != sender))
                 {
                     ((SftOddDrive)currentControl).Selected = false;
                 }

@@ -100,7 +100,7 @@ namespace DataSafe.Net.Flow
             }
 
             if ((Screen.GetWorkingArea(this).Height <= 600) &&
-                ((int)DataSafeResources.Resources.CurrentDPI == (int)DataSafeResources.Resources.DPIEnum.Normal))
+                (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Normal))
             {
                 if (adTextBox.Visible && acPowerMessage.Visible)
                 {
@@ -170,7 +170,7 @@ namespace DataSafe.Net.Flow
             // On small-DPI screens with a working area 600 pixels tall or less, the form scrolls
             // only while both the ad and the power warning are shown.
             if ((Screen.GetWorkingArea(this).Height <= 600) &&
-                ((int)DataSafeResources.Resources.CurrentDPI == (int)DataSafeResources.Resources.DPIEnum.Normal))
+                (DataSafeResources.Resources.CurrentDPI == DataSafeResources.Resources.DPIEnum.Normal))
             {
                 if (adTextBox.Visible && acPowerMessage.Visible)
                 {

@@ -111,7 +111,7 @@ namespace DataSafe.Net.Flow
         private void getFilesSizeDone(long filesSize)
         {
             // Calculating the size for user information
-            float totalSize = (float)filesSize / (float)1024;
+            float totalSize = (float)filesSize / 1024;
 
             // Updating the informative label
             lblSize.Text = string.Format(strMsgDriveSize, System.Math.Ceiling(totalSize));
