@@ -21,11 +21,6 @@ namespace ShellLib
             SHGDN_FORPARSING = 0x8000
         }
 
-        public enum SHGDN
-        {
-            SHGDN_FORPARSING = 0x8000
-        }
-
         /// <summary>A display name handed back by IShellFolder.GetDisplayNameOf.</summary>
         public struct STRRET
         {

@@ -36,7 +36,7 @@ namespace ShellLib
       ShellApi.STRRET strRet;
       // The parsing name is a path for file-system items and a "::{CLSID}" string for virtual
       // ones, which the exclusion list matches.
-      psfSelf.GetDisplayNameOf(pidlItem, (uint)ShellApi.SHGDN.SHGDN_FORPARSING, out strRet);
+      psfSelf.GetDisplayNameOf(pidlItem, (uint)ShellApi.SHGNO.SHGDN_FORPARSING, out strRet);
       string strItem;
       ShellApi.StrRetToBSTR(ref strRet, IntPtr.Zero, out strItem);
       IntPtr[] apidl = new IntPtr[1];
