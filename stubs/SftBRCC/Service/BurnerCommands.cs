@@ -136,7 +136,7 @@ namespace SftBRCC.Service
             }
             List<List<MediaPiece>> discs = StandInMedia.Split(StandInMedia.RecoveryFiles(), burner.Capacity);
             Raise(brcc, BEGIN_MEDIA_CREATION, current, discs.Count);
-            if (BurnDisc(brcc, burner, device, discs[current], current, discs.Count, current + "/" + discs.Count))
+            if (BurnDisc(brcc, burner, device, discs[current], current, discs.Count))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(SetFile()));
                 File.WriteAllLines(SetFile(), new string[] { (current + 1).ToString(), discs.Count.ToString(), ((int)burner.MediaType).ToString() });
@@ -195,7 +195,7 @@ namespace SftBRCC.Service
                 if (i > 0)
                     Raise(brcc, TRAY_RELOAD);
                 Raise(brcc, BEGIN_MEDIA_CREATION, i, discs.Count);
-                if (!BurnDisc(brcc, burner, device, discs[i], i, discs.Count, i + "/" + discs.Count))
+                if (!BurnDisc(brcc, burner, device, discs[i], i, discs.Count))
                     return End(brcc);
             }
             Raise(brcc, END_MEDIA_CREATION);
@@ -238,7 +238,7 @@ namespace SftBRCC.Service
         /// blank in. A damaged disc asks whether to retry on another disc. False when it did not end well
         /// (the events telling why are sent).
         /// </summary>
-        private static bool BurnDisc(BRCCHandlerBase brcc, StandInBurner burner, int device, List<MediaPiece> pieces, int index, int count, string key)
+        private static bool BurnDisc(BRCCHandlerBase brcc, StandInBurner burner, int device, List<MediaPiece> pieces, int index, int count)
         {
             Func<bool> cancelled = () => brcc.dwRetVal == 0;
             string image = Path.Combine(burner.Folder, "image");
@@ -246,7 +246,7 @@ namespace SftBRCC.Service
             brcc.dwRetVal = 1;
             bool reuse = false;
             // The kept image counts only for the same disc: what goes on it, each source as it is now.
-            key += string.Concat(pieces.Select(p => "\n" + p.Source + " " + p.Target + " " + p.Offset + " " + p.Length + " " + File.GetLastWriteTimeUtc(p.Source).Ticks));
+            string key = index + "/" + count + string.Concat(pieces.Select(p => "\n" + p.Source + " " + p.Target + " " + p.Offset + " " + p.Length + " " + File.GetLastWriteTimeUtc(p.Source).Ticks));
             if (File.Exists(mark) && File.ReadAllText(mark) == key)
             {
                 Raise(brcc, REUSE_ISO);
