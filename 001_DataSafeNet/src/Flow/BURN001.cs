@@ -117,8 +117,7 @@ namespace DataSafe.Net.Flow
             {
                 rmcH.UnlockTray();
             }
-            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
-            m_BRCCHandler.Unregister(rmcH, 0);
+            rmcH.Unregister();
             GotoCancel();
         }
 

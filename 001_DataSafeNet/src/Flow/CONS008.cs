@@ -236,8 +236,7 @@ namespace DataSafe.Net.Flow
             // Menu and nav bar were disabled in InitForm and are restored before the flow resets.
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
-            m_BRCCHandler.Unregister(rmcH, 0);
-            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            rmcH.Unregister();
             m_FlowManager.ResetFlow();
         }
 

@@ -341,8 +341,7 @@ namespace DataSafe.Net.Flow
             m_FlowManager.m_HostForm.IsProcessRunning = false;
             EnableDisabledMenu(true);
             EnableDisabledNavBar(true);
-            m_BRCCHandler.Unregister(rmcH, 0);
-            m_BRCCHandler.Unregister(rmcH, RmcHandler2.HIGHID);
+            rmcH.Unregister();
             m_FlowManager.ResetFlow();
         }
 
