@@ -99,6 +99,15 @@ namespace DataSafe.Tests
             Click("btnBrowse");
             Pump(() => Page is REST020 && Find<Button>("btnRefresh").Enabled);
             Assert.Equal(new[] { Machine.Folder("Drives", "E") + "/" }, Find<Control>("flowDrives").Controls.Cast<ValtaDor.SftHardDrive>().Select(d => d.DriveLetter));
+            // The drive's backups taken away before Next: REST021 lists none and lets the user go back.
+            string recovery = Machine.Folder("Drives", "E", "System Recovery");
+            Directory.Move(recovery, recovery + ".away");
+            Click("btnNext");
+            Pump(() => Page is REST021 && Find<Button>("btnBack").Enabled);
+            Assert.Equal(0, Find<DataGridView>("reposLst").Rows.Count);
+            Directory.Move(recovery + ".away", recovery);
+            Click("btnBack");
+            Pump(() => Page is REST020 && Find<Button>("btnNext").Enabled);
             Click("btnNext");
 
             Pump(() => Page is REST021 && Find<DataGridView>("reposLst").Rows.Count == 2);

@@ -181,10 +181,11 @@ namespace DataSafe.Net.Flow
 						RepoTools repoTools = new RepoTools(m_BRCCHandler);
 						// "[FileRestore]_Browsepath";
 						DrvInfo restoreInfos_Browsepath = m_ContentHandler.Find("restoreInfos_Browsepath") as DrvInfo;
-						if (restoreInfos_Browsepath != null)
+						// A drive whose "System Recovery" folder is gone (a removed drive) lists
+						// nothing; Directory.GetFiles would throw DirectoryNotFoundException.
+						if (restoreInfos_Browsepath != null && Directory.Exists(Path.Combine(restoreInfos_Browsepath.DriveLetter, "System Recovery")))
 						{
-							// Searches every subfolder of "System Recovery". Directory.GetFiles
-							// throws DirectoryNotFoundException when that folder is absent.
+							// Searches every subfolder of "System Recovery".
 							string[] browseDrive = Directory.GetFiles(Path.Combine(restoreInfos_Browsepath.DriveLetter, "System Recovery"), "Images.lst", SearchOption.AllDirectories);
 							foreach (string currentRepoFile in browseDrive)
 							{
