@@ -209,6 +209,31 @@ namespace DataSafe.Tests.Media
         }
 
         [Fact]
+        public void OsMediaUsbKey_CancelledDuringTheCopy_EndsAsCancelled()
+        {
+            Key("KEY8G", 8000000000);
+            Choose("RMC014", "radOSMediaUSB");
+            Next();
+            ValtaDor.SftTasksDisplayer tasks = Control<ValtaDor.SftTasksDisplayer>("taskDisp");
+            bool cancelled = false;
+            // The bar is redrawn inside the archiver's progress report, which waits for it.
+            foreach (ProgressBar bar in Descendants(tasks.ProgressBar).OfType<ProgressBar>())
+                bar.Invalidated += (s, e) =>
+                {
+                    if (cancelled)
+                        return;
+                    cancelled = true;
+                    AnswerMessageBoxes(DialogResult.Yes);
+                    Control<Button>("btnCancel").PerformClick();
+                    System.Threading.Thread.Sleep(200);
+                };
+            UntilFinished();
+
+            Assert.True(cancelled);
+            Assert.Equal(ValtaDor.SftProcessResult.ResultState.Error, tasks.ProcessResult.Result);
+        }
+
+        [Fact]
         public void OsMediaUsbKey_SmallerThanTheOsMedia_IsShownDisabled_OneThatJustFits_Enabled()
         {
             Write(Machine.Folder("RP", "OSMedia", "sources", "install.wim"), 2262298 - 1500);

@@ -197,7 +197,11 @@ namespace DataSafe.Net.Flow
             }
 
             string finalMessage = m_LabelTool.getLabel("IDS_MEDIA_CONGRATULATION_FLASH");
-            DisplayMessage(SftProcessResult.ResultState.Success, finalMessage); DashBoardInfoHandler.SaveDashBoardInfo(DashBoardType.RMC, DateTime.Now);
+            // On an aborted run ProcessCanceled has already shown the message, so no success
+            // message is shown here.
+            if (!_stah.IsProcessAborted)
+                DisplayMessage(SftProcessResult.ResultState.Success, finalMessage);
+            DashBoardInfoHandler.SaveDashBoardInfo(DashBoardType.RMC, DateTime.Now);
             
             RecoveryPartition recoveryPartition = m_ContentHandler.Find("RecoveryPartition") as RecoveryPartition;
             if (recoveryPartition != null)
@@ -374,6 +378,7 @@ namespace DataSafe.Net.Flow
             this.Cursor = Cursors.Default;
             m_LabelTool.loadFile("consolidation.lgg");
             DisplayMessage(SftProcessResult.ResultState.Error, m_LabelTool.getLabel("IDS_CONS_020"));
+            EndProcess();
         }
 
         private void btnFinish_Click(object sender, EventArgs e)
