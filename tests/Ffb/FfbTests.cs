@@ -93,8 +93,8 @@ namespace DataSafe.Tests
             Find<TextBox>(box).Text = text;
         }
 
-        /// <summary>Opens the chooser's drive "/" down to a folder and ticks it, as the user would.</summary>
-        private static void Tick(TreeView tree, string folder)
+        /// <summary>Opens the chooser's drive "/" down to a folder and ticks (or unticks) it, as the user would.</summary>
+        private static void Tick(TreeView tree, string folder, bool ticked = true)
         {
             TreeNode node = Nodes(tree.Nodes).First(n => n.Text == "/");
             foreach (string name in folder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
@@ -102,7 +102,7 @@ namespace DataSafe.Tests
                 node.Expand();
                 node = node.Nodes.Cast<TreeNode>().First(n => n.Text == name);
             }
-            node.Checked = true;
+            node.Checked = ticked;
         }
 
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
@@ -154,6 +154,17 @@ namespace DataSafe.Tests
 
             Click("btnFinish");
             Assert.Equal("Holidays", Find<FFBDisplayer>("FF_DISP").LstProfile.Single().Name);
+        }
+
+        [Fact]
+        public void FolderUntickedOnASecondVisit_IsLeftOutOfTheProfile()
+        {
+            string chosen = Machine.Folder("Drives", "E", "Chosen");
+            CreateProfileUpToFFB002(chosen);
+            Click("btnBack");
+            Tick(Find<TreeView>("specificFilesSelector"), chosen, false);
+            Click("btnNext");
+            Assert.Empty(((FileBackupProfile)Page.m_ContentHandler.Find("FFB_PROFILE")).BackupFileInformations.Files4Backup);
         }
 
         [Fact]

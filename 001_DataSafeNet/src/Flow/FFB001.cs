@@ -321,11 +321,11 @@ namespace DataSafe.Net.Flow
             STUICore.UILoger.Log("-----------------------------------------------------------------");
 
 
-            // An empty tree selection leaves Files4Backup as it was. The list is only replaced
-            // when something is picked.
+            // The list is replaced on each save, so files unticked on a later visit are dropped.
+            // The summary line is only pushed when something is picked.
+            fbp.BackupFileInformations.Files4Backup = liste;
             if (liste.Count > 0)
             {
-                fbp.BackupFileInformations.Files4Backup = liste;
                 m_ContentHandler.Push("contentsResume", m_LabelTool.getLabel("IDS_BKP_231"));
             }           
         }
