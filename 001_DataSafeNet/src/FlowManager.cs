@@ -135,11 +135,6 @@ namespace DataSafe.Net
                     m_DynamicForm.m_BRCCHandler = m_BRCCHandler;
                     m_DynamicForm.m_ContentHandler = m_ContentHandler;
                     m_DynamicForm.m_LabelTool = m_LabelTool;
-
-                    // NavBar and menu visibility are set here only when the page is created; a
-                    // cached page shown again leaves them as the previous page set them.
-                    NavBar.Visible = m_DynamicForm.NavBarVisible;
-                    menu.Visible = m_DynamicForm.MenuVisible;
                    
                     // Add throws on a duplicate key, which cannot happen here because TryGetValue
                     // just missed for this name.
@@ -154,6 +149,10 @@ namespace DataSafe.Net
 
                     UILoger.Log("TAILLE FENETRE AVANT SHOW : " + m_DynamicForm.Width);
                 }
+
+                // NavBar and menu visibility follow the page shown, on each visit.
+                NavBar.Visible = m_DynamicForm.NavBarVisible;
+                menu.Visible = m_DynamicForm.MenuVisible;
 
                 UILoger.Log("START m_DynamicForm.Show(); " + DynamicFormName);
                 // Each visit resets the vertical scroll to the top, since a cached page keeps its
