@@ -305,12 +305,6 @@ namespace DataSafe.Net.Flow
 
         private void saveSpecificFiles()
         {
-            // Guarantees a non-null list for later reads, even when no file is ever selected.
-            if (fbp.BackupFileInformations.Files4Backup == null)
-            {
-                fbp.BackupFileInformations.Files4Backup = new List<string>();            
-            }
-
             // Build the selection of files/folder only
             List<string> liste = specificFilesSelector.GetSelectedItems();
             STUICore.UILoger.Log("-----------------------------------------------------------------");
