@@ -225,7 +225,7 @@ namespace DataSafe.Tests.Media
                     cancelled = true;
                     AnswerMessageBoxes(DialogResult.Yes);
                     Control<Button>("btnCancel").PerformClick();
-                    System.Threading.Thread.Sleep(200);
+                    Thread.Sleep(200);
                 };
             UntilFinished();
 
